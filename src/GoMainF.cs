@@ -1,0 +1,1200 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class GoMainF : MonoBehaviour
+{
+	public Vector2 lPressPos = new Vector2();
+	public bool isPress = new bool();
+	[System.NonSerialized]
+	public static int gGoMainScreen = new int();
+	[System.NonSerialized]
+	public static bool gGoMainConfirmDelete = new bool();
+	[System.NonSerialized]
+	public static int gSelectGoLevel = new int();
+	[System.NonSerialized]
+	public static int gStoreSelectGoLevel = new int();
+	[System.NonSerialized]
+	public static int gRacMinMinSpeed = new int();
+	[System.NonSerialized]
+	public static int gRacMinMaxSpeed = new int();
+	[System.NonSerialized]
+	public static int gRacMaxMinSpeed = new int();
+	[System.NonSerialized]
+	public static int gRacMaxMaxSpeed = new int();
+	[System.NonSerialized]
+	public static int gRacAddSpeedFlag = new int();
+	[System.NonSerialized]
+	public static bool gRaceReplayMode = new bool();
+	[System.NonSerialized]
+	public static bool gSaveRecordReplayMode = new bool();
+	[System.NonSerialized]
+	public static int gMaxGoFriend = 20;
+	[System.NonSerialized]
+	public static bool gConfirmFBRegister = new bool();
+	[System.NonSerialized]
+	public static string[] gGRA_UserResult = new string[(int)GoRaceF.gGO_TotalLevel + 1];
+	[System.NonSerialized]
+	public static long[] gGRA_UserRaceTime = new long[(int)GoRaceF.gGO_TotalLevel + 1];
+	[System.NonSerialized]
+	public static int[] gGRA_HOR_No = new int[(int)GoRaceF.gGO_TotalLevel + 1];
+	[System.NonSerialized]
+	public static int[] gGRA_ResultNo = new int[(int)GoRaceF.gGO_TotalLevel + 1];
+	[System.NonSerialized]
+	public static string[] gGRA_HOR_Name = new string[(int)GoRaceF.gGO_TotalLevel + 1];
+	[System.NonSerialized]
+	public static string[] gGRA_RaceStr = new string[(int)GoRaceF.gGO_TotalLevel + 1];
+	[System.NonSerialized]
+	public static bool[] gGRA_Get = new bool[(int)GoRaceF.gGO_TotalLevel + 1];
+	[System.NonSerialized]
+	public static bool gFirstLoad = true;
+	public int lStartLevel = new int();
+	public Rect ButUserInfo = new Rect();
+	public Rect ButSetting = new Rect();
+	public Rect[] ButRaceNo = new Rect[11];
+	public Rect ButPrevRaceNo = new Rect();
+	public Rect ButNextRaceNo = new Rect();
+	public Rect ButStartRace = new Rect();
+	public Rect ButRecordTimeReplay = new Rect();
+	public Rect ButRaceDetailClose = new Rect();
+	public Rect ButLevelUpClose = new Rect();
+	public Rect ButGoToiHorseGO = new Rect();
+	public bool lMDUserInfo = new bool();
+	public bool lMDSetting = new bool();
+	public bool[] lMDRaceNo = new bool[11];
+	public bool lMDPrevRaceNo = new bool();
+	public bool lMDNextRaceNo = new bool();
+	public bool lMDStartRace = new bool();
+	public bool lMDRecordTimeReplay = new bool();
+	public bool lMDGoToiHorseGO = new bool();
+	public Texture2D TexPT_BG;
+	public Texture2D TexMA_btn_palyer_data;
+	public Texture2D TexPT_btn_setting;
+	public Texture2D TexPT_btn_help;
+	public Texture2D[] TexGOM_menu_bg = new Texture2D[8];
+	public Texture2D TexGOM_race_info_start_btn;
+	public Texture2D TexGOM_race_spot_grass;
+	public Texture2D TexGOM_race_spot_light;
+	public Texture2D TexGOM_race_spot_mud;
+	public Texture2D TexGOM_race_spot_dark;
+	public Texture2D TexGOM_race_spot_grass_night;
+	public Texture2D TexGOM_race_spot_rain;
+	public Texture2D TexGOM_arrow_L;
+	public Texture2D TexGOM_arrow_R;
+	public Texture2D[] TexGOM_race_frame_light = new Texture2D[13];
+	public Texture2D TexGOM_race_info_box;
+	public Texture2D TexGOM_race_info_box_bar;
+	public Texture2D TexGOM_race_info_box_GI;
+	public Texture2D TexGOM_race_info_box_GI_int;
+	public Texture2D TexGOM_race_info_box_GII;
+	public Texture2D TexGOM_race_info_box_GII_int;
+	public Texture2D TexGOM_race_info_box_GIII;
+	public Texture2D TexGOM_race_info_box_GIII_int;
+	public Texture2D TexGOM_race_info_box_weather1;
+	public Texture2D TexGOM_race_info_box_weather2;
+	public Texture2D TexGOM_race_info_box_weather3;
+	public Texture2D TexGOM_race_info_box_bar_1;
+	public Texture2D TexGOM_race_info_box_bar_2;
+	public Texture2D TexGOM_race_info_box_bar_3;
+	public Texture2D TexFL_flag_Australia;
+	public Texture2D TexFL_flag_France;
+	public Texture2D TexFL_flag_Dubai;
+	public Texture2D TexFL_flag_HongKong;
+	public Texture2D TexFL_flag_Japan;
+	public Texture2D TexFL_flag_Macau;
+	public Texture2D TexFL_flag_Singapore;
+	public Texture2D TexFL_flag_United_Kingdom;
+	public Texture2D TexFL_flag_United_States;
+	public Texture2D TexSFL_flag_Australia;
+	public Texture2D TexSFL_flag_France;
+	public Texture2D TexSFL_flag_Dubai;
+	public Texture2D TexSFL_flag_HongKong;
+	public Texture2D TexSFL_flag_Japan;
+	public Texture2D TexSFL_flag_Macau;
+	public Texture2D TexSFL_flag_Singapore;
+	public Texture2D TexSFL_flag_United_Kingdom;
+	public Texture2D TexSFL_flag_United_States;
+	public Texture2D TexCLA_race_spot_GI;
+	public Texture2D TexCLA_race_spot_GI_int;
+	public Texture2D TexCLA_race_spot_GII;
+	public Texture2D TexCLA_race_spot_GII_int;
+	public Texture2D TexCLA_race_spot_GIII;
+	public Texture2D TexCLA_race_spot_GIII_int;
+	public Texture2D TexGOM_race_info_box_grass;
+	public Texture2D TexGOM_race_info_box_mud;
+	public Texture2D TexGOM_race_spot_dark_lock;
+	public Texture2D TexLEV_level_up_box_bg;
+	public Texture2D[] TexLEV_level_up_box = new Texture2D[6];
+	public Texture2D TexLEV_level_up_light;
+	public Texture2D TexLEV_level_up_spot;
+	public Texture2D TexLC_btn_ihorse_go;
+	public int lGoMainBGNo = (int)2;
+	public float lGoMainBGInterval = new float();
+	public int lGoMainLevelUpNo = (int)1;
+	public float lGoMainLevelUpInterval = new float();
+	public float lLevelUp_LightAngle = new float();
+	public Vector3 lRaceInfoVec = new Vector3((float)0, (float)0, (float)0);
+	public bool lGoAdvViewStart = new bool();
+	public bool lGoAdvViewStartCount = new bool();
+	public DateTime lGoAdvViewStartTime = new DateTime();
+	public long lGoAdvViewNoofSec = new long();
+	public bool lGoAdvFinishTCP = new bool();
+	[System.NonSerialized]
+	public static int gAddHeartReturn = (int)1;
+	public bool lConfirmExit = new bool();
+	public bool lNextLevelSound = true;
+	public AudioClip AudLevelUp;
+	public virtual void Start()
+	{
+		this.Init();
+	}
+	/// <summary>
+	/// Order matters here. gSelectGoLevel must be set before GetStartLevel computes the page. A
+	/// value of 0 means nothing has been chosen yet, so the user's current level is used instead.
+	/// </summary>
+	public virtual void Init()
+	{
+		bool isDone = true;
+		this.AudLevelUp = (AudioClip)Resources.Load("LevelUp", typeof(AudioClip));
+		SoundF.Prepare_AudioChannel(1);
+		this.Init_Button();
+		this.LoadPrivateTexture();
+		if (GoMainF.gSelectGoLevel == 0)
+		{
+			GoMainF.gSelectGoLevel = PubF.gUserGoLevel;
+		}
+		this.GetStartLevel();
+		// The race list and the per-level records load only once per run. gFirstLoad is static, so
+		// it survives when the scene is loaded again.
+		if (GoMainF.gFirstLoad == isDone)
+		{
+			GoMainF.gFirstLoad = false;
+			GoRaceF.getGO_RaceList();
+			{
+				int lLevel = 1;
+				// Index 0 is skipped. The record arrays are sized TotalLevel+1 so they can be
+				// indexed by level number.
+				for (; lLevel < Extensions.get_length(GoMainF.gGRA_UserResult); lLevel++)
+				{
+					SaveDataF.GetGoLevelRaceRecord(lLevel);
+				}
+			}
+		}
+		// An interstitial ad is requested only when an ad id is configured.
+		if (PubF.gAdmobFullID != string.Empty)
+		{
+			AdmobF.Admob_FullRequest(PubF.gAdmobFullID);
+		}
+	}
+	/// <summary>
+	/// Slot 0 of ButRaceNo is unused. Slots 1..10 must match the positions passed to
+	/// Draw_RaceButton in Draw_RaceList, or touches land on the wrong spot.
+	/// </summary>
+	public virtual void Init_Button()
+	{
+		// Stops input left over from the previous scene from being read as a press here.
+		Input.ResetInputAxes();
+		Input.multiTouchEnabled = false;
+		this.ButUserInfo = PubF.ARect(PubF.gLButton1);
+		this.ButSetting = PubF.ARect(PubF.gLButton2);
+		this.ButPrevRaceNo = PubF.ARect((int)8, (int)480, (int)69, (int)69);
+		this.ButNextRaceNo = PubF.ARect((int)795, (int)480, (int)69, (int)69);
+		(this.ButRaceNo[(int)1]) = PubF.ARect((int)120, (int)110, (int)107, (int)107);
+		(this.ButRaceNo[(int)2]) = PubF.ARect((int)297, (int)110, (int)107, (int)107);
+		(this.ButRaceNo[(int)3]) = PubF.ARect((int)471, (int)90, (int)107, (int)107);
+		(this.ButRaceNo[(int)4]) = PubF.ARect((int)634, (int)132, (int)107, (int)107);
+		(this.ButRaceNo[(int)5]) = PubF.ARect((int)728, (int)255, (int)107, (int)107);
+		(this.ButRaceNo[(int)6]) = PubF.ARect((int)634, (int)377, (int)107, (int)107);
+		(this.ButRaceNo[(int)7]) = PubF.ARect((int)471, (int)422, (int)107, (int)107);
+		(this.ButRaceNo[(int)8]) = PubF.ARect((int)297, (int)402, (int)107, (int)107);
+		(this.ButRaceNo[(int)9]) = PubF.ARect((int)120, (int)400, (int)107, (int)107);
+		(this.ButRaceNo[(int)10]) = PubF.ARect((int)60, (int)255, (int)107, (int)107);
+		this.ButStartRace = PubF.ARect((int)416, (int)454, (int)153, (int)53);
+		this.ButRecordTimeReplay = PubF.ARect((int)672, (int)372, (int)78, (int)53);
+		this.ButRaceDetailClose = PubF.ARect((int)697, (int)51, (int)86, (int)80);
+		this.ButLevelUpClose = PubF.ARect((int)0, (int)0, (int)876, (int)570);
+		this.ButGoToiHorseGO = PubF.ARect((int)270, (int)225, (int)336, (int)160);
+	}
+	public virtual void LoadPrivateTexture()
+	{
+		int I = (int)0;
+		this.TexPT_BG = (Texture2D)Resources.Load("PT_bg1");
+		this.TexMA_btn_palyer_data = (Texture2D)Resources.Load("MA_btn_palyer_data");
+		this.TexPT_btn_setting = (Texture2D)Resources.Load("PT_btn_setting");
+		this.TexPT_btn_help = (Texture2D)Resources.Load("PT_btn_help");
+		I = (int)1;
+		for (; I < ((System.Array)this.TexGOM_menu_bg).Length; I++)
+		{
+			(this.TexGOM_menu_bg[(int)I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("GOM_menu_bg", I.ToString()));
+		}
+		this.TexGOM_race_info_start_btn = (Texture2D)Resources.Load("GOM_race_info_start_btn");
+		this.TexGOM_race_spot_grass = (Texture2D)Resources.Load("GOM_race_spot_grass");
+		this.TexGOM_race_spot_light = (Texture2D)Resources.Load("GOM_race_spot_light");
+		this.TexGOM_race_spot_mud = (Texture2D)Resources.Load("GOM_race_spot_mud");
+		this.TexGOM_race_spot_dark = (Texture2D)Resources.Load("GOM_race_spot_dark");
+		this.TexGOM_race_spot_grass_night = (Texture2D)Resources.Load("GOM_race_spot_grass_night");
+		this.TexGOM_race_spot_rain = (Texture2D)Resources.Load("GOM_race_spot_rain");
+		this.TexGOM_arrow_L = (Texture2D)Resources.Load("GOM_arrow_L");
+		this.TexGOM_arrow_R = (Texture2D)Resources.Load("GOM_arrow_R");
+		I = (int)1;
+		for (; I < ((System.Array)this.TexGOM_race_frame_light).Length; I++)
+		{
+			(this.TexGOM_race_frame_light[(int)I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("GOM_race_frame_light_", I.ToString()));
+		}
+		this.TexGOM_race_info_box = (Texture2D)Resources.Load("GOM_race_info_box");
+		this.TexGOM_race_info_box_bar = (Texture2D)Resources.Load("GOM_race_info_box_bar");
+		this.TexGOM_race_info_box_GI = (Texture2D)Resources.Load("GOM_race_info_box_GI");
+		this.TexGOM_race_info_box_GI_int = (Texture2D)Resources.Load("GOM_race_info_box_GI_int");
+		this.TexGOM_race_info_box_GII = (Texture2D)Resources.Load("GOM_race_info_box_GII");
+		this.TexGOM_race_info_box_GII_int = (Texture2D)Resources.Load("GOM_race_info_box_GII_int");
+		this.TexGOM_race_info_box_GIII = (Texture2D)Resources.Load("GOM_race_info_box_GIII");
+		this.TexGOM_race_info_box_GIII_int = (Texture2D)Resources.Load("GOM_race_info_box_GIII_int");
+		this.TexGOM_race_info_box_weather1 = (Texture2D)Resources.Load("GOM_race_info_box_weather1");
+		this.TexGOM_race_info_box_weather2 = (Texture2D)Resources.Load("GOM_race_info_box_weather2");
+		this.TexGOM_race_info_box_weather3 = (Texture2D)Resources.Load("GOM_race_info_box_weather3");
+		this.TexGOM_race_info_box_bar_1 = (Texture2D)Resources.Load("GOM_race_info_box_bar_1");
+		this.TexGOM_race_info_box_bar_2 = (Texture2D)Resources.Load("GOM_race_info_box_bar_2");
+		this.TexGOM_race_info_box_bar_3 = (Texture2D)Resources.Load("GOM_race_info_box_bar_3");
+		this.TexFL_flag_Australia = (Texture2D)Resources.Load("FL_flag_Australia");
+		this.TexFL_flag_France = (Texture2D)Resources.Load("FL_flag_France");
+		this.TexFL_flag_Dubai = (Texture2D)Resources.Load("FL_flag_Dubai");
+		this.TexFL_flag_HongKong = (Texture2D)Resources.Load("FL_flag_HongKong");
+		this.TexFL_flag_Japan = (Texture2D)Resources.Load("FL_flag_Japan");
+		this.TexFL_flag_Macau = (Texture2D)Resources.Load("FL_flag_Macau");
+		this.TexFL_flag_Singapore = (Texture2D)Resources.Load("FL_flag_Singapore");
+		this.TexFL_flag_United_Kingdom = (Texture2D)Resources.Load("FL_flag_United_Kingdom");
+		this.TexFL_flag_United_States = (Texture2D)Resources.Load("FL_flag_United_States");
+		this.TexSFL_flag_Australia = (Texture2D)Resources.Load("SFL_flag_Australia");
+		this.TexSFL_flag_France = (Texture2D)Resources.Load("SFL_flag_France");
+		this.TexSFL_flag_Dubai = (Texture2D)Resources.Load("SFL_flag_Dubai");
+		this.TexSFL_flag_HongKong = (Texture2D)Resources.Load("SFL_flag_HongKong");
+		this.TexSFL_flag_Japan = (Texture2D)Resources.Load("SFL_flag_Japan");
+		this.TexSFL_flag_Macau = (Texture2D)Resources.Load("SFL_flag_Macau");
+		this.TexSFL_flag_Singapore = (Texture2D)Resources.Load("SFL_flag_Singapore");
+		this.TexSFL_flag_United_Kingdom = (Texture2D)Resources.Load("SFL_flag_United_Kingdom");
+		this.TexSFL_flag_United_States = (Texture2D)Resources.Load("SFL_flag_United_States");
+		this.TexCLA_race_spot_GI = (Texture2D)Resources.Load("CLA_race_spot_GI");
+		this.TexCLA_race_spot_GI_int = (Texture2D)Resources.Load("CLA_race_spot_GI_int");
+		this.TexCLA_race_spot_GII = (Texture2D)Resources.Load("CLA_race_spot_GII");
+		this.TexCLA_race_spot_GII_int = (Texture2D)Resources.Load("CLA_race_spot_GII_int");
+		this.TexCLA_race_spot_GIII = (Texture2D)Resources.Load("CLA_race_spot_GIII");
+		this.TexCLA_race_spot_GIII_int = (Texture2D)Resources.Load("CLA_race_spot_GIII_int");
+		this.TexGOM_race_info_box_grass = (Texture2D)Resources.Load("GOM_race_info_box_grass");
+		this.TexGOM_race_info_box_mud = (Texture2D)Resources.Load("GOM_race_info_box_mud");
+		this.TexGOM_race_spot_dark_lock = (Texture2D)Resources.Load("GOM_race_spot_dark_lock");
+		this.TexLEV_level_up_box_bg = (Texture2D)Resources.Load("LEV_level_up_box_bg");
+		I = (int)1;
+		for (; I < ((System.Array)this.TexLEV_level_up_box).Length; I++)
+		{
+			(this.TexLEV_level_up_box[(int)I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("LEV_level_up_box_", I.ToString()));
+		}
+		this.TexLEV_level_up_light = (Texture2D)Resources.Load("LEV_level_up_light");
+		this.TexLEV_level_up_spot = (Texture2D)Resources.Load("LEV_level_up_spot");
+		this.TexLC_btn_ihorse_go = (Texture2D)Resources.Load(RuntimeServices.op_Addition("LC_btn_ihorse_go", PubF.gLangStr));
+	}
+	/// <summary>
+	/// Escape opens the quit confirmation only on the main list screen. Screens 1 and 3 handle
+	/// Escape themselves inside MouseUp.
+	/// </summary>
+	public virtual void Update()
+	{
+		bool isDone = true;
+		if (!PubF.gSystemProcessing && GoMainF.gGoMainScreen == 0 && PubF.PressEscapeKey() == isDone)
+		{
+			SoundF.SoundPlay((int)0, SoundF.AudClose, SoundF.gSoundVolume, false);
+			this.Back_Process();
+		}
+		ControlF.gMouseMove = true;
+	}
+	/// <summary>
+	/// Overlays are drawn after the list so they appear on top. Input is read after the message box
+	/// result, and it is skipped entirely while a system process is running.
+	/// </summary>
+	public virtual void OnGUI()
+	{
+		// Milliseconds since the last frame. All the animation timers in this class advance by
+		// this value.
+		PubF.gTimeElapsed = Time.deltaTime * 1000;
+		PubF.CheckSystemProcess();
+		this.Draw_BG();
+		this.Draw_Main();
+		this.Draw_RaceList();
+		if (GoMainF.gGoMainScreen == 1)
+		{
+			DrawF.Draw_Dark_BG();
+			this.Draw_RaceDetail();
+		}
+		else
+		{
+			if (GoMainF.gGoMainScreen == 3)
+			{
+				this.Draw_LevelUp();
+			}
+		}
+		PubF.Draw_PublicBox();
+		this.CheckMsgBoxResult();
+		if (!PubF.gSystemProcessing)
+		{
+			this.MouseMove();
+			this.MouseDown();
+			this.MouseUp();
+		}
+	}
+	/// <summary>
+	/// Handles the answer only once the message box has closed (mode 0). Result 1 quits the app.
+	/// Any other answer just clears the flag.
+	/// </summary>
+	public virtual void CheckMsgBoxResult()
+	{
+		bool isDone = true;
+		if (this.lConfirmExit == isDone && MsgBoxF.gMessageMode == (int)0)
+		{
+			if (MsgBoxF.gMessageResult == (int)1)
+			{
+				Application.Quit();
+			}
+			this.lConfirmExit = false;
+		}
+	}
+	/// <summary>
+	/// Every 1000 ms the background frame moves forward, cycling through indices 2..7. Index 1 is
+	/// the static base layer, drawn underneath.
+	/// </summary>
+	public virtual void Draw_BG()
+	{
+		DrawF.DrawSimpleTexture(this.TexPT_BG, (int)0, (int)0);
+		DrawF.DrawSimpleTexture(this.TexGOM_menu_bg[(int)1], (int)30, (int)77);
+		this.lGoMainLevelUpInterval = (float)(this.lGoMainLevelUpInterval + PubF.gTimeElapsed);
+		// Subtracting 1000, rather than resetting to zero, carries the leftover time into the next
+		// frame, so the cycle rate stays steady.
+		if (!(this.lGoMainLevelUpInterval < 1000))
+		{
+			this.lGoMainLevelUpInterval -= 1000;
+			this.lGoMainBGNo++;
+			if (this.lGoMainBGNo >= ((System.Array)this.TexGOM_menu_bg).Length)
+			{
+				this.lGoMainBGNo = (int)2;
+			}
+		}
+		DrawF.DrawSimpleTexture(this.TexGOM_menu_bg[(int)this.lGoMainBGNo], (int)66, (int)113);
+		DrawF.DrawSimpleTexture(PubF.TexPT_bar_bottom, (int)0, (int)572);
+	}
+	public virtual void Draw_Main()
+	{
+		PubF.Draw_TopBar((int)4, false, (int)0, (int)0, (int)0);
+		DrawF.DrawButtonDown(this.TexMA_btn_palyer_data, (int)PubF.gLButton1.xMin, (int)PubF.gLButton1.yMin, this.lMDUserInfo);
+		DrawF.DrawButtonDown(this.TexPT_btn_setting, (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin, this.lMDSetting);
+	}
+	/// <summary>
+	/// The ten spots, clockwise, show levels lStartLevel to lStartLevel+9. The button numbers set
+	/// where the flag and grade icons sit.
+	/// </summary>
+	public virtual void Draw_RaceList()
+	{
+		this.Draw_RaceButton((int)120, (int)110, this.lStartLevel, (int)1);
+		this.Draw_RaceButton((int)297, (int)110, this.lStartLevel + 1, (int)2);
+		this.Draw_RaceButton((int)471, (int)90, this.lStartLevel + 2, (int)3);
+		this.Draw_RaceButton((int)634, (int)132, this.lStartLevel + 3, (int)4);
+		this.Draw_RaceButton((int)728, (int)255, this.lStartLevel + 4, (int)5);
+		this.Draw_RaceButton((int)634, (int)377, this.lStartLevel + 5, (int)6);
+		this.Draw_RaceButton((int)471, (int)422, this.lStartLevel + 6, (int)7);
+		this.Draw_RaceButton((int)297, (int)402, this.lStartLevel + 7, (int)8);
+		this.Draw_RaceButton((int)120, (int)400, this.lStartLevel + 8, (int)9);
+		this.Draw_RaceButton((int)60, (int)255, this.lStartLevel + 9, (int)10);
+		// Left arrow appears only past the first page. This must match the same check in MouseUp.
+		if (this.lStartLevel > (int)10)
+		{
+			DrawF.DrawButtonDown(this.TexGOM_arrow_L, (int)8, (int)480, this.lMDPrevRaceNo);
+		}
+		if (this.lStartLevel < GoRaceF.gGO_TotalLevel - 10)
+		{
+			DrawF.DrawButtonDown(this.TexGOM_arrow_R, (int)795, (int)480, this.lMDNextRaceNo);
+		}
+		DrawF.DrawButtonDown(this.TexLC_btn_ihorse_go, (int)270, (int)225, this.lMDGoToiHorseGO);
+	}
+	/// <summary>
+	/// Draws one race spot. A locked level (above the user's level) gets dimmed icons and a lock
+	/// overlay. The user's current level also gets a pulsing highlight.
+	/// </summary>
+	public virtual void Draw_RaceButton(int lLeft, int lTop, int lRaceNo, int lButtonNo)
+	{
+		int lStar = PubF.getGoLevelStar(lRaceNo);
+		int Sizew = (int)0;
+		int Sizeh = (int)0;
+		Color OldColor = GUI.color;
+		if (lRaceNo > PubF.gUserGoLevel)
+		{
+			GUI.color = new Color((float)0.4, (float)0.4, (float)0.4);
+		}
+		// Offsets of the region flag from the spot, by slot, so the flag sits outside the ring of
+		// spots.
+		switch (lButtonNo)
+		{
+			case 1:
+			case 2:
+			case 3:
+			case 4:
+			{
+				Sizew = (int)(-17);
+				Sizeh = (int)(-17);
+				break;
+			}
+			case 5:
+			{
+				Sizew = (int)85;
+				Sizeh = (int)(-17);
+				break;
+			}
+			case 6:
+			case 7:
+			case 8:
+			case 9:
+			{
+				Sizew = (int)(-17);
+				Sizeh = (int)85;
+				break;
+			}
+			case 10:
+			{
+				Sizew = (int)(-17);
+				Sizeh = (int)(-17);
+				break;
+			}
+		}
+		string lRegion = GoRaceF.gGRA_Region[lRaceNo];
+		if (lRegion == "AUS")
+		{
+			DrawF.DrawSimpleTexture(this.TexSFL_flag_Australia, lLeft + Sizew, lTop + Sizeh);
+		}
+		else
+		{
+			if (lRegion == "FRA")
+			{
+				DrawF.DrawSimpleTexture(this.TexSFL_flag_France, lLeft + Sizew, lTop + Sizeh);
+			}
+			else
+			{
+				if (lRegion == "UAE")
+				{
+					DrawF.DrawSimpleTexture(this.TexSFL_flag_Dubai, lLeft + Sizew, lTop + Sizeh);
+				}
+				else
+				{
+					if (lRegion == "HKG")
+					{
+						DrawF.DrawSimpleTexture(this.TexSFL_flag_HongKong, lLeft + Sizew, lTop + Sizeh);
+					}
+					else
+					{
+						if (lRegion == "JPN")
+						{
+							DrawF.DrawSimpleTexture(this.TexSFL_flag_Japan, lLeft + Sizew, lTop + Sizeh);
+						}
+						else
+						{
+							if (lRegion == "SGP")
+							{
+								DrawF.DrawSimpleTexture(this.TexSFL_flag_Singapore, lLeft + Sizew, lTop + Sizeh);
+							}
+							else
+							{
+								if (lRegion == "GBR")
+								{
+									DrawF.DrawSimpleTexture(this.TexSFL_flag_United_Kingdom, lLeft + Sizew, lTop + Sizeh);
+								}
+								else
+								{
+									if (lRegion == "USA")
+									{
+										DrawF.DrawSimpleTexture(this.TexSFL_flag_United_States, lLeft + Sizew, lTop + Sizeh);
+									}
+									else
+									{
+										if (lRegion == "MAC")
+										{
+											DrawF.DrawSimpleTexture(this.TexSFL_flag_Macau, lLeft + Sizew, lTop + Sizeh);
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		// Offsets of the grade icon. These differ from the flag offsets so the two icons do not
+		// overlap.
+		switch (lButtonNo)
+		{
+			case 1:
+			case 2:
+			case 3:
+			case 4:
+			{
+				Sizew = (int)84;
+				Sizeh = (int)(-16);
+				break;
+			}
+			case 5:
+			{
+				Sizew = (int)84;
+				Sizeh = (int)84;
+				break;
+			}
+			case 6:
+			case 7:
+			case 8:
+			case 9:
+			{
+				Sizew = (int)84;
+				Sizeh = (int)84;
+				break;
+			}
+			case 10:
+			{
+				Sizew = (int)(-16);
+				Sizeh = (int)84;
+				break;
+			}
+		}
+		// Class values 8, 7 and 6 pick the GI, GII and GIII icons. INT equal to 1 picks the "_int"
+		// variant. Any other class draws no icon.
+		if (GoRaceF.gGRA_INT[lRaceNo] == (int)1)
+		{
+			if (GoRaceF.gGRA_Class[lRaceNo] == (int)8)
+			{
+				DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GI_int, lLeft + Sizew, lTop + Sizeh);
+			}
+			else
+			{
+				if (GoRaceF.gGRA_Class[lRaceNo] == (int)7)
+				{
+					DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GII_int, lLeft + Sizew, lTop + Sizeh);
+				}
+				else
+				{
+					if (GoRaceF.gGRA_Class[lRaceNo] == (int)6)
+					{
+						DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GIII_int, lLeft + Sizew, lTop + Sizeh);
+					}
+				}
+			}
+		}
+		else
+		{
+			if (GoRaceF.gGRA_Class[lRaceNo] == (int)8)
+			{
+				DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GI, lLeft + Sizew, lTop + Sizeh);
+			}
+			else
+			{
+				if (GoRaceF.gGRA_Class[lRaceNo] == (int)7)
+				{
+					DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GII, lLeft + Sizew, lTop + Sizeh);
+				}
+				else
+				{
+					if (GoRaceF.gGRA_Class[lRaceNo] == (int)6)
+					{
+						DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GIII, lLeft + Sizew, lTop + Sizeh);
+					}
+				}
+			}
+		}
+		// The tint is restored before the spot itself is drawn, so only the flag and grade icons
+		// are dimmed.
+		GUI.color = OldColor;
+		if (lRaceNo <= PubF.gUserGoLevel)
+		{
+			if (GoRaceF.gGRA_Land[lRaceNo] == (int)2)
+			{
+				DrawF.DrawButtonDown(this.TexGOM_race_spot_grass_night, lLeft, lTop, this.lMDRaceNo[(int)lButtonNo]);
+			}
+			else
+			{
+				if (GoRaceF.gGRA_Land[lRaceNo] == (int)3)
+				{
+					DrawF.DrawButtonDown(this.TexGOM_race_spot_mud, lLeft, lTop, this.lMDRaceNo[(int)lButtonNo]);
+				}
+				else
+				{
+					DrawF.DrawButtonDown(this.TexGOM_race_spot_grass, lLeft, lTop, this.lMDRaceNo[(int)lButtonNo]);
+				}
+			}
+			// Weather 4 and 5 add a rain overlay on top of the ground texture.
+			if (GoRaceF.gGRA_Weather[lRaceNo] == (int)4 || GoRaceF.gGRA_Weather[lRaceNo] == (int)5)
+			{
+				DrawF.DrawButtonDown(this.TexGOM_race_spot_rain, lLeft, lTop, this.lMDRaceNo[(int)lButtonNo]);
+			}
+			if (lRaceNo == PubF.gUserGoLevel)
+			{
+				DrawF.DrawTextureShrink(this.TexGOM_race_spot_light, PubF.gTimeElapsed, lLeft - 2, lTop - 2, (int)1, (int)1, false);
+			}
+		}
+		else
+		{
+			DrawF.DrawSimpleTexture(this.TexGOM_race_spot_dark, lLeft, lTop);
+			DrawF.DrawSimpleTexture(this.TexGOM_race_spot_dark_lock, lLeft + 33, lTop - 10);
+		}
+		// The star count indexes TexGOM_race_frame_light, which is loaded for indices 1..12.
+		if (lStar > (int)0)
+		{
+			DrawF.DrawButtonDown(this.TexGOM_race_frame_light[(int)lStar], lLeft - 5, lTop - 5, this.lMDRaceNo[(int)lButtonNo]);
+		}
+		PubF.DrawGoRaceNo(lLeft, lTop, lRaceNo, (lRaceNo == PubF.gUserGoLevel));
+	}
+	/// <summary>
+	/// The panel slides in from lRaceInfoVec, and every element is placed relative to it. Resetting
+	/// that vector to zero when a spot is tapped replays the slide.
+	/// </summary>
+	public virtual void Draw_RaceDetail()
+	{
+		int lStar = (int)0;
+		this.lRaceInfoVec = DrawF.DrawTextureMoveIn(this.TexGOM_race_info_box, (int)200, (int)61, (int)2, (int)0, this.lRaceInfoVec, (int)200, PubF.gTimeElapsed);
+		PubF.DrawGoRaceNo((int)(this.lRaceInfoVec.x + 310), (int)(this.lRaceInfoVec.y - 28), GoMainF.gSelectGoLevel, false);
+		lStar = (int)1;
+		// Filled stars first, then blank stars up to 12 slots, each 43 px apart. Example: 5 stars
+		// fills slots 1-5 and leaves 6-12 blank.
+		for (; lStar <= PubF.getGoLevelStar(GoMainF.gSelectGoLevel); lStar++)
+		{
+			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star, (int)(this.lRaceInfoVec.x + 36 + (lStar - 1) * 43), (int)116);
+		}
+		lStar = PubF.getGoLevelStar(GoMainF.gSelectGoLevel) + 1;
+		for (; lStar <= 12; lStar++)
+		{
+			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star_blank, (int)(this.lRaceInfoVec.x + 36 + (lStar - 1) * 43), (int)116);
+		}
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_1, (int)(this.lRaceInfoVec.x + 28), (int)170);
+		if (GoRaceF.gGRA_INT[GoMainF.gSelectGoLevel] == (int)1)
+		{
+			if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)8)
+			{
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GI_int, (int)(this.lRaceInfoVec.x + 28), (int)170);
+			}
+			else
+			{
+				if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)7)
+				{
+					DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GII_int, (int)(this.lRaceInfoVec.x + 28), (int)170);
+				}
+				else
+				{
+					if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)6)
+					{
+						DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GIII_int, (int)(this.lRaceInfoVec.x + 28), (int)170);
+					}
+				}
+			}
+		}
+		else
+		{
+			if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)8)
+			{
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GI, (int)(this.lRaceInfoVec.x + 28), (int)170);
+			}
+			else
+			{
+				if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)7)
+				{
+					DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GII, (int)(this.lRaceInfoVec.x + 28), (int)170);
+				}
+				else
+				{
+					if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)6)
+					{
+						DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GIII, (int)(this.lRaceInfoVec.x + 28), (int)170);
+					}
+				}
+			}
+		}
+		DrawF.DrawText(GoRaceF.gGRA_Desc[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 137), (int)171, (int)528, (int)42, new Vector3((float)1, (float)1, (float)0), Color.yellow, Color.white, (int)3);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), (int)218);
+		DrawF.DrawText(TxtF.Race_Year, (int)(this.lRaceInfoVec.x + 27), (int)218, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		PubF.DrawGoNumber(PubF.CStr(GoRaceF.gGRA_Year[GoMainF.gSelectGoLevel]), (int)(this.lRaceInfoVec.x + 199), (int)219, (int)40, (int)42, (int)4, Color.white, false);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), (int)218);
+		DrawF.DrawText(TxtF.Race_Distance, (int)(this.lRaceInfoVec.x + 297), (int)218, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		if (GoRaceF.gGRA_Land[GoMainF.gSelectGoLevel] == (int)3)
+		{
+			DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_mud, (int)(this.lRaceInfoVec.x + 424), (int)218);
+		}
+		else
+		{
+			DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_grass, (int)(this.lRaceInfoVec.x + 424), (int)218);
+		}
+		PubF.DrawGoNumber(RuntimeServices.op_Addition(PubF.CStr(GoRaceF.gGRA_Distance[GoMainF.gSelectGoLevel]), "m"), (int)(this.lRaceInfoVec.x + 469), (int)220, (int)40, (int)42, (int)4, Color.white, false);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), (int)264);
+		DrawF.DrawText(TxtF.Race_Regional, (int)(this.lRaceInfoVec.x + 27), (int)264, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		string lRegion = GoRaceF.gGRA_Region[GoMainF.gSelectGoLevel];
+		if (lRegion == "AUS")
+		{
+			DrawF.DrawSimpleTexture(this.TexFL_flag_Australia, (int)(this.lRaceInfoVec.x + 191), (int)264);
+		}
+		else
+		{
+			if (lRegion == "FRA")
+			{
+				DrawF.DrawSimpleTexture(this.TexFL_flag_France, (int)(this.lRaceInfoVec.x + 191), (int)264);
+			}
+			else
+			{
+				if (lRegion == "UAE")
+				{
+					DrawF.DrawSimpleTexture(this.TexFL_flag_Dubai, (int)(this.lRaceInfoVec.x + 191), (int)264);
+				}
+				else
+				{
+					if (lRegion == "HKG")
+					{
+						DrawF.DrawSimpleTexture(this.TexFL_flag_HongKong, (int)(this.lRaceInfoVec.x + 191), (int)264);
+					}
+					else
+					{
+						if (lRegion == "JPN")
+						{
+							DrawF.DrawSimpleTexture(this.TexFL_flag_Japan, (int)(this.lRaceInfoVec.x + 191), (int)264);
+						}
+						else
+						{
+							if (lRegion == "SGP")
+							{
+								DrawF.DrawSimpleTexture(this.TexFL_flag_Singapore, (int)(this.lRaceInfoVec.x + 191), (int)264);
+							}
+							else
+							{
+								if (lRegion == "GBR")
+								{
+									DrawF.DrawSimpleTexture(this.TexFL_flag_United_Kingdom, (int)(this.lRaceInfoVec.x + 191), (int)264);
+								}
+								else
+								{
+									if (lRegion == "USA")
+									{
+										DrawF.DrawSimpleTexture(this.TexFL_flag_United_States, (int)(this.lRaceInfoVec.x + 191), (int)264);
+									}
+									else
+									{
+										if (lRegion == "MAC")
+										{
+											DrawF.DrawSimpleTexture(this.TexFL_flag_Macau, (int)(this.lRaceInfoVec.x + 191), (int)264);
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), (int)264);
+		DrawF.DrawText(TxtF.Race_Racecourse, (int)(this.lRaceInfoVec.x + 297), (int)264, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		DrawF.DrawText(GoRaceF.gGRA_Racecourse[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 425), (int)265, (int)130, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), (int)310);
+		DrawF.DrawText(TxtF.Race_Weather, (int)(this.lRaceInfoVec.x + 27), (int)310, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		// Weather 1-3 share one icon and 4 has its own. Everything else, including 5, falls to the
+		// third icon.
+		switch ((int)GoRaceF.gGRA_Weather[GoMainF.gSelectGoLevel])
+		{
+			case 1:
+			case 2:
+			case 3:
+			{
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather1, (int)(this.lRaceInfoVec.x + 195), (int)311);
+				break;
+			}
+			case 4:
+			{
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather2, (int)(this.lRaceInfoVec.x + 195), (int)311);
+				break;
+			}
+			default:
+			{
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather3, (int)(this.lRaceInfoVec.x + 195), (int)311);
+				break;
+			}
+		}
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), (int)310);
+		DrawF.DrawText(TxtF.Race_Land, (int)(this.lRaceInfoVec.x + 297), (int)311, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		DrawF.DrawText(TxtF.Weather_Str[(int)GoRaceF.gGRA_Weather[GoMainF.gSelectGoLevel]], (int)(this.lRaceInfoVec.x + 425), (int)310, (int)130, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_3, (int)(this.lRaceInfoVec.x + 27), (int)356);
+		DrawF.DrawText(TxtF.Pub_RecordTime, (int)(this.lRaceInfoVec.x + 27), (int)356, (int)126, (int)84, new Vector3((float)1, (float)1, (float)0), Color.yellow, Color.white, (int)4);
+		// A best time and its replay button appear only when a time above 0 is stored. MouseUp
+		// checks the same condition before allowing the replay.
+		if (GoMainF.gGRA_UserRaceTime[(int)GoMainF.gSelectGoLevel] > 0)
+		{
+			PubF.DrawGoNumber(RunF.DispRacTime(GoMainF.gGRA_UserRaceTime[(int)GoMainF.gSelectGoLevel], (int)2), (int)(this.lRaceInfoVec.x + 155), (int)357, (int)310, (int)42, (int)4, Color.yellow, false);
+			DrawF.DrawText(GoMainF.gGRA_HOR_Name[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 155), (int)400, (int)310, (int)42, new Vector3(1.1f, 1.1f, (float)0), Color.yellow, Color.white, (int)4);
+			DrawF.DrawButtonDown(PubF.TexPT_btn_replay, (int)(this.lRaceInfoVec.x + 472), (int)372, this.lMDRecordTimeReplay);
+		}
+		DrawF.DrawButtonDown(this.TexGOM_race_info_start_btn, (int)(this.lRaceInfoVec.x + 216), (int)454, this.lMDStartRace);
+	}
+	/// <summary>
+	/// The box animation steps every 200 ms through frames 1..5. The level-up sound plays once,
+	/// guarded by lNextLevelSound.
+	/// </summary>
+	public virtual void Draw_LevelUp()
+	{
+		bool isDone = true;
+		DrawF.Draw_Dark_BG();
+		DrawF.DrawSimpleTexture(this.TexLEV_level_up_box_bg, (int)267, (int)110);
+		this.lGoMainBGInterval = (float)(this.lGoMainBGInterval + PubF.gTimeElapsed);
+		if (!(this.lGoMainBGInterval < 200))
+		{
+			this.lGoMainBGInterval -= 200;
+			this.lGoMainLevelUpNo++;
+			if (this.lGoMainLevelUpNo >= ((System.Array)this.TexLEV_level_up_box).Length)
+			{
+				this.lGoMainLevelUpNo = (int)1;
+			}
+		}
+		DrawF.DrawSimpleTexture(this.TexLEV_level_up_box[(int)this.lGoMainLevelUpNo], (int)277, (int)196);
+		this.lLevelUp_LightAngle = (float)(this.lLevelUp_LightAngle + 0.12f * PubF.gTimeElapsed);
+		// Once the angle passes 360 it is set to 10, so the value stays in range.
+		if (!(this.lLevelUp_LightAngle < 360))
+		{
+			this.lLevelUp_LightAngle -= 360;
+			this.lLevelUp_LightAngle = (float)10;
+		}
+		this.lLevelUp_LightAngle = DrawF.DrawTextureRotate(this.TexLEV_level_up_light, (int)569, (int)299, this.lLevelUp_LightAngle);
+		DrawF.DrawSimpleTexture(this.TexLEV_level_up_spot, (int)340, (int)241);
+		DrawF.DrawSimpleTexture(this.TexLEV_level_up_spot, (int)521, (int)241);
+		// The previous level is shown only when one exists.
+		if (PubF.gUserGoLevel > (int)1)
+		{
+			PubF.DrawGoRaceNo((int)336, (int)254, PubF.gUserGoLevel - 1, false);
+		}
+		PubF.DrawGoRaceNo((int)517, (int)254, PubF.gUserGoLevel, false);
+		if (this.lNextLevelSound == isDone)
+		{
+			this.lNextLevelSound = false;
+			SoundF.SoundPlay((int)0, this.AudLevelUp, SoundF.gSoundVolume + (float)0.4, false);
+		}
+	}
+	/// <summary>
+	/// isPress makes sure at most one action fires per release, checked in priority order. Spots
+	/// above the user's level are never selectable.
+	/// </summary>
+	public virtual void MouseUp()
+	{
+		bool isDone = true;
+		int I = (int)0;
+		this.lPressPos = ControlF.MouseUpEvent();
+		this.isPress = false;
+		if (GoMainF.gGoMainScreen == 0)
+		{
+			if (!this.isPress && this.lStartLevel > (int)10 && ControlF.isMouseUp(this.ButPrevRaceNo, this.lPressPos.x, this.lPressPos.y))
+			{
+				this.lStartLevel -= 10;
+				SoundF.SoundPlay((int)0, SoundF.AudClick, SoundF.gSoundVolume, false);
+				this.isPress = true;
+			}
+			// Right arrow is active only while another page of ten fits under gGO_TotalLevel,
+			// matching Draw_RaceList.
+			if (!this.isPress && this.lStartLevel < GoRaceF.gGO_TotalLevel - 10 && ControlF.isMouseUp(this.ButNextRaceNo, this.lPressPos.x, this.lPressPos.y))
+			{
+				this.lStartLevel += 10;
+				SoundF.SoundPlay((int)0, SoundF.AudClick, SoundF.gSoundVolume, false);
+				this.isPress = true;
+			}
+			if (!this.isPress && ControlF.isMouseUp(this.ButGoToiHorseGO, this.lPressPos.x, this.lPressPos.y))
+			{
+				Application.OpenURL("https://play.google.com/store/apps/details?id=com.ixrinix.iHorseGO");
+				SoundF.SoundPlay((int)0, SoundF.AudClick, SoundF.gSoundVolume, false);
+				this.isPress = true;
+			}
+			if (!this.isPress)
+			{
+				I = (int)1;
+				for (; I < Extensions.get_length(this.ButRaceNo); I++)
+				{
+					if (!this.isPress && (this.lStartLevel + I - 1) <= PubF.gUserGoLevel && ControlF.isMouseUp((this.ButRaceNo[(int)I]), this.lPressPos.x, this.lPressPos.y))
+					{
+						GoMainF.gSelectGoLevel = this.lStartLevel + I - 1;
+						this.lRaceInfoVec = new Vector3((float)0, (float)0, (float)0);
+						GoMainF.gGoMainScreen = (int)1;
+						SoundF.SoundPlay((int)0, SoundF.AudClick, SoundF.gSoundVolume, false);
+						this.isPress = true;
+						break;
+					}
+				}
+			}
+			if (!this.isPress && ControlF.isMouseUp(this.ButUserInfo, this.lPressPos.x, this.lPressPos.y))
+			{
+				// The selection is handed to UserInfoF so it can be restored on return.
+				UserInfoF.gStoreSelectGoLevel = GoMainF.gSelectGoLevel;
+				LoadingBoxF.gShowLoadingBox = true;
+				LoadingBoxF.gLastLoadingScene = "GoMain";
+				LoadingBoxF.gLoadingScene = "UserInfo";
+				SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+				this.isPress = true;
+			}
+			if (!this.isPress && ControlF.isMouseUp(this.ButSetting, this.lPressPos.x, this.lPressPos.y))
+			{
+				LoadingBoxF.gShowLoadingBox = true;
+				LoadingBoxF.gLastLoadingScene = "GoMain";
+				LoadingBoxF.gLoadingScene = "Setting";
+				SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+				this.isPress = true;
+			}
+		}
+		else
+		{
+			if (GoMainF.gGoMainScreen == 1)
+			{
+				if (!this.isPress && (ControlF.isMouseUp(this.ButRaceDetailClose, this.lPressPos.x, this.lPressPos.y) || PubF.PressEscapeKey() == isDone))
+				{
+					GoMainF.gGoMainScreen = (int)0;
+					SoundF.SoundPlay((int)0, SoundF.AudClose, SoundF.gSoundVolume, false);
+					this.isPress = true;
+				}
+				// Race data is loaded by the level's detail number before PrepareStartRace, which
+				// reads RaceF's horse speeds.
+				if (!this.isPress && ControlF.isMouseUp(this.ButStartRace, this.lPressPos.x, this.lPressPos.y))
+				{
+					GoRaceF.getGO_RaceDetail(GoRaceF.gGRA_GRD_No[GoMainF.gSelectGoLevel]);
+					GoMainF.gRaceReplayMode = false;
+					GoMainF.gSaveRecordReplayMode = false;
+					RunV.gRacReplayMode = false;
+					GoMainF.PrepareStartRace();
+					SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+					this.isPress = true;
+				}
+				if (!this.isPress && GoMainF.gGRA_UserRaceTime[(int)GoMainF.gSelectGoLevel] > 0 && ControlF.isMouseUp(this.ButRecordTimeReplay, this.lPressPos.x, this.lPressPos.y))
+				{
+					GoRaceF.getGO_RaceDetail(GoRaceF.gGRA_GRD_No[GoMainF.gSelectGoLevel]);
+					GoMainF.gRaceReplayMode = isDone;
+					GoMainF.gSaveRecordReplayMode = false;
+					this.PrepareRecordTimeDetail();
+					SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+					this.isPress = true;
+				}
+			}
+			else
+			{
+				if (GoMainF.gGoMainScreen == 3)
+				{
+					// Closing level-up jumps the selection and the page to the newly reached
+					// level.
+					if (!this.isPress && (ControlF.isMouseUp(this.ButLevelUpClose, this.lPressPos.x, this.lPressPos.y) || PubF.PressEscapeKey() == isDone))
+					{
+						GoMainF.gSelectGoLevel = PubF.gUserGoLevel;
+						this.GetStartLevel();
+						GoMainF.gGoMainScreen = (int)0;
+						SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						this.isPress = true;
+					}
+				}
+			}
+		}
+	}
+	/// <summary>
+	/// Pressed-state flags feed DrawButtonDown. Locked spots keep their previous flag, because they
+	/// are never updated here.
+	/// </summary>
+	public virtual void MouseDown()
+	{
+		int I = (int)0;
+		this.lPressPos = ControlF.MouseDownEvent();
+		if (GoMainF.gGoMainScreen == 0)
+		{
+			this.lMDUserInfo = ControlF.isMouseDown(this.ButUserInfo, this.lPressPos.x, this.lPressPos.y);
+			this.lMDSetting = ControlF.isMouseDown(this.ButSetting, this.lPressPos.x, this.lPressPos.y);
+			I = (int)1;
+			for (; I < Extensions.get_length(this.lMDRaceNo); I++)
+			{
+				if ((this.lStartLevel + I - 1) <= PubF.gUserGoLevel)
+				{
+					(this.lMDRaceNo[(int)I]) = ControlF.isMouseDown((this.ButRaceNo[(int)I]), this.lPressPos.x, this.lPressPos.y);
+				}
+			}
+			this.lMDPrevRaceNo = ControlF.isMouseDown(this.ButPrevRaceNo, this.lPressPos.x, this.lPressPos.y);
+			this.lMDNextRaceNo = ControlF.isMouseDown(this.ButNextRaceNo, this.lPressPos.x, this.lPressPos.y);
+			this.lMDGoToiHorseGO = ControlF.isMouseDown(this.ButGoToiHorseGO, this.lPressPos.x, this.lPressPos.y);
+		}
+		else
+		{
+			if (GoMainF.gGoMainScreen == 1)
+			{
+				this.lMDStartRace = ControlF.isMouseDown(this.ButStartRace, this.lPressPos.x, this.lPressPos.y);
+				this.lMDRecordTimeReplay = ControlF.isMouseDown(this.ButRecordTimeReplay, this.lPressPos.x, this.lPressPos.y);
+			}
+		}
+	}
+	public virtual void MouseMove()
+	{
+		bool isDone = true;
+		if (ControlF.gMouseMove == isDone)
+		{
+			this.lPressPos = ControlF.MouseMoveEvent();
+			ControlF.gMouseMove = false;
+		}
+	}
+	/// <summary>
+	/// Finds the slowest and fastest runners by the sum of their min and max speed, comparing over
+	/// horses 1..gNoofRacingHorse. A zero sum stands for "not set yet", so the first horse always
+	/// seeds both pairs.
+	/// </summary>
+	public static void PrepareStartRace()
+	{
+		GoMainF.gRacMinMinSpeed = (int)0;
+		GoMainF.gRacMinMaxSpeed = (int)0;
+		GoMainF.gRacMaxMinSpeed = (int)0;
+		GoMainF.gRacMaxMaxSpeed = (int)0;
+		{
+			for (int I = 1; I <= RaceF.gNoofRacingHorse; I++)
+			{
+				if (GoMainF.gRacMinMinSpeed + GoMainF.gRacMinMaxSpeed == 0 || GoMainF.gRacMinMinSpeed + GoMainF.gRacMinMaxSpeed > RaceF.gRAC_HOR_MinSpeed[I] + RaceF.gRAC_HOR_MaxSpeed[I])
+				{
+					GoMainF.gRacMinMinSpeed = (int)RaceF.gRAC_HOR_MinSpeed[I];
+					GoMainF.gRacMinMaxSpeed = (int)RaceF.gRAC_HOR_MaxSpeed[I];
+				}
+				if (GoMainF.gRacMaxMinSpeed + GoMainF.gRacMaxMaxSpeed == 0 || GoMainF.gRacMaxMinSpeed + GoMainF.gRacMaxMaxSpeed < RaceF.gRAC_HOR_MinSpeed[I] + RaceF.gRAC_HOR_MaxSpeed[I])
+				{
+					GoMainF.gRacMaxMinSpeed = (int)RaceF.gRAC_HOR_MinSpeed[I];
+					GoMainF.gRacMaxMaxSpeed = (int)RaceF.gRAC_HOR_MaxSpeed[I];
+				}
+			}
+		}
+		// Spread between the fastest and slowest sums, divided into tenths. Example: sums 180 and
+		// 120 give (180-120)/10 = 6. The flag is clamped to at least 1, so a field of equal horses
+		// still gets a positive value.
+		GoMainF.gRacAddSpeedFlag = (int)PubF.Int((GoMainF.gRacMaxMinSpeed + GoMainF.gRacMaxMaxSpeed - (GoMainF.gRacMinMinSpeed + GoMainF.gRacMinMaxSpeed)) / 10);
+		if (GoMainF.gRacAddSpeedFlag <= 0)
+		{
+			GoMainF.gRacAddSpeedFlag = (int)1;
+		}
+		GoMainF.RaceCardStart();
+	}
+	/// <summary>
+	/// In live mode the menu returns to screen 0 before the race card loads. In replay mode the
+	/// screen is left as it was, and the horse is chosen from the saved record or from the best run
+	/// for the selected level, depending on gSaveRecordReplayMode.
+	/// </summary>
+	public static void RaceCardStart()
+	{
+		bool isDone = true;
+		if (!GoMainF.gRaceReplayMode)
+		{
+			GoMainF.gGoMainScreen = (int)0;
+		}
+		if (GoMainF.gRaceReplayMode == isDone)
+		{
+			int lNo = (int)0;
+			if (GoMainF.gSaveRecordReplayMode == isDone)
+			{
+				lNo = (int)UserInfoF.gSaveRecord_HOR_No;
+			}
+			else
+			{
+				lNo = (int)GoMainF.gGRA_HOR_No[(int)GoMainF.gSelectGoLevel];
+			}
+			// The running method and retry flag are applied to the replay horse before
+			// StartGoRaceRun, so the replay uses the stored settings.
+			GoRaceCardF.ChangeRunningMethod(lNo);
+			GoRaceCardF.RetryAddFlag(lNo, RunV.gRacRetryTime);
+			GoRaceCardF.gGoRaceCardInfo = (int)0;
+		}
+		else
+		{
+			GoRaceCardF.gGoRaceCardInfo = (int)1;
+		}
+		GoRaceCardF.StartGoRaceRun();
+		LoadingBoxF.gLastLoadingScene = "GoMain";
+		LoadingBoxF.gShowLoadingBox = isDone;
+		LoadingBoxF.gLoadingScene = "GoRaceCard";
+	}
+	/// <summary>
+	/// The replay string must be unpacked first, because it restores the seed and the actions that
+	/// the race start then reads.
+	/// </summary>
+	public virtual void PrepareRecordTimeDetail()
+	{
+		GoMainF.GetGoResult_RaceStr(GoMainF.gGRA_RaceStr[(int)GoMainF.gSelectGoLevel]);
+		GoMainF.PrepareStartRace();
+	}
+	/// <summary>
+	/// Builds the replay text as "~"-separated fields: seed, retry time, retry running method, gate
+	/// delay, action count minus one, then every stored action. Each field, the last one included,
+	/// is followed by "~". GetGoResult_RaceStr depends on this exact order.
+	/// </summary>
+	public static string PutGoResult_RaceStr()
+	{
+		string st = string.Empty;
+		st = string.Empty;
+		st = RuntimeServices.op_Addition(RuntimeServices.op_Addition(st, PubF.gRndServerSeed), "~");
+		st = RuntimeServices.op_Addition(RuntimeServices.op_Addition(st, PubF.CStr(RunV.gRacRetryTime)), "~");
+		st = RuntimeServices.op_Addition(RuntimeServices.op_Addition(st, PubF.CStr(RunV.gRacRetryRunningMethod)), "~");
+		st = RuntimeServices.op_Addition(RuntimeServices.op_Addition(st, PubF.CStr(RunV.gRacRunGateDelate_Store)), "~");
+		// The count is written as length minus one because the reader loops with "<=". With an
+		// empty action list this writes -1, and the reader then pushes nothing.
+		st = RuntimeServices.op_Addition(RuntimeServices.op_Addition(st, PubF.CStr(RunV.gRacStoreAction.length - 1)), "~");
+		{
+			int I = 0;
+			for (; I < RunV.gRacStoreAction.length; I++)
+			{
+				st = RuntimeServices.op_Addition(RuntimeServices.op_Addition(st, RunV.gRacStoreAction[I]), "~");
+			}
+		}
+		return st;
+	}
+	/// <summary>
+	/// Inverse of PutGoResult_RaceStr: fields are read in the same order they were written. The
+	/// count field holds length minus one, so the loop runs to MaxIndex inclusive. Example: count 2
+	/// means three actions are pushed. Short or malformed input is left to PubF.ArrayStr and
+	/// PubF.ArrayNum to handle.
+	/// </summary>
+	public static void GetGoResult_RaceStr(string lRaceStr)
+	{
+		UnityScript.Lang.Array aData = PubF.getData2(lRaceStr, "~");
+		int Index = (int)0;
+		int MaxIndex = (int)0;
+		// The stored action list and its counters are reset before parsing, so a replay never
+		// mixes with actions from an earlier race.
+		RunV.gRacStoreAction.Clear();
+		RunV.gRacStoreAction_Count = 0;
+		RunV.gRacStoreAction_LastCount = 0;
+		RunV.gRacStoreAction_Pointer = 0;
+		RunV.gRacStoreAction_AccCount = 0;
+		PubF.gRndServerSeed = (string)RuntimeServices.Coerce(PubF.ArrayStr(aData, Index, false), typeof(string));
+		Index++;
+		RunV.gRacRetryTime = (int)PubF.ArrayNum(aData, Index);
+		Index++;
+		RunV.gRacRetryRunningMethod = (int)PubF.ArrayNum(aData, Index);
+		Index++;
+		RunV.gRacRunGateDelate_Store = (int)PubF.ArrayNum(aData, Index);
+		Index++;
+		MaxIndex = (int)PubF.ArrayNum(aData, Index);
+		Index++;
+		{
+			int I = 0;
+			for (; I <= MaxIndex; I++)
+			{
+				RunV.gRacStoreAction.Push(PubF.ArrayStr(aData, Index, false));
+				Index++;
+			}
+		}
+	}
+	/// <summary>
+	/// Clamps the selection to the last level, then rounds down to the first level of its page of
+	/// ten. Example: level 23 gives (22/10)*10+1 = 21. Level 1 gives 1.
+	/// </summary>
+	public virtual void GetStartLevel()
+	{
+		if (GoMainF.gSelectGoLevel > GoRaceF.gGO_TotalLevel)
+		{
+			GoMainF.gSelectGoLevel = GoRaceF.gGO_TotalLevel;
+		}
+		// PubF.Int truncates, so every level from 1 to 10 shares start level 1.
+		this.lStartLevel = (int)(PubF.Int((GoMainF.gSelectGoLevel - 1) / 10) * 10 + 1);
+	}
+	public virtual void Back_Process()
+	{
+		this.lConfirmExit = true;
+		MsgBoxF.Start_MsgBox(TxtF.getMsg("Sys_QuitGame"), (int)2);
+	}
+	public virtual void Main()
+	{
+	}
+}

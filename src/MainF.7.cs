@@ -1,0 +1,638 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+public partial class MainF : MonoBehaviour
+{
+    public new virtual void iPhoneVersionAdjectView()
+    {
+    }
+
+    /// <summary>
+    /// Prepares every runner slot from 1 to RaceF.gNoofRacingHorse. Slot 0 is never used, so each
+    /// per-runner array must hold at least gNoofRacingHorse + 1 entries. Each scene object is found
+    /// by its base name plus the runner number, for example "RaceHorse3". GameObject.Find returns
+    /// null for a missing object, so the next member access throws if the scene lacks any numbered
+    /// object.
+    /// </summary>
+    public new virtual void Prepare_HorseJockey()
+    {
+        int num = default(int);
+        num = 1;
+        while (num <= RaceF.gNoofRacingHorse)
+        {
+            gRunHorse[num] = GameObject.Find(RuntimeServices.op_Addition("RaceHorse", num.ToString()));
+            // Parks the horse at z = -30 and resets its rotation to identity. Because of the
+            // reset, the following +90 always gives a yaw of exactly 90 degrees, however the horse
+            // was turned before.
+            gRunHorse[num].transform.position = new Vector3(0f, 0f, -30f);
+            gRunHorse[num].transform.rotation = Quaternion.identity;
+            // Euler angles are read, edited and written back as a whole, because a component of
+            // the transform's eulerAngles cannot be assigned in place.
+            float num2 = gRunHorse[num].transform.eulerAngles.y + 90f;
+            Vector3 eulerAngles = gRunHorse[num].transform.eulerAngles;
+            eulerAngles.y = num2;
+            gRunHorse[num].transform.eulerAngles = eulerAngles;
+            gRunHorseAnimator[num] = (Animator)gRunHorse[num].GetComponent("Animator");
+            ObjHorseShadow[num] = GameObject.Find(RuntimeServices.op_Addition("HorseShadow", num.ToString()));
+            // Flattens the shadow to a narrow strip: 0.13 across, 0.6 along, with the height left
+            // at 1.
+            ObjHorseShadow[num].transform.localScale = new Vector3(0.13f, 1f, 0.6f);
+            // Runner 1 keeps its own shadow materials. Every later runner takes runner 1's
+            // instanced materials as its shared set, so all shadows start from one material set
+            // instead of one per runner.
+            if (num != 1)
+            {
+                ObjHorseShadow[num].GetComponent<Renderer>().sharedMaterials = ObjHorseShadow[1].GetComponent<Renderer>().materials;
+            }
+
+            gRunJockey[num] = GameObject.Find(RuntimeServices.op_Addition("Ridder", num.ToString()));
+            // Unlike the horse, the rider's rotation is not reset first. The +90 is added to
+            // whatever yaw the rider already has, so a second call turns it by another 90 degrees.
+            gRunJockey[num].transform.position = new Vector3(0f, 0f, -30f);
+            float num3 = gRunJockey[num].transform.eulerAngles.y + 90f;
+            Vector3 eulerAngles2 = gRunJockey[num].transform.eulerAngles;
+            eulerAngles2.y = num3;
+            gRunJockey[num].transform.eulerAngles = eulerAngles2;
+            gRunJockeyAnimator[num] = (Animator)gRunJockey[num].GetComponent("Animator");
+            // The grass particle object is looked up only at display level 2. At other levels the
+            // runner's slot in ObjHorseFootEffect keeps whatever it held before.
+            if (PubF.gDisplayLevel == 2)
+            {
+                ObjHorseFootEffect[num] = GameObject.Find(RuntimeServices.op_Addition("GrassParticleNPC", num.ToString()));
+            }
+
+            num++;
+        }
+
+        // Animation names are stored by action number and start at index 1. The horse table runs 1
+        // to 11 and the rider table 1 to 19, so the two numberings do not line up entry for entry.
+        RunV.gRunHorseAction[1] = "RaceHsAddSp01";
+        RunV.gRunHorseAction[2] = "RaceHsAddSp02";
+        RunV.gRunHorseAction[3] = "RaceHsSlowDn";
+        RunV.gRunHorseAction[4] = "RaceHsSp01TurnLA";
+        RunV.gRunHorseAction[5] = "RaceHsSp01TurnLB";
+        RunV.gRunHorseAction[6] = "RaceHsSp01TurnRA";
+        RunV.gRunHorseAction[7] = "RaceHsSp01TurnRB";
+        RunV.gRunHorseAction[8] = "RaceHSAddSp03";
+        RunV.gRunHorseAction[9] = "RaceHsStandA";
+        RunV.gRunHorseAction[10] = "RaceHsStandB";
+        RunV.gRunHorseAction[11] = "RaceHsStandE";
+        RunV.gRunJockeyAction[1] = "RidAddSp01";
+        RunV.gRunJockeyAction[2] = "RidAddSp02";
+        RunV.gRunJockeyAction[3] = "RidSlowDn";
+        RunV.gRunJockeyAction[4] = "RidSp01TurnLA";
+        RunV.gRunJockeyAction[5] = "RidSp01TurnLB";
+        RunV.gRunJockeyAction[6] = "RidSp01TurnRA";
+        RunV.gRunJockeyAction[7] = "RidSp01TurnRB";
+        RunV.gRunJockeyAction[8] = "RidAddSp03";
+        RunV.gRunJockeyAction[9] = "RidAddSp03LFGA";
+        RunV.gRunJockeyAction[10] = "RidAddSp03LFGB";
+        RunV.gRunJockeyAction[11] = "RidAddSp03RFGA";
+        RunV.gRunJockeyAction[12] = "RidAddSp03RFGB";
+        RunV.gRunJockeyAction[13] = "RidStandA";
+        RunV.gRunJockeyAction[14] = "RidStandB";
+        RunV.gRunJockeyAction[15] = "RidStandC";
+        RunV.gRunJockeyAction[16] = "RidStandD";
+        RunV.gRunJockeyAction[17] = "RidStandE";
+        RunV.gRunJockeyAction[18] = "RidAddSp03LFGC";
+        RunV.gRunJockeyAction[19] = "RidAddSp03RFGC";
+        // Clears every runner's action state before the race so that nothing carries over from a
+        // previous run.
+        num = 1;
+        while (num <= RaceF.gNoofRacingHorse)
+        {
+            RunV.gRacRunActionStatus[num] = 0;
+            RunV.gRacRunHorseActionNo[num] = 0;
+            RunV.gRacRunJockeyActionNo[num] = 0;
+            RunV.gRacRunHorseLastActionNo[num] = 0;
+            RunV.gRacRunJockeyLastActionNo[num] = 0;
+            RunV.gRacRunActionLast400[num] = false;
+            RunV.gRacRunActionEnd[num] = false;
+            RunV.gRacRunStartingInterval[num] = 0;
+            // Gives each runner its own random interval. Random.value lies between 0 and 1
+            // inclusive, so the raw product lies between 0 and 500.
+            RunV.gRacRunRandomInterval[num] = PubF.Int(UnityEngine.Random.value * 500f);
+            RunV.gRacRunActionStarting[num] = false;
+            RunV.gRacRunActionFinish[num] = false;
+            // Race distance scaled by 100. For example, a race distance of 1200 gives 120000.
+            RunV.gRacRunActionFinishDistance[num] = RunV.gRacDistance * 100;
+            RunV.gRacRunActionFinishNo[num] = 9991;
+            num++;
+        }
+
+        RunV.gRacRandomWinAction = false;
+        // One cloth colour is worked out per race from its INT and class values, and the same
+        // colour is passed to every horse's texture below.
+        int clothColor = PubF.getClothColor(RunV.gRacINT, RunV.gRacClass, 0);
+        num = 1;
+        while (num <= RaceF.gNoofRacingHorse)
+        {
+            gRunHorseRenderer[num] = GameObject.Find(RuntimeServices.op_Addition("Horse_Model", num.ToString()));
+            // The horse texture is built only while its slot is empty. A texture left over from an
+            // earlier call is reused, so changed colour or pattern data is not picked up until the
+            // slot is cleared.
+            if (TexHorse[num] == null)
+            {
+                TexHorse[num] = PubF.Prepare_HorseTexture(RunV.gRacHORHR[num], 0, 0, 0, 0, 0, true,
+                    clothColor, num, RaceF.gRAC_HOR_MarkColor1[num], RaceF.gRAC_HOR_MarkColor2[num], RaceF.gRAC_HOR_Pattern[num],
+                    RaceF.gRAC_HOR_PatternColor[num], RaceF.gRAC_HOR_LineColor[num]);
+            }
+
+            // Runners after the first start from runner 1's instanced materials as their shared
+            // set, just as the shadows do.
+            if (num != 1)
+            {
+                gRunHorseRenderer[num].GetComponent<Renderer>().sharedMaterials = gRunHorseRenderer[1].GetComponent<Renderer>().materials;
+            }
+
+            // Reading .material gives this renderer its own copy of the material, so each horse
+            // can carry its own texture even though the renderers started from a shared set.
+            gRunHorseRenderer[num].GetComponent<Renderer>().material.mainTexture = TexHorse[num];
+            // The hair index is used only when it is at least 1 and inside TexIR_HorseHair. Any
+            // other value falls back to entry 1, so that array must hold at least two entries.
+            if (RunV.gRacHORHair[num] >= 1 && RunV.gRacHORHair[num] < PubF.TexIR_HorseHair.Length)
+            {
+                gRunHorseRenderer[num].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[RunV.gRacHORHair[num]]);
+            }
+            else
+            {
+                gRunHorseRenderer[num].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[1]);
+            }
+
+            // Every shadow gets the same shadow texture, each through its own material copy.
+            ObjHorseShadow[num].GetComponent<Renderer>().material.mainTexture = PubF.TexHorse_Shadow;
+            num++;
+        }
+
+        num = 1;
+        while (num <= RaceF.gNoofRacingHorse)
+        {
+            gRunJockeyRenderer[num] = GameObject.Find(RuntimeServices.op_Addition("Ridder_Model", num.ToString()));
+            if (num != 1)
+            {
+                // Riders after the first start from horse 1's material before their own texture is
+                // applied.
+                gRunJockeyRenderer[num].GetComponent<Renderer>().sharedMaterial = gRunHorseRenderer[1].GetComponent<Renderer>().material;
+            }
+
+            // Rider textures come from GoRaceCardF.TexJockey, indexed by the same runner number,
+            // and must be ready before this loop runs.
+            gRunJockeyRenderer[num].GetComponent<Renderer>().material.mainTexture = GoRaceCardF.TexJockey[num];
+            num++;
+        }
+    }
+
+    /// <summary>
+    /// At display level 1 the distance boards are removed and the method returns straight away.
+    /// Destroy takes effect at the end of the frame, so the objects are still in place until then.
+    /// </summary>
+    public new virtual void Prepare_BlackBoard()
+    {
+        GameObject gameObject = null;
+        int num = default(int);
+        if (PubF.gDisplayLevel == 1)
+        {
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard600"));
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard800"));
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard1000"));
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard1200"));
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard1600"));
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard1800"));
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard1801"));
+            return;
+        }
+
+        // BackBoard600 serves as the material source for the other distance boards.
+        GameObject gameObject2 = (gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard600"));
+        // After the rename, a later lookup by the old name no longer finds this object, and the
+        // source stays distinguishable from the boards that copy from it.
+        gameObject2.name = "BackBoard600_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject2.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+        }
+
+        SharedMaterialSameName(gameObject, "BackBoard800", null);
+        SharedMaterialSameName(gameObject, "BackBoard1000", null);
+        SharedMaterialSameName(gameObject, "BackBoard1200", null);
+        SharedMaterialSameName(gameObject, "BackBoard1600", null);
+        SharedMaterialSameName(gameObject, "BackBoard1800", null);
+        SharedMaterialSameName(gameObject, "BackBoard1801", null);
+    }
+
+    /// <summary>
+    /// At display level 1 the whole tree group is destroyed and the method returns. Otherwise
+    /// BillboardTreeA01 becomes the material source for every billboard tree.
+    /// </summary>
+    public new virtual void Prepare_Tree()
+    {
+        GameObject gameObject = null;
+        int num = default(int);
+        if (PubF.gDisplayLevel == 1)
+        {
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Tree"));
+            return;
+        }
+
+        GameObject gameObject2 = (gameObject = GameObject.Find("PlayGround_HK_SaiTin_Tree/BillboardTreeA01"));
+        gameObject2.name = "BillboardTreeA01_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject2.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+        }
+
+        // Numbering for the A trees starts at 2 because A01 is the source itself.
+        num = 2;
+        while (num <= 39)
+        {
+            // The number is padded to two digits by prefixing "0" and keeping the last two
+            // characters. For example, 5 gives "BillboardTreeA05" and 12 gives "BillboardTreeA12".
+            // A three-digit number would lose its leading digit, because 100 gives "00".
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 35)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeB", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 27)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeC", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 34)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeD", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 30)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeE", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 24)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeF", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 37)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeG", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+    }
+
+    /// <summary>
+    /// Each group of scenery has one source object. The source is renamed with a "_Source" suffix,
+    /// switched to an unlit shader at display level 1, and then used to share its material with the
+    /// objects named after it. Every path looked up here must exist in the scene, or the next
+    /// access throws.
+    /// </summary>
+    public new virtual void Prepare_Building()
+    {
+        GameObject gameObject = null;
+        int num = default(int);
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/BGTreeA001");
+        gameObject.name = "BGTreeA001_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+        }
+
+        // The A trees start at 2 because BGTreeA001 is the source.
+        num = 2;
+        while (num <= 6)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BGTreeA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 28)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BGTreeB", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 3)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BGTreeC", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Box07");
+        gameObject.name = "Box07_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            // Box07 has at least two materials, and both get an unlit shader at display level 1.
+            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+        }
+
+        SharedMaterialSameName(gameObject, "Box11", null);
+        SharedMaterialSameName(gameObject, "Box14", null);
+        SharedMaterialSameName(gameObject, "Box3586", null);
+        SharedMaterialSameName(gameObject, "Box3587", null);
+        SharedMaterialSameName(gameObject, "Box3588", null);
+        SharedMaterialSameName(gameObject, "Box3603", null);
+        SharedMaterialSameName(gameObject, "Box3604", null);
+        SharedMaterialSameName(gameObject, "Box3607", null);
+        SharedMaterialSameName(gameObject, "Box3612", null);
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Box08");
+        gameObject.name = "Box08_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+        }
+
+        // The numbers 89 to 99 keep their two digits, so this loop covers Box3589 to Box3599.
+        num = 89;
+        while (num <= 99)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("Box35", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        SharedMaterialSameName(gameObject, "Box3605", null);
+        SharedMaterialSameName(gameObject, "Box3606", null);
+        SharedMaterialSameName(gameObject, "Box3608", null);
+        SharedMaterialSameName(gameObject, "Box3609", null);
+        SharedMaterialSameName(gameObject, "Box3610", null);
+        SharedMaterialSameName(gameObject, "Box3611", null);
+        SharedMaterialSameName(gameObject, "Box3613", null);
+        SharedMaterialSameName(gameObject, "Box3614", null);
+        SharedMaterialSameName(gameObject, "Box3615", null);
+        SharedMaterialSameName(gameObject, "Box3616", null);
+        SharedMaterialSameName(gameObject, "Box3617", null);
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/GrassBar_00");
+        gameObject.name = "GrassBar_00_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+        }
+
+        num = 1;
+        while (num <= 19)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("GrassBar_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        gameObject = null;
+        // At display level 1 the green view counters are destroyed instead of sharing materials.
+        if (PubF.gDisplayLevel == 1)
+        {
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/GreenViewCounter01"));
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/GreenViewCounter06"));
+            Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/GreenViewCounter07"));
+        }
+        else
+        {
+            gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/GreenViewCounter01");
+            gameObject.name = "GreenViewCounter01_Source";
+            if (PubF.gDisplayLevel == 1)
+            {
+                gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+                gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Transparent");
+            }
+
+            SharedMaterialSameName(gameObject, "GreenViewCounter06", null);
+            SharedMaterialSameName(gameObject, "GreenViewCounter07", null);
+            gameObject = null;
+        }
+
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/GSLowLugger_01");
+        gameObject.name = "GSLowLugger_01_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+        }
+
+        // Numbering starts at 2 because GSLowLugger_01 is the source.
+        num = 2;
+        while (num <= 20)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("GSLowLugger_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/LightTower00");
+        gameObject.name = "LightTower00_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+        }
+
+        num = 1;
+        while (num <= 4)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("LightTower", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        SharedMaterialSameName(gameObject, "no_point200MS", null);
+        SharedMaterialSameName(gameObject, "no_point400MS", null);
+        SharedMaterialSameName(gameObject, "no_point400MS01", null);
+        SharedMaterialSameName(gameObject, "no_point1400MS", null);
+        SharedMaterialSameName(gameObject, "Range_Grass200", null);
+        SharedMaterialSameName(gameObject, "Range_Grass400", null);
+        SharedMaterialSameName(gameObject, "Range_Grass600", null);
+        SharedMaterialSameName(gameObject, "Range_Grass601", null);
+        SharedMaterialSameName(gameObject, "Range_Grass800", null);
+        SharedMaterialSameName(gameObject, "Range_Grass802", null);
+        SharedMaterialSameName(gameObject, "Range_Grass1000", null);
+        SharedMaterialSameName(gameObject, "Range_Grass1001", null);
+        SharedMaterialSameName(gameObject, "Range_Grass1200", null);
+        SharedMaterialSameName(gameObject, "Range_Grass1202", null);
+        SharedMaterialSameName(gameObject, "Range_Grass1400", null);
+        SharedMaterialSameName(gameObject, "Range_Grass1600", null);
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBdg_Brown");
+        gameObject.name = "OutsideBdg_Brown_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+        }
+
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBgd_White");
+        gameObject.name = "OutsideBgd_White_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+        }
+
+        gameObject = null;
+        // These two objects share a material only at display level 1. At other levels they keep
+        // their own materials.
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBdg_whiteplant1");
+            gameObject.name = "OutsideBdg_whiteplant1_Source";
+            if (PubF.gDisplayLevel == 1)
+            {
+                gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+            }
+
+            SharedMaterialSameName(gameObject, "OutsideBdg_whiteplant2", null);
+            SharedMaterialSameName(gameObject, "SPGrasswall01", null);
+            gameObject = null;
+        }
+
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBoardA01");
+        gameObject.name = "OutsideBoardA01_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+        }
+
+        num = 2;
+        while (num <= 10)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("OutsideBoardA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 7)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("RotateHighLugger", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        num = 1;
+        while (num <= 20)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("SHighLugger", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/SPBuilding01");
+        gameObject.name = "SPBuilding01_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+        }
+
+        num = 2;
+        while (num <= 13)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        // SPBuilding 14 to 35 are skipped here because they share from SPBuilding14, which is set
+        // up below.
+        num = 36;
+        while (num <= 39)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/SPBuilding14");
+        gameObject.name = "SPBuilding14_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+        }
+
+        num = 15;
+        while (num <= 35)
+        {
+            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+            num++;
+        }
+
+        SharedMaterialSameName(gameObject, "SPBuilding40", null);
+        gameObject = null;
+        // At display level 1 spectators 00 to 47 are destroyed. Otherwise Spectators_00 is the
+        // source for 01 to 47 and for 53.
+        if (PubF.gDisplayLevel == 1)
+        {
+            num = 0;
+            while (num <= 47)
+            {
+                Destroy(GameObject.Find(RuntimeServices.op_Addition("PlayGround_HK_SaiTin_Building/Spectators_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2))));
+                num++;
+            }
+        }
+        else
+        {
+            gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Spectators_00");
+            gameObject.name = "Spectators_00_Source";
+            if (PubF.gDisplayLevel == 1)
+            {
+                gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+            }
+
+            num = 1;
+            while (num <= 47)
+            {
+                SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("Spectators_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
+                num++;
+            }
+
+            SharedMaterialSameName(gameObject, "Spectators_53", null);
+            gameObject = null;
+        }
+
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Tower01");
+        gameObject.name = "Tower01_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            // Tower01 and Tower03 each have at least three materials, and all three get an unlit
+            // shader at display level 1.
+            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+            gameObject.GetComponent<Renderer>().materials[2].shader = Shader.Find("Unlit/Texture");
+        }
+
+        SharedMaterialSameName(gameObject, "Tower04", null);
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Tower03");
+        gameObject.name = "Tower03_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+            gameObject.GetComponent<Renderer>().materials[2].shader = Shader.Find("Unlit/Texture");
+        }
+
+        gameObject = null;
+        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/TV05");
+        gameObject.name = "TV05_Source";
+        if (PubF.gDisplayLevel == 1)
+        {
+            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+        }
+
+        SharedMaterialSameName(gameObject, "TV06", null);
+        gameObject = null;
+    }
+}
