@@ -21,7 +21,7 @@ public partial class MainF : MonoBehaviour
 			// num3 is the leader's position and anchors the minimap window. Before 6600 it stays
 			// pinned at 6600 so the start fills the map. Within 20 units of the finish it is
 			// frozen at distance+10 and num2 flags the end window.
-			num3 = RunV.gRacRunHor[RunV.gRacRunSortHor[1]];
+			num3 = (int)RunV.gRacRunHor[RunV.gRacRunSortHor[1]];
 			if ((float)num3 < 6600f)
 			{
 				num3 = 6600;
