@@ -81,6 +81,7 @@ public class Engine
 		}
 		Call("Update");
 		Call("OnGUI");
+		UnityEngine.Object.EndFrame();
 		foreach (string lUrl in Application.openedUrls)
 			Out.WriteLine("open " + lUrl);
 		Application.openedUrls.Clear();

@@ -310,44 +310,41 @@ public	virtual void MouseUp()
 			if(lGateDelateOK == false && RunV.gRacStatus == 6)
 			{
 				// 由開閘時間控制
-				if(RunV.gRacRaceHint == 2 || RunV.gRacRaceHint == 4)
+				// On go level 1 of a trial race (hint 2 or 4) the start tutorial panel has to be closed
+				// before the gate-stop button works; in every other race the button works at once.
+				if((RunV.gRacRaceHint == 2 || RunV.gRacRaceHint == 4) && GoMainF.gSelectGoLevel == 1 && gStartingLearningFinish == false)
 				{
-					// On go level 1 the start tutorial panel has to be closed before the gate-stop
-					// button works.
-					if(GoMainF.gSelectGoLevel == 1 && gStartingLearningFinish == false)
+					if(ControlF.isMouseUp(ButStartingLearningClose, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey() == lTrue)
 					{
-						if(ControlF.isMouseUp(ButStartingLearningClose, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey() == lTrue)
-						{
-							gStartingLearningFinish = true;
-							
-							SoundF.SoundPlay(0,SoundF.AudClick,SoundF.gSoundVolume,false);
-							isPress = true;
-						}
+						gStartingLearningFinish = true;
+						
+						SoundF.SoundPlay(0,SoundF.AudClick,SoundF.gSoundVolume,false);
+						isPress = true;
 					}
-					else
+				}
+				else
+				{
+					if(ControlF.isMouseUp(ButGateStop, lPressPos.x, lPressPos.y))
 					{
-						if(ControlF.isMouseUp(ButGateStop, lPressPos.x, lPressPos.y))
+						// The gate delay is the absolute gap between the two gate flags.
+						if(lGateStartingFlag >= lGateControlFlag)
 						{
-							// The gate delay is the absolute gap between the two gate flags.
-							if(lGateStartingFlag >= lGateControlFlag)
-							{
-								RunV.gRacRunGateDelate[RunV.gRacUserControlHorse] = (int)(lGateStartingFlag - lGateControlFlag);
-							}
-							else if(lGateControlFlag > lGateStartingFlag)
-							{
-								RunV.gRacRunGateDelate[RunV.gRacUserControlHorse] = (int)(lGateControlFlag - lGateStartingFlag);
-							}
-							
-							RunV.gRacRunGateDelate_Store = RunV.gRacRunGateDelate[RunV.gRacUserControlHorse];
-							// Converts the delay to a percentage out of 300 with one decimal: a
-							// delay of 30 gives (300-30)/300*100 = 90.0.
-							RunV.gRacRunGateDelate_ToServer = PubF.Round(((300-RunV.gRacRunGateDelate_Store)/300f) * 100f , 1);
-							
-							lGateDelateOK = true;
-							
-							SoundF.SoundPlay(0,SoundF.AudClick,SoundF.gSoundVolume,false);
-							isPress = true;
+							RunV.gRacRunGateDelate[RunV.gRacUserControlHorse] = (int)(lGateStartingFlag - lGateControlFlag);
 						}
+						else if(lGateControlFlag > lGateStartingFlag)
+						{
+							RunV.gRacRunGateDelate[RunV.gRacUserControlHorse] = (int)(lGateControlFlag - lGateStartingFlag);
+						}
+						
+						RunV.gRacRunGateDelate_Store = RunV.gRacRunGateDelate[RunV.gRacUserControlHorse];
+						// Converts the delay to a percentage out of 300 with one decimal: a
+						// delay of 30 gives (300-30)/300*100 = 90.0.
+						RunV.gRacRunGateDelate_ToServer = PubF.Round(((300-RunV.gRacRunGateDelate_Store)/300f) * 100f , 1);
+						
+						lGateDelateOK = true;
+						
+						SoundF.SoundPlay(0,SoundF.AudClick,SoundF.gSoundVolume,false);
+						isPress = true;
 					}
 				}
 			}

@@ -3495,6 +3495,97 @@ public class RunF : MonoBehaviour {
 	}
 	
 	/// <summary>
+	/// Turns a horse's data into its running state and clears what the last race left in it.
+	/// RunningMethod is the method digit and four percentages of the way from MinSpeed to
+	/// MaxSpeed: Per1 to Per3 are the paces of the three sections, Per4 the speed from which a
+	/// bend pushes the horse out. Example: MinSpeed 700, MaxSpeed 950 and 40 give 800. TopSpeed
+	/// is the click gain (first two digits) and the top power, 20 to a point of the last four
+	/// ("303500" gives 70000), so that a well-paced horse reaches the post near the 32000 below
+	/// which the final run slows. Power is the distance's default, and the final run's maximum
+	/// starts lower on longer races by what CalMaxSpeedDependDistance takes off MaxSpeed. A
+	/// computer horse leaves the gate up to 150-Starting late; the user's horse gets the stored
+	/// gate delay (300 until the gate-stop sets it, the recorded one in a replay).
+	/// </summary>
+	public static void CalHorseRunningValue(int lHorseNo) {
+		string Ls_Method = RunV.gRacHORRunningMethod[lHorseNo];
+		float Lf_MinSpeed = RunV.gRacHORMinSpeed[lHorseNo];
+		float Lf_Range = RunV.gRacHORMaxSpeed[lHorseNo] - Lf_MinSpeed;
+		UnityScript.Lang.Array Ls_Pos = PubF.getData2(RunV.gRacHORRunningMethodPos[lHorseNo], "~");
+		
+		RunV.gRacHORRunningMethodType[lHorseNo] = (int) PubF.Val(PubF.Left(Ls_Method, 1));
+		RunV.gRacHORRunningMethodPer1[lHorseNo] = Lf_MinSpeed + Lf_Range*(float) PubF.Val(PubF.Mid(Ls_Method, 2, 2))/100;
+		RunV.gRacHORRunningMethodPer2[lHorseNo] = Lf_MinSpeed + Lf_Range*(float) PubF.Val(PubF.Mid(Ls_Method, 4, 2))/100;
+		RunV.gRacHORRunningMethodPer3[lHorseNo] = Lf_MinSpeed + Lf_Range*(float) PubF.Val(PubF.Mid(Ls_Method, 6, 2))/100;
+		RunV.gRacHORRunningMethodPer4[lHorseNo] = Lf_MinSpeed + Lf_Range*(float) PubF.Val(PubF.Mid(Ls_Method, 8, 2))/100;
+		RunV.gRacHORRunningMethodCurPer1[lHorseNo] = RunV.gRacHORRunningMethodPer1[lHorseNo];
+		RunV.gRacHORRunningMethodCurPer2[lHorseNo] = RunV.gRacHORRunningMethodPer2[lHorseNo];
+		RunV.gRacHORRunningMethodCurPer3[lHorseNo] = RunV.gRacHORRunningMethodPer3[lHorseNo];
+		// "~1~2~3~" gives P1 to P3 and leaves P4 at 0, which the race reads as no fourth place.
+		RunV.gRacHORRunningMethodP1[lHorseNo] = (int) PubF.ArrayNum(Ls_Pos, 1);
+		RunV.gRacHORRunningMethodP2[lHorseNo] = (int) PubF.ArrayNum(Ls_Pos, 2);
+		RunV.gRacHORRunningMethodP3[lHorseNo] = (int) PubF.ArrayNum(Ls_Pos, 3);
+		RunV.gRacHORRunningMethodP4[lHorseNo] = (int) PubF.ArrayNum(Ls_Pos, 4);
+		
+		// The power bar shows CurPower against MaxPower*100.
+		RunV.gRacRunCurPower[lHorseNo] = getDefaultMaxPower(RunV.gRacDistance);
+		RunV.gRacHORMaxPower[lHorseNo] = RunV.gRacRunCurPower[lHorseNo]/100;
+		RunV.gRacHORTopPower[lHorseNo] = (int) PubF.Val(PubF.Right(RunV.gRacHORTopSpeed[lHorseNo], 4));
+		RunV.gRacRunTopPower[lHorseNo] = RunV.gRacHORTopPower[lHorseNo]*20;
+		RunV.gRacRunCurTopPower[lHorseNo] = RunV.gRacRunTopPower[lHorseNo];
+		RunV.gRacRunTopAddSpeed[lHorseNo] = (int) PubF.Val(PubF.Left(RunV.gRacHORTopSpeed[lHorseNo], 2));
+		RunV.gRacRunCurMaxSpeed[lHorseNo] = RunV.gRacHORMaxSpeed[lHorseNo];
+		RunV.gRacRunAvgSpeedReduceSp[lHorseNo] = RunV.gRacHORMaxSpeed[lHorseNo] - CalMaxSpeedDependDistance(RunV.gRacLand, (int) RunV.gRacDistance, RunV.gRacHORMaxSpeed[lHorseNo]);
+		// The horse leaves the gate at its lowest speed, the floor of ReduceSpeed.
+		RunV.gRacRunCurSpeed[lHorseNo] = (RunV.gRacHORMinSpeed[lHorseNo] - 100) - (100 - RunV.gRacHORStarting[lHorseNo]);
+		if (RunV.gRacComputerControl[lHorseNo] == true) {
+			RunV.gRacRunGateDelate[lHorseNo] = (int) PubF.Int((object) (PubF.Rnd()*(150 - RunV.gRacHORStarting[lHorseNo])));
+		} else {
+			RunV.gRacRunGateDelate[lHorseNo] = RunV.gRacRunGateDelate_Store;
+		}
+		
+		RunV.gRacRunFinish[lHorseNo] = false;
+		RunV.gRacRunResult[lHorseNo] = 0;
+		RunV.gRacRunTime[lHorseNo] = 0;
+		RunV.gRacRunTime1[lHorseNo] = 0;
+		RunV.gRacRunTime2[lHorseNo] = 0;
+		RunV.gRacRunTime3[lHorseNo] = 0;
+		RunV.gRacRunTime4[lHorseNo] = 0;
+		RunV.gRacRunTime5[lHorseNo] = 0;
+		RunV.gRacRunTime6[lHorseNo] = 0;
+		RunV.gRacRunUserTime = 0;
+		RunV.gRacRunWind[lHorseNo] = 0;
+		RunV.gRacRunWinDistance[lHorseNo] = 0;
+		RunV.gRacRunAvgPos[lHorseNo] = 0;
+		RunV.gRacRunAvgSpeed1[lHorseNo] = 0;
+		RunV.gRacRunAvgSpeed2[lHorseNo] = 0;
+		RunV.gRacRunAvgSpeedReduce[lHorseNo] = 0;
+		RunV.gRacRunAccPos[lHorseNo] = 0;
+		RunV.gRacRunAccPosFlag[lHorseNo] = 0;
+		RunV.gRacRunAccSpeed1[lHorseNo] = 0;
+		RunV.gRacRunAccSpeedFlag1[lHorseNo] = 0;
+		RunV.gRacRunAccSpeed2[lHorseNo] = 0;
+		RunV.gRacRunAccSpeedFlag2[lHorseNo] = 0;
+		// A count of 0 makes the first step a full one.
+		RunV.gRacRunRemindCount[lHorseNo] = 0;
+		RunV.gRacRunRemindSpeed[lHorseNo] = 0;
+		RunV.gRacRunRemindSpeedFlag[lHorseNo] = 0;
+		RunV.gRacRunRemindSpeedMod[lHorseNo] = 0;
+		RunV.gRacRunRemindLeft[lHorseNo] = 0;
+		RunV.gRacRunRemindLeftFlag[lHorseNo] = 0;
+		RunV.gRacRunRemindLeftMod[lHorseNo] = 0;
+		RunV.gRacRunRemindLeftNext[lHorseNo] = 0;
+		RunV.gRacRunRemindLeftUserControl[lHorseNo] = false;
+		RunV.gRacRunRemindRight[lHorseNo] = 0;
+		RunV.gRacRunRemindRightFlag[lHorseNo] = 0;
+		RunV.gRacRunRemindRightMod[lHorseNo] = 0;
+		RunV.gRacRunRemindRightNext[lHorseNo] = 0;
+		RunV.gRacRunRemindRightUserControl[lHorseNo] = false;
+		RunV.gRacRunFindGoodPosFirst400[lHorseNo] = 0;
+		RunV.gRacUserActionClick[lHorseNo] = string.Empty;
+		RunV.gRacUserLastClick[lHorseNo] = string.Empty;
+	}
+	
+	/// <summary>
 	/// All positions are in hundredths of a metre. FirstDistance[n] is n×100 m from the start and
 	/// LastDistance[n] is n×100 m before the finish. Land 1 and 3 derive bend starts and ends from
 	/// the half-round lengths back from the finish.

@@ -14,7 +14,26 @@ namespace UnityEngine {
 
 		public virtual string name { get; set; } = string.Empty;
 
+		private static List<Object> gDestroyAtFrameEnd = new List<Object>();
+
+		/// <summary>
+		/// As in the engine, the object goes at the end of the frame.
+		/// </summary>
 		public static void Destroy(Object obj) {
+			if (obj != null)
+				gDestroyAtFrameEnd.Add(obj);
+		}
+
+		/// <summary>
+		/// Host: ends the frame, destroying what Destroy was called on.
+		/// </summary>
+		public static void EndFrame() {
+			foreach (Object lObject in gDestroyAtFrameEnd)
+				DestroyNow(lObject);
+			gDestroyAtFrameEnd.Clear();
+		}
+
+		private static void DestroyNow(Object obj) {
 			if (obj == null)
 				return;
 			GameObject lObject = obj as GameObject;
