@@ -160,6 +160,9 @@ namespace UnityEngine {
 		}
 
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect, GUIStyle horizontalScrollbar, GUIStyle verticalScrollbar) {
+			// As the engine does: the view scrolls no further than its content.
+			scrollPosition.x = Math.Clamp(scrollPosition.x, 0, Math.Max(viewRect.width - position.width, 0));
+			scrollPosition.y = Math.Clamp(scrollPosition.y, 0, Math.Max(viewRect.height - position.height, 0));
 			gOffsets.Push(Offset() + new Vector2(position.x - scrollPosition.x - viewRect.x, position.y - scrollPosition.y - viewRect.y));
 			return scrollPosition;
 		}
