@@ -14,6 +14,8 @@ public class SaveDataF : MonoBehaviour {
 	public static void DeleteAll () {
 		PreviewLabs.NewPlayerPrefs.DeleteAll();
 		PlayerPrefs.DeleteAll();
+		PreviewLabs.NewPlayerPrefs.Flush();
+		PlayerPrefs.Save();
 	}
 	
 	/// <summary>
