@@ -127,7 +127,6 @@ namespace UnityEngine {
 	public class AudioSource : Behaviour {
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1;
-		public bool loop { get; set; }
 		public bool isPlaying { get; private set; }
 
 		public int plays;

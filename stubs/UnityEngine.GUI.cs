@@ -42,8 +42,6 @@ namespace UnityEngine {
 	public class GUISkin : Object {
 		public GUIStyle label { get; set; } = new GUIStyle();
 		public GUIStyle textField { get; set; } = new GUIStyle();
-		public GUIStyle button { get; set; } = new GUIStyle();
-		public GUIStyle box { get; set; } = new GUIStyle();
 	}
 
 	/// <summary>
@@ -70,7 +68,6 @@ namespace UnityEngine {
 
 		public static Color color { get; set; } = Color.white;
 		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
-		public static int depth { get; set; }
 
 		public static GUISkin skin {
 			get { return gSkin; }

@@ -96,19 +96,11 @@ namespace UnityEngine {
 			return button == 0 && gHeld;
 		}
 
-		public static bool GetMouseButtonDown(int button) {
-			return button == 0 && gHeld && !gPrevHeld;
-		}
-
 		public static bool GetMouseButtonUp(int button) {
 			return button == 0 && !gHeld && gPrevHeld;
 		}
 
 		public static bool GetKeyDown(KeyCode key) {
-			return gKeys.Contains(key);
-		}
-
-		public static bool GetKey(KeyCode key) {
 			return gKeys.Contains(key);
 		}
 

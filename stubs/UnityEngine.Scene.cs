@@ -165,14 +165,6 @@ namespace UnityEngine {
 			return null;
 		}
 
-		public T[] GetComponents<T>() {
-			List<T> lFound = new List<T>();
-			foreach (Component lComponent in lComponents)
-				if (lComponent is T)
-					lFound.Add((T)(object)lComponent);
-			return lFound.ToArray();
-		}
-
 		public Component AddComponent(Type componentType) {
 			Component lComponent = (Component)Activator.CreateInstance(componentType);
 			lComponent.gameObject = this;
@@ -365,12 +357,10 @@ namespace UnityEngine {
 	}
 
 	/// <summary>
-	/// Legacy animation: any clip name has a state; Play records the clip played until Stop.
+	/// Legacy animation: any clip name has a state.
 	/// </summary>
 	public class Animation : Behaviour {
 		private Dictionary<string, AnimationState> lStates = new Dictionary<string, AnimationState>();
-		private string lPlaying;
-
 		public AnimationState this[string name] {
 			get {
 				AnimationState lState;
@@ -383,16 +373,10 @@ namespace UnityEngine {
 		}
 
 		public bool Play(string animation) {
-			lPlaying = animation;
 			return true;
 		}
 
 		public void Stop() {
-			lPlaying = null;
-		}
-
-		public bool IsPlaying(string name) {
-			return lPlaying == name;
 		}
 	}
 
