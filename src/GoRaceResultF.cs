@@ -610,6 +610,7 @@ public class GoRaceResultF:MonoBehaviour{
 			// even if the retry run is abandoned.
 			PubF.gCoin=PubF.gCoin-PubF.gCoinToRetry;
 			SaveDataF.SaveSetting();
+			SaveDataF.DataSave();
 
 			// gRacRetryTime counts paid retries. Back_Process resets it to 0, along with the
 			// chosen running style, when leaving the screen.
