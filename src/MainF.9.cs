@@ -268,7 +268,7 @@ public partial class MainF : MonoBehaviour
 								{
 									// The rival is rewound by the same fraction of its own step,
 									// to where it stood at the winner's exact finishing moment.
-									otherHor = RunV.gRacRunHor[rival] - Mathf.Floor(RunV.gRacRunTempDiffTime[winner] / RunV.gRacTimeFlag * (RunV.gRacRunHor[rival] - RunV.gRacRunTempHor[rival]));
+									otherHor = RunV.gRacRunHor[rival] - Mathf.Floor((float) RunV.gRacRunTempDiffTime[winner] / RunV.gRacTimeFlag * (RunV.gRacRunHor[rival] - RunV.gRacRunTempHor[rival]));
 									if (otherHor < RunV.gRacDistance * 100)
 									{
 										// The margin is the distance to the nearest rival still
