@@ -118,7 +118,6 @@ namespace UnityEngine {
 	/// </summary>
 	public static class Time {
 		public static float deltaTime { get; set; }
-		public static float time { get; set; }
 		public static int frameCount { get; set; }
 	}
 
