@@ -8,20 +8,19 @@ namespace PreviewLabs {
 		private static PrefsFile gFile = new PrefsFile("newplayerprefs.txt");
 
 		public static string GetString(string key, string defaultValue) {
-			string lValue;
-			return gFile.Values.TryGetValue(key, out lValue) ? lValue : defaultValue;
+			return gFile.GetString(key, defaultValue);
 		}
 
 		public static void SetString(string key, string value) {
-			gFile.Values[key] = value ?? string.Empty;
+			gFile.SetString(key, value);
 		}
 
 		public static void DeleteKey(string key) {
-			gFile.Values.Remove(key);
+			gFile.DeleteKey(key);
 		}
 
 		public static void DeleteAll() {
-			gFile.Values.Clear();
+			gFile.DeleteAll();
 		}
 
 		public static void Flush() {

@@ -20,12 +20,29 @@ namespace UnityEngine {
 			lFileName = lName;
 		}
 
-		internal Dictionary<string, string> Values {
+		private Dictionary<string, string> Values {
 			get {
 				if (lLoadedFrom != Application.persistentDataPath)
 					Load();
 				return lValues;
 			}
+		}
+
+		internal string GetString(string lKey, string lDefault) {
+			string lValue;
+			return Values.TryGetValue(lKey, out lValue) ? lValue : lDefault;
+		}
+
+		internal void SetString(string lKey, string lValue) {
+			Values[lKey] = lValue ?? string.Empty;
+		}
+
+		internal void DeleteKey(string lKey) {
+			Values.Remove(lKey);
+		}
+
+		internal void DeleteAll() {
+			Values.Clear();
 		}
 
 		private string FilePath() {
@@ -59,20 +76,19 @@ namespace UnityEngine {
 		private static PrefsFile gFile = new PrefsFile("playerprefs.txt");
 
 		public static string GetString(string key, string defaultValue) {
-			string lValue;
-			return gFile.Values.TryGetValue(key, out lValue) ? lValue : defaultValue;
+			return gFile.GetString(key, defaultValue);
 		}
 
 		public static void SetString(string key, string value) {
-			gFile.Values[key] = value ?? string.Empty;
+			gFile.SetString(key, value);
 		}
 
 		public static void DeleteKey(string key) {
-			gFile.Values.Remove(key);
+			gFile.DeleteKey(key);
 		}
 
 		public static void DeleteAll() {
-			gFile.Values.Clear();
+			gFile.DeleteAll();
 		}
 
 		public static void Save() {
