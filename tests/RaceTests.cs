@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class RaceTests
@@ -221,8 +222,9 @@ public class RaceTests
 		Assert.True(RunV.gRacRunResult[12] > 0);
 		string lLive = Result();
 		e.Run("key escape");
-		e.Run("frames 2");
+		e.Run("frames 5");
 		Assert.Equal("GoRaceResult", e.SceneName);
+		Assert.Single(Regex.Matches(e.Out.ToString(), "scene GoRaceResult"));
 
 		// Watching the replay: the broadcast view, and the last 400 m button runs on at once.
 		e.Run("key escape");

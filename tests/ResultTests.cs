@@ -14,9 +14,10 @@ public class ResultTests
 	/// <summary>
 	/// From GoMain: the race of the spot, run past the gate and quit (the rest runs at once), then
 	/// the finish as the race leaves it for a win or a loss of the player's horse, with its start
-	/// rate lGate and, in a win, its time (lTime, or just before the second horse's).
+	/// rate lGate and, in a win, its time (lTime, or just before the second horse's); with lSkip,
+	/// Escape skips the finish replay.
 	/// </summary>
-	static void RaceToResult(Engine e, string lSpot, bool lWin, float lGate = 90, long lTime = 0, int lHorse = 0)
+	static void RaceToResult(Engine e, string lSpot, bool lWin, float lGate = 90, long lTime = 0, int lHorse = 0, bool lSkip = false)
 	{
 		e.Run(lSpot);
 		e.Run("frames 20");
@@ -40,8 +41,8 @@ public class ResultTests
 		e.Run(TapQuit);
 		e.Run("frames 30");
 		e.Run(TapYes);
-		e.Run("until GoRaceResult 3000");
-		// GoRaceResult starts on the next frame.
+		e.Run("frames 2");
+		// The rest of the race has run; its finish replay leads to GoRaceResult.
 		int u = RunV.gRacUserControlHorse, p = Array.IndexOf(RunV.gRacRunResult, u);
 		int q = lWin ? 1 : (p == 1 ? 2 : p);
 		RunV.gRacRunResult[p] = RunV.gRacRunResult[q];
@@ -49,6 +50,9 @@ public class ResultTests
 		if (lWin)
 			RunV.gRacRunTime[u] = lTime > 0 ? lTime : RunV.gRacRunTime[RunV.gRacRunResult[2]] - 10;
 		RunV.gRacRunGateDelate_ToServer = lGate;
+		if (lSkip)
+			e.Run("key escape");
+		e.Run("until GoRaceResult 3000");
 		e.Run("frames 5");
 	}
 
@@ -145,8 +149,9 @@ public class ResultTests
 	{
 		string lFolder = Play.NewFolder();
 		Engine e = Play.NewPlayer(lFolder);
-		RaceToResult(e, TapSpot1, true);
+		RaceToResult(e, TapSpot1, true, lSkip: true);
 		long lTime = RunV.gRacRunTime[RunV.gRacUserControlHorse];
+		// The mission sheet first, from the one load of the result scene.
 		Assert.Equal(4, GoRaceResultF.gRaceResultScreen);
 		Assert.Equal(lTime, GoMainF.gGRA_UserRaceTime[1]);
 		Assert.Equal(1, PubF.gUserNoofStar);
