@@ -44,7 +44,6 @@ public class Engine
 			throw new InvalidOperationException("no scene " + lScene);
 		GameObject.ResetScene();
 		SceneName = lScene;
-		Application.loadedLevelName = lScene;
 		Script = (MonoBehaviour)Activator.CreateInstance(Scenes[lScene]);
 		if (Script is GoRaceCardF) {
 			((GoRaceCardF)Script).RSShirtSmall = new RenderTexture(128, 128, 24);

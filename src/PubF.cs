@@ -644,10 +644,6 @@ public class PubF : MonoBehaviour {
 	public static string DecodeStr(string lText) {
 		if (lText == null || lText == string.Empty)
 			return string.Empty;
-		try {
-			return Encoding.UTF8.GetString(Convert.FromBase64String(lText));
-		} catch (FormatException) {
-			return lText;
-		}
+		return Encoding.UTF8.GetString(Convert.FromBase64String(lText));
 	}
 }

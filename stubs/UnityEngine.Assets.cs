@@ -27,13 +27,10 @@ namespace UnityEngine {
 	}
 
 	public class Texture2D : Texture {
-		public TextureFormat format { get; private set; }
-
 		public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) {
 		}
 
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap) : base(width, height) {
-			this.format = format;
 		}
 
 		/// <summary>

@@ -1,22 +1,16 @@
 // Stand-in for the Unity engine's UnityEngine namespace: only the members this game calls, for
 // running it without the engine. This file: input, time, screen, device and application, all
 // fed or read by the host that plays the engine's part.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine {
 
 	public enum KeyCode {
-		None = 0,
 		Escape = 27,
 	}
 
 	public enum TouchPhase {
-		Began = 0,
 		Moved = 1,
-		Stationary = 2,
-		Ended = 3,
-		Canceled = 4,
 	}
 
 	public struct Touch {
@@ -122,9 +116,6 @@ namespace UnityEngine {
 	}
 
 	public enum ScreenOrientation {
-		Unknown = 0,
-		Portrait = 1,
-		PortraitUpsideDown = 2,
 		LandscapeLeft = 3,
 		LandscapeRight = 4,
 	}
@@ -140,35 +131,24 @@ namespace UnityEngine {
 	}
 
 	/// <summary>
-	/// The game's log: silent unless the host sets enabled, then written to standard error.
+	/// The game's log: silent.
 	/// </summary>
 	public static class Debug {
-		public static bool enabled = false;
-
 		public static void Log(object message) {
-			if (enabled)
-				Console.Error.WriteLine(message);
 		}
 	}
 
 	/// <summary>
 	/// What the game asks of the application is recorded for the host: requestedLevel (the
 	/// scene to load, null when none), quitRequested and openedUrls. persistentDataPath is the
-	/// save folder: the environment variable GAME_DATA, else "./data".
+	/// save folder, set by the host.
 	/// </summary>
 	public static class Application {
 		public static string requestedLevel;
 		public static bool quitRequested;
 		public static List<string> openedUrls = new List<string>();
 
-		public static string loadedLevelName { get; set; } = string.Empty;
-
-		public static string persistentDataPath { get; set; } = DefaultDataPath();
-
-		private static string DefaultDataPath() {
-			string lData = Environment.GetEnvironmentVariable("GAME_DATA");
-			return string.IsNullOrEmpty(lData) ? "./data" : lData;
-		}
+		public static string persistentDataPath { get; set; }
 
 		public static void LoadLevel(string name) {
 			requestedLevel = name;

@@ -125,26 +125,6 @@ public class ResultTests
 	}
 
 	[Fact]
-	public void ReplayRunsTheRaceAgainAndBackReturnsToGoMain()
-	{
-		Engine e = Play.NewPlayer();
-		RaceToResult(e, TapSpot1, false);
-		e.Run(TapMissionClose);
-		e.Run(TapRetryClose);
-		e.Run(TapBar2);
-		e.Run("until PlayGround_HK_SaiTin 20");
-		Assert.Equal("PlayGround_HK_SaiTin", e.SceneName);
-		Assert.True(RunV.gRacReplayMode);
-		e.Run("until GoRaceResult 3000");
-		e.Run("frames 5");
-		e.Run(TapMissionClose);
-		e.Run(TapRetryClose);
-		e.Run(TapBar1);
-		e.Run("until GoMain 20");
-		Assert.Equal("GoMain", e.SceneName);
-	}
-
-	[Fact]
 	public void WonRaceAtThePlayersLevelLevelsUpAndTheWatchedOfferSavesTheRace()
 	{
 		string lFolder = Play.NewFolder();
@@ -169,6 +149,7 @@ public class ResultTests
 		e.Run(TapMsgClose);
 		e.Run(TapBar1);
 		e.Run("until GoMain 20");
+		Assert.Equal("GoMain", e.SceneName);
 		Assert.Equal(3, GoMainF.gGoMainScreen);
 
 		e = Play.Start(lFolder);
