@@ -107,9 +107,7 @@ public static void DrawSimpleTexture(Texture lTexture, int lLeft, int lTop, int 
 				}
 			}
 			GUI.color = new Color(GUI.color.r , GUI.color.g, GUI.color.b, gDTSInterval[lChannel] / 1000);
-			// The texture's own size is passed here, not lWidth and lHeight, so a pulsing texture
-			// is always drawn at native size.
-			DrawSimpleTexture(lTexture, lLeft, lTop, lTexture.width, lTexture.height, lScroll);						
+			DrawSimpleTexture(lTexture, lLeft, lTop, lWidth, lHeight, lScroll);						
 			// Restores the caller's tint so the alpha change does not leak into later GUI calls
 			// this frame.
 			GUI.color = lColor;
@@ -330,7 +328,7 @@ public static void DrawSimpleTexturePartial(Texture lTexture, int lLeft, int lTo
 {			
 	if (lTexture != null) {
 		if (lWRatio < 0) lWRatio = 0; else if (lWRatio > 1) lWRatio = 1;
-		if (lHRatio < 0) lHRatio = 1; else if (lHRatio > 1) lHRatio = 1;
+		if (lHRatio < 0) lHRatio = 0; else if (lHRatio > 1) lHRatio = 1;
 		if (lScroll == true) {
 			// The group clips the full-size texture to the given fraction of its width and height.
 			// For example, a ratio of 0.5 shows the left half.

@@ -851,11 +851,10 @@ public class GoMainF : MonoBehaviour
 		}
 		DrawF.DrawSimpleTexture(this.TexLEV_level_up_box[(int)this.lGoMainLevelUpNo], (int)277, (int)196);
 		this.lLevelUp_LightAngle = (float)(this.lLevelUp_LightAngle + 0.12f * PubF.gTimeElapsed);
-		// Once the angle passes 360 it is set to 10, so the value stays in range.
+		// Once the angle passes 360 one turn is taken off, so the value stays in range.
 		if (!(this.lLevelUp_LightAngle < 360))
 		{
 			this.lLevelUp_LightAngle -= 360;
-			this.lLevelUp_LightAngle = (float)10;
 		}
 		this.lLevelUp_LightAngle = DrawF.DrawTextureRotate(this.TexLEV_level_up_light, (int)569, (int)299, this.lLevelUp_LightAngle);
 		DrawF.DrawSimpleTexture(this.TexLEV_level_up_spot, (int)340, (int)241);

@@ -1860,11 +1860,11 @@ public class GoRaceCardF : MonoBehaviour
 		int y_Temp = 0;
 		int x_Temp = 1;
 		
-		// The timer is in milliseconds, from PubF.gTimeElapsed. Every 2000 ms it flips
-		// gDrawBarShrinkOn. While the flag is on, the segments gained from retries blink on top of
-		// the base bar. Subtracting 2000, rather than resetting to 0, keeps the rhythm steady when
-		// frames overrun.
-		gDrawBarInterval+= PubF.gTimeElapsed;
+		// The timer is in milliseconds, from PubF.gTimeElapsed, and advances once a pass, with the
+		// first bar. Every 2000 ms it flips gDrawBarShrinkOn. While the flag is on, the segments
+		// gained from retries blink on top of the base bar. Subtracting 2000, rather than
+		// resetting to 0, keeps the rhythm steady when frames overrun.
+		if (lType == 1) gDrawBarInterval+= PubF.gTimeElapsed;
 		if (gDrawBarInterval >= 2000) {
 			gDrawBarInterval -= 2000;
 			if (gDrawBarShrinkOn == b_Temp) {

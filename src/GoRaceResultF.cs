@@ -641,10 +641,11 @@ public class GoRaceResultF:MonoBehaviour{
 		RunV.gRacStoreAction_Pointer=0;
 		RunV.gRacStoreAction_AccCount=0;
 
-		// Resets the recorded replay actions and gate values, so a retry records a fresh run
-		// instead of appending to the previous one.
+		// Resets the recorded replay actions, gate values and record mark, so a retry records a
+		// fresh run instead of appending to the previous one.
 		RunV.gRacRunGateDelate_Store=300;
 		RunV.gRacRunGateDelate_ToServer=0;
+		gGoResult_WorldRecord=0;
 	}
 
 	public virtual void Back_Process(){

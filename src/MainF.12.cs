@@ -112,7 +112,7 @@ public partial class MainF : MonoBehaviour
                     lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
                     lCCDistance = (float)3000;
                     lCCAdj = new Vector3((float)250, (float)340, (float)(-400));
-                    lCCStatus = 121;
+                    lCCStatus = 12;
                     lCCSecond = (float)2;
                     lCCViewFrustum = (float)35;
                 }

@@ -286,12 +286,20 @@ public partial class MainF : MonoBehaviour
 				{
 					ObjWind.SetActive(true);
 				}
+				if (ObjFire.active)
+				{
+					ObjFire.SetActive(false);
+				}
 			}
 			else if (j == 2)
 			{
 				if (!ObjFire.active)
 				{
 					ObjFire.SetActive(true);
+				}
+				if (ObjWind.active)
+				{
+					ObjWind.SetActive(false);
 				}
 			}
 			else

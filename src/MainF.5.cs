@@ -403,7 +403,7 @@ virtual	public	void	CalHorsePos()
 					// Fixed 45-unit steps with the leftover kept, so race speed does not depend on
 					// frame rate. A 100-unit frame runs two steps and carries 10.
 					lRunInterval+=RunV.gTimeElapsed;
-					if(lRunInterval>=45)
+					while(lRunInterval>=45 && RunV.gRacStatus!=9)
 					{
 						lRunInterval-=45;
 						if(RunV.gRacRunHor[RunV.gRacRunSortHor[1]]>RunV.gRacLastDistance[2])
@@ -431,7 +431,7 @@ virtual	public	void	CalHorsePos()
 		{
 			case 8:
 				lRunInterval+=RunV.gTimeElapsed;
-				if(lRunInterval>=lRunReplyInterval)
+				while(lRunInterval>=lRunReplyInterval)
 				{
 					// lRunReplyInterval is set to 45 after the first step, so any earlier value
 					// affects only the first step.

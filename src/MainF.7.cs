@@ -172,9 +172,9 @@ public partial class MainF : MonoBehaviour
             gRunJockeyRenderer[num] = GameObject.Find(RuntimeServices.op_Addition("Ridder_Model", num.ToString()));
             if (num != 1)
             {
-                // Riders after the first start from horse 1's material before their own texture is
+                // Riders after the first start from rider 1's material before their own texture is
                 // applied.
-                gRunJockeyRenderer[num].GetComponent<Renderer>().sharedMaterial = gRunHorseRenderer[1].GetComponent<Renderer>().material;
+                gRunJockeyRenderer[num].GetComponent<Renderer>().sharedMaterial = gRunJockeyRenderer[1].GetComponent<Renderer>().material;
             }
 
             // Rider textures come from GoRaceCardF.TexJockey, indexed by the same runner number,

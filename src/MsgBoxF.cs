@@ -100,9 +100,8 @@ public class MsgBoxF : MonoBehaviour
 		MsgBoxF.gMessageMode = lMode;
 		MsgBoxF.gShowMsgBox = true;
 		MsgBoxF.gDisplayCount = 0;
-		// The layout is rebuilt on the next draw only while gMessageRestart is true, which the
-		// close paths set, so a new message shown before closing keeps the old wrapped lines.
-		MsgBoxF.gHitChange = true;
+		// The layout is rebuilt on the next draw, also when a message replaces one still shown.
+		MsgBoxF.gMessageRestart = true;
 	}
 	/// <summary>
 	/// Type 1 stores the target user; type 2 reuses lToUserName as the prefilled message text;

@@ -1213,11 +1213,7 @@ public class RunF : MonoBehaviour {
 				Bt_Act = "44";
 			}
 			
-		}
-		
-		// This second check is a separate if, not an else. When speed is 20 or more above the
-		// target it runs and replaces the result of the 40 check.
-		if (!(RunV.gRacRunCurSpeed[lHorseNo] - 20 < lAllowMaxSpeed)) {
+		} else if (!(RunV.gRacRunCurSpeed[lHorseNo] - 20 < lAllowMaxSpeed)) {
 			//停2下
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "44") {
 				Bt_Act = string.Empty;
@@ -1316,16 +1312,14 @@ public class RunF : MonoBehaviour {
 		string Bt_Act;
 		Bt_Act = string.Empty;
 		if (lRestrict == L_True && CheckRightHorse((int) (lHorseNo), (int) (10)) >= 2) {
-			// Right(prev, 2) is compared with the one-character "3" here and at 1206. That
-			// equality can only hold when the previous action string is a single "3".
-			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "3") {
+			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = "3";
 			} else {
 				Bt_Act = "33";
 			}
 			
 		} else if (lisRound == false && CheckRightHorse((int) (lHorseNo), (int) (100)) >= 100) {
-			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "3") {
+			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = "3";
 			} else {
 				Bt_Act = "33";
@@ -3260,7 +3254,6 @@ public class RunF : MonoBehaviour {
 		//End Switch
 		
 		RunV.gRacHORClass[lHorseNo] = RunV.gRacClass;
-		RunV.gRacHORWT[lHorseNo] = CalHorseWT((int) (lHorseNo));
 		
 		getRNDRunningMethod(RunV.gRacClass);
 		RunV.gRacHORRunningMethod[lHorseNo] = getRNDRunningMethod_RunningMethod;
@@ -3331,6 +3324,7 @@ public class RunF : MonoBehaviour {
 		RunV.gRacHORThird[lHorseNo] = 0;
 		RunV.gRacHORFourth[lHorseNo] = 0;
 		RunV.gRacHORLost[lHorseNo] = 0;
+		RunV.gRacHORWT[lHorseNo] = CalHorseWT((int) (lHorseNo));
 		RunV.gRacHORFatherID[lHorseNo] = 0;
 		RunV.gRacHORFather[lHorseNo] = string.Empty;
 		RunV.gRacHORMotherID[lHorseNo] = 0;

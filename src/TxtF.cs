@@ -970,7 +970,7 @@ public class TxtF : UnityEngine.MonoBehaviour
 	    GoRace_Mission5_wind = "爆风";
 	    GoRace_Mission5_fire = "爆火";
 	    GoRace_Mission6_down = "或以下";
-	    GoRace_Mission7_up = "以外";
+	    GoRace_Mission7_up = "或以上";
 	    GoRace_Mission7_down1 = "短距离";
 	    GoRace_Mission7_down2 = "之内";
 	    GoRace_Retry_Title = "再挑战一次";

@@ -197,7 +197,10 @@ public class RaceTests
 	public void PauseHoldsTheRaceQuitRunsTheRestAndTheReplaySkips()
 	{
 		Engine e = Level1Race();
+		// Steps of 45 ms keep up with the frames: 22 in 20 frames of 50 ms.
+		long lTotal = RunV.gRacTotalTime;
 		e.Run("frames 20");
+		Assert.True(RunV.gRacTotalTime - lTotal >= 22 * RunV.gRacTimeFlag, (RunV.gRacTotalTime - lTotal).ToString());
 		e.Run("pause");
 		Assert.Equal(TxtF.getMsg("GoRace_Pause"), MsgBoxF.gMessage);
 		float lLeader = Leader;

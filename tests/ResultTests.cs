@@ -12,10 +12,7 @@ public class ResultTests
 	static readonly string[] TapStyle = { null, "tap 164 390", "tap 248 390", "tap 332 390", "tap 416 390" };
 
 	/// <summary>
-	/// From GoMain: the race of the spot, run past the gate and quit (the rest runs at once), then
-	/// the finish as the race leaves it for a win or a loss of the player's horse, with its start
-	/// rate lGate and, in a win, its time (lTime, or just before the second horse's); with lSkip,
-	/// Escape skips the finish replay.
+	/// From GoMain: the race of the spot on the race card, then RunToResult.
 	/// </summary>
 	static void RaceToResult(Engine e, string lSpot, bool lWin, float lGate = 90, long lTime = 0, int lHorse = 0, bool lSkip = false)
 	{
@@ -29,6 +26,17 @@ public class ResultTests
 		if (lHorse > 0)
 			e.Run("tap 100 " + (110 + (lHorse - 1) * 40));
 		e.Run(TapBar2);
+		RunToResult(e, lWin, lGate, lTime, lSkip);
+	}
+
+	/// <summary>
+	/// The race run past the gate and quit (the rest runs at once), then the finish as the race
+	/// leaves it for a win or a loss of the player's horse, with its start rate lGate and, in a
+	/// win, its time (lTime, or just before the second horse's); with lSkip, Escape skips the
+	/// finish replay.
+	/// </summary>
+	static void RunToResult(Engine e, bool lWin, float lGate = 90, long lTime = 0, bool lSkip = false)
+	{
 		e.Run("until PlayGround_HK_SaiTin 50");
 		MainF m = (MainF)e.Script;
 		for (int i = 0; i < 100 && !m.lGateDelateOK; i++) {
@@ -111,7 +119,10 @@ public class ResultTests
 		string lFolder = Play.NewFolder();
 		Engine e = Play.NewPlayer(lFolder);
 		PubF.gCoin = 3;
-		RaceToResult(e, TapSpot1, false);
+		// Level 8's first win is its best time; a start rate under 80 % misses its mission.
+		PubF.gUserGoLevel = 8;
+		RaceToResult(e, TapSpot8, true, 70);
+		Assert.True(Play.Shows(e, TxtF.Race_WorldRecordTime));
 		e.Run(TapMissionClose);
 		e.Run(TapRetry);
 		e.Run("until PlayGround_HK_SaiTin 20");
@@ -119,6 +130,9 @@ public class ResultTests
 		Assert.False(RunV.gRacReplayMode);
 		Assert.Equal(1, RunV.gRacRetryTime);
 		Assert.Equal(3 - PubF.gCoinToRetry, PubF.gCoin);
+		// The retry lost: no record beside its winner.
+		RunToResult(e, false);
+		Assert.False(Play.Shows(e, TxtF.Race_WorldRecordTime));
 
 		Play.Start(lFolder).Run("until GoMain 10");
 		Assert.Equal(3 - PubF.gCoinToRetry, PubF.gCoin);
