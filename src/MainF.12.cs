@@ -510,8 +510,6 @@ public partial class MainF : MonoBehaviour
             // Ease parameters are taken only when the shot code changes, from the current values
             // at that moment. Later frames reuse them while CalNewCur steps each value toward its
             // target. Special shots repeat status 1 every frame, so they do not restart the ease.
-            // Segment 12's first shot shares code 121 with the 1000 special, so crossing between
-            // those two starts no new ease either.
             if (lCCOldStatus != lCCStatus)
             {
                 lCCFlagDistance = RunF.CalFlagBySecond(lCCDistance, lCCCurDistance, lCCSecond);
