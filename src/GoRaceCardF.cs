@@ -598,10 +598,6 @@ public class GoRaceCardF : MonoBehaviour
 	// Draw_GoRaceCard
 	public virtual void Draw_GoRaceCard() {
 		int a = 0;
-		int x = 0;
-		string tDayNight = string.Empty;
-		Color cColor;
-		int x_Temp = 0;
 		int y_Temp = 0;
 
 		if (gGoRaceCardInfo == 0) {
@@ -841,7 +837,6 @@ public class GoRaceCardF : MonoBehaviour
 	// Draw_Mission
 	public static void Draw_Mission(bool lResult) {
 		int x = 0;
-		int x_Temp = 1;
 		DrawF.Draw_Dark_BG();
 		DrawF.DrawSimpleTexture(TexMIS_mission_box,
 		                        118,45);
@@ -1343,7 +1338,6 @@ public class GoRaceCardF : MonoBehaviour
 	
 	// MouseDown
 	public virtual void MouseDown() {
-		int x_Temp = 0;
 		lPressPos = ControlF.MouseDownEvent();
 		
 		if (gGoRaceCardScreen == 0) {

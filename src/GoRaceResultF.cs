@@ -82,7 +82,6 @@ public class GoRaceResultF:MonoBehaviour{
 
 	/////////////////////////////////////////////////////////////////////////////////////////////////
 	public virtual void Init(){
-		int I=0;
 
 		SoundF.Prepare_AudioChannel(2);
 
@@ -104,7 +103,6 @@ public class GoRaceResultF:MonoBehaviour{
 	}
 	
 	public virtual void Init_Button(){
-		int I;
 
 		Input.ResetInputAxes();
 		Input.multiTouchEnabled=false;
@@ -126,7 +124,6 @@ public class GoRaceResultF:MonoBehaviour{
 	}
 
 	public virtual void LoadPrivateTexture(){
-		int I=0;
 	
 		TexPT_BG=(Texture2D)Resources.Load("PT_bg1");
 		TexBR_heading_w86=(Texture2D)Resources.Load("BR_heading_w86");
@@ -203,8 +200,6 @@ public class GoRaceResultF:MonoBehaviour{
 		int lHorNo=0;
 		int I;
 		int U=0;
-		string lStr=string.Empty;
-		Color lCol=new Color();
 
 		int lTop=0;
 		lTop=PubF.DrawSimpleHeader(TexBR_heading_w86,lTop,44,TxtF.Race_ResultNo,null);
@@ -299,7 +294,6 @@ public class GoRaceResultF:MonoBehaviour{
 	}
 
 	public virtual void MouseUp(){
-		bool lR=true;
 		int I=0;
 
 		lPressPos=ControlF.MouseUpEvent();
@@ -376,7 +370,6 @@ public class GoRaceResultF:MonoBehaviour{
 	}
 
 	public virtual void MouseDown(){
-		int I=0;
 
 		lPressPos=ControlF.MouseDownEvent();
 
@@ -410,7 +403,6 @@ public class GoRaceResultF:MonoBehaviour{
 	}
 
 	public virtual void Prepare_GoRaceFinish(){
-		int I=0;
 		bool lR=true,lN=false;
 
 		// A new best is recorded when no time is stored yet (0), when the new time is lower, or

@@ -6,7 +6,6 @@ public partial class MainF:MonoBehaviour
 virtual	public	void	SetGatePos()
 {
 	float	RDist;
-	float	RDiff;
 
 float	w;
 int	i;
@@ -258,8 +257,6 @@ Vector3	vPos;
 virtual	public	void	CalHorsePos()
 {
 	bool		lRDiff2;
-	int		i;
-	int		j;
 	int		k;
 
 

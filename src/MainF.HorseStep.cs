@@ -16,10 +16,6 @@ public partial class MainF : MonoBehaviour {
 		int b 					= 0;
 							
 		int g 					= 0;
-		int h 					= 0;
-		float i 					= 0;
-		int j 					= 0;
-		int k 					= 0;
 
 		GateHide();
 		

@@ -191,7 +191,6 @@ public partial class MainF : MonoBehaviour
     public new virtual void Prepare_BlackBoard()
     {
         GameObject gameObject = null;
-        int num = default(int);
         if (PubF.gDisplayLevel == 1)
         {
             Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard600"));

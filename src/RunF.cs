@@ -363,7 +363,6 @@ public class RunF : MonoBehaviour {
 	public static string getRNDRunningMethodPos(int lClass, string lRunningMethod) {
 		int Ln_Pos1 = 0;
 		int Ln_Pos2 = 0;
-		int Ln_Flag = 0;
 		string Ls_Temp = string.Empty;
 		
 		int Ln_Class = lClass;
@@ -849,7 +848,6 @@ public class RunF : MonoBehaviour {
 		int Ln_CheckDistance;
 		Ln_CheckDistance = 0;
 		bool Lb_ExistLeft;
-		bool Lb_ExistRight;
 		int Ln_FrontHorse;
 		Ln_FrontHorse = 0;
 		int Ln_CheckDistance2;
@@ -1427,10 +1425,8 @@ public class RunF : MonoBehaviour {
 	/// time. Only the user's horse has its text times refreshed.
 	/// </summary>
 	public static void CalRacTime(int lHorseNo) {
-		bool L_True = true;
 		long Ln_TempHor;
 		Ln_TempHor = 0;
-		int Ln_TotalTimeIndex = 0;
 		if (lHorseNo == 0) {
 			Ln_TempHor = 0;
 			for (int Ln_Count = 1; Ln_Count <= RaceF.gNoofRacingHorse; Ln_Count++) {
@@ -1721,7 +1717,6 @@ public class RunF : MonoBehaviour {
 	/// give 880.
 	/// </summary>
 	public static void ReduceSpeed(int lHorseNo, float lReduceFlag) {
-		int Ln_ReduceHORSpeed = 0;
 		if (RunV.gRacRunFinish[lHorseNo] == false) {
 			if (!(RunV.gRacRunCurSpeed[lHorseNo] <= (RunV.gRacHORMinSpeed[lHorseNo] - 100) - (100 - RunV.gRacHORStarting[lHorseNo]))) {
 				RunV.gRacRunCurSpeed[lHorseNo] = RunV.gRacRunCurSpeed[lHorseNo] - lReduceFlag;
@@ -2176,7 +2171,6 @@ public class RunF : MonoBehaviour {
 	/// and 6.
 	/// </summary>
 	public static int getLandDifferent(int lHorseNo) {
-		bool L_False = false;
 		float Lf_WD = 0;
 		int Ln_WeatherSpeedDropFlag;
 		Ln_WeatherSpeedDropFlag = 0;
