@@ -117,8 +117,7 @@ public class AdvViewF : MonoBehaviour
 	}
 
 	public static bool MouseMove(){
-		bool a = false;
-		return a;
+		return false;
 	}	
 	/// <summary>
 	/// Type 1 grants nothing; type 2 adds one coin, saves, closes the screen and shows a success

@@ -157,7 +157,6 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void Init()
 	{
-		bool isDone = true;
 		this.AudLevelUp = (AudioClip)Resources.Load("LevelUp", typeof(AudioClip));
 		SoundF.Prepare_AudioChannel(1);
 		this.Init_Button();
@@ -169,7 +168,7 @@ public class GoMainF : MonoBehaviour
 		this.GetStartLevel();
 		// The race list and the per-level records load only once per run. gFirstLoad is static, so
 		// it survives when the scene is loaded again.
-		if (GoMainF.gFirstLoad == isDone)
+		if (GoMainF.gFirstLoad)
 		{
 			GoMainF.gFirstLoad = false;
 			GoRaceF.getGO_RaceList();
@@ -301,8 +300,7 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool isDone = true;
-		if (!PubF.gSystemProcessing && GoMainF.gGoMainScreen == 0 && PubF.PressEscapeKey() == isDone)
+		if (!PubF.gSystemProcessing && GoMainF.gGoMainScreen == 0 && PubF.PressEscapeKey())
 		{
 			SoundF.SoundPlay((int)0, SoundF.AudClose, SoundF.gSoundVolume, false);
 			this.Back_Process();
@@ -349,8 +347,7 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void CheckMsgBoxResult()
 	{
-		bool isDone = true;
-		if (this.lConfirmExit == isDone && MsgBoxF.gMessageMode == (int)0)
+		if (this.lConfirmExit && MsgBoxF.gMessageMode == (int)0)
 		{
 			if (MsgBoxF.gMessageResult == (int)1)
 			{
@@ -836,7 +833,6 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_LevelUp()
 	{
-		bool isDone = true;
 		DrawF.Draw_Dark_BG();
 		DrawF.DrawSimpleTexture(this.TexLEV_level_up_box_bg, (int)267, (int)110);
 		this.lGoMainBGInterval = (float)(this.lGoMainBGInterval + PubF.gTimeElapsed);
@@ -865,7 +861,7 @@ public class GoMainF : MonoBehaviour
 			PubF.DrawGoRaceNo((int)336, (int)254, PubF.gUserGoLevel - 1, false);
 		}
 		PubF.DrawGoRaceNo((int)517, (int)254, PubF.gUserGoLevel, false);
-		if (this.lNextLevelSound == isDone)
+		if (this.lNextLevelSound)
 		{
 			this.lNextLevelSound = false;
 			SoundF.SoundPlay((int)0, this.AudLevelUp, SoundF.gSoundVolume + (float)0.4, false);
@@ -877,7 +873,6 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseUp()
 	{
-		bool isDone = true;
 		int I = (int)0;
 		this.lPressPos = ControlF.MouseUpEvent();
 		this.isPress = false;
@@ -942,7 +937,7 @@ public class GoMainF : MonoBehaviour
 		{
 			if (GoMainF.gGoMainScreen == 1)
 			{
-				if (!this.isPress && (ControlF.isMouseUp(this.ButRaceDetailClose, this.lPressPos.x, this.lPressPos.y) || PubF.PressEscapeKey() == isDone))
+				if (!this.isPress && (ControlF.isMouseUp(this.ButRaceDetailClose, this.lPressPos.x, this.lPressPos.y) || PubF.PressEscapeKey()))
 				{
 					GoMainF.gGoMainScreen = (int)0;
 					SoundF.SoundPlay((int)0, SoundF.AudClose, SoundF.gSoundVolume, false);
@@ -963,7 +958,7 @@ public class GoMainF : MonoBehaviour
 				if (!this.isPress && GoMainF.gGRA_UserRaceTime[(int)GoMainF.gSelectGoLevel] > 0 && ControlF.isMouseUp(this.ButRecordTimeReplay, this.lPressPos.x, this.lPressPos.y))
 				{
 					GoRaceF.getGO_RaceDetail(GoRaceF.gGRA_GRD_No[GoMainF.gSelectGoLevel]);
-					GoMainF.gRaceReplayMode = isDone;
+					GoMainF.gRaceReplayMode = true;
 					GoMainF.gSaveRecordReplayMode = false;
 					this.PrepareRecordTimeDetail();
 					SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
@@ -976,7 +971,7 @@ public class GoMainF : MonoBehaviour
 				{
 					// Closing level-up jumps the selection and the page to the newly reached
 					// level.
-					if (!this.isPress && (ControlF.isMouseUp(this.ButLevelUpClose, this.lPressPos.x, this.lPressPos.y) || PubF.PressEscapeKey() == isDone))
+					if (!this.isPress && (ControlF.isMouseUp(this.ButLevelUpClose, this.lPressPos.x, this.lPressPos.y) || PubF.PressEscapeKey()))
 					{
 						GoMainF.gSelectGoLevel = PubF.gUserGoLevel;
 						this.GetStartLevel();
@@ -1023,8 +1018,7 @@ public class GoMainF : MonoBehaviour
 	}
 	public virtual void MouseMove()
 	{
-		bool isDone = true;
-		if (ControlF.gMouseMove == isDone)
+		if (ControlF.gMouseMove)
 		{
 			this.lPressPos = ControlF.MouseMoveEvent();
 			ControlF.gMouseMove = false;
@@ -1073,15 +1067,14 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public static void RaceCardStart()
 	{
-		bool isDone = true;
 		if (!GoMainF.gRaceReplayMode)
 		{
 			GoMainF.gGoMainScreen = (int)0;
 		}
-		if (GoMainF.gRaceReplayMode == isDone)
+		if (GoMainF.gRaceReplayMode)
 		{
 			int lNo = (int)0;
-			if (GoMainF.gSaveRecordReplayMode == isDone)
+			if (GoMainF.gSaveRecordReplayMode)
 			{
 				lNo = (int)UserInfoF.gSaveRecord_HOR_No;
 			}
@@ -1101,7 +1094,7 @@ public class GoMainF : MonoBehaviour
 		}
 		GoRaceCardF.StartGoRaceRun();
 		LoadingBoxF.gLastLoadingScene = "GoMain";
-		LoadingBoxF.gShowLoadingBox = isDone;
+		LoadingBoxF.gShowLoadingBox = true;
 		LoadingBoxF.gLoadingScene = "GoRaceCard";
 	}
 	/// <summary>

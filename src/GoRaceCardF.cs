@@ -165,7 +165,6 @@ public class GoRaceCardF : MonoBehaviour
 	
 	// Init
 	public virtual void Init() {
-		bool b_Temp = true;
 		int x_Temp = 0;
 		int y_Temp = 0;
 		bool tPrepare = false;
@@ -268,7 +267,7 @@ public class GoRaceCardF : MonoBehaviour
 			long rUserID = 0;
 			string rUserName =string.Empty;
 			// Change Save Record Mode
-			if (GoMainF.gSaveRecordReplayMode == b_Temp) {
+			if (GoMainF.gSaveRecordReplayMode) {
 				rHorseNo = UserInfoF.gSaveRecord_HOR_No;
 				rUserID = PubF.gUserID;
 				rUserName = PubF.gUserName;
@@ -522,10 +521,9 @@ public class GoRaceCardF : MonoBehaviour
 	
 	// CheckMsgBoxResult
 	public virtual void CheckMsgBoxResult() {
-		bool b_Temp = true;
 		// The reply is acted on only once the box has closed, shown by a message mode of 0. The
 		// flag is then cleared so the link opens at most once per request.
-		if ((lConfirmYoutube == b_Temp) && (MsgBoxF.gMessageMode == 0)) {
+		if ((lConfirmYoutube) && (MsgBoxF.gMessageMode == 0)) {
 			if (MsgBoxF.gMessageResult == 1) {
 				// Yes
 				Application.OpenURL("https://youtu.be/"+RunV.gRacYoutube);
@@ -545,14 +543,13 @@ public class GoRaceCardF : MonoBehaviour
 	
 	//Draw_Main
 	public virtual void Draw_Main() {
-		bool b_Temp = true;
 		
 		// Back Button
 		DrawF.DrawButtonDown(PubF.TexPT_backButton2,
 		                     (int)PubF.gLButton1.xMin,
 		                     (int)PubF.gLButton1.yMin,lMDBack);
 		// RaceRun Button
-		if (GoMainF.gRaceReplayMode == b_Temp) {
+		if (GoMainF.gRaceReplayMode) {
 			DrawF.DrawButtonDown(PubF.TexPT_btn_replay,
 			                     (int)PubF.gLButton2.xMin,
 			                     (int)PubF.gLButton2.yMin,lMDRaceRun, false,
@@ -863,7 +860,6 @@ public class GoRaceCardF : MonoBehaviour
 	// Draw_MissionDetail
 	public static int Draw_MissionDetail(int lNo,int lLeft,int lTop,bool lResult) {
 		// Variable
-		bool b_Temp = true;
 		int x_Temp = lNo;
 		if (gMission[lNo] != string.Empty) {
 			// BG
@@ -917,7 +913,7 @@ public class GoRaceCardF : MonoBehaviour
 					                     4,false);
 					// With lResult set, pass or fail marks are shown from the last run. Otherwise
 					// only the goal is drawn.
-					if (lResult == b_Temp) {
+					if (lResult) {
 						if (RunV.gRacRunResult[1] == RunV.gRacUserControlHorse) {
 							DrawF.DrawSimpleTexture(TexMIS_chop_pass,
 							                        550,lTop-3,true);
@@ -927,7 +923,7 @@ public class GoRaceCardF : MonoBehaviour
 						}
 					}
 				} else if (gMission_NoofHorse <= RaceF.gNoofRacingHorse) {
-					if (lResult == b_Temp) {
+					if (lResult) {
 						// Set Fail First
 						bool lPassResult = false;
 						Draw_HorseNo(373,lTop+18,RunV.gRacUserControlHorse,true);
@@ -945,7 +941,7 @@ public class GoRaceCardF : MonoBehaviour
 								}
 							}
 						}
-						if (lPassResult == b_Temp) {
+						if (lPassResult) {
 							DrawF.DrawSimpleTexture(TexMIS_chop_pass,
 							                        550,lTop-3,true);
 						} else {
@@ -1011,7 +1007,7 @@ public class GoRaceCardF : MonoBehaviour
 				}
 
 				// Check Pass
-				if (lResult == b_Temp) {
+				if (lResult) {
 					bool lPassResult = true;
 					if (PubF.Right(gMission[2],1) == "+") {
 						if (RunV.gRacRunGateDelate_ToServer < tTemp) {
@@ -1022,7 +1018,7 @@ public class GoRaceCardF : MonoBehaviour
 							lPassResult = false;
 						}
 					}
-					if (lPassResult == b_Temp) {
+					if (lPassResult) {
 						DrawF.DrawSimpleTexture(TexMIS_chop_pass,
 						                        550,lTop-3,true);
 					} else {
@@ -1047,7 +1043,7 @@ public class GoRaceCardF : MonoBehaviour
 				                     Color.white,PubF.gDefaultColor,
 				                     3,false);
 				// Check Pass
-				if (lResult == b_Temp) {
+				if (lResult) {
 					float tR1 = 0;
 					if (RunV.gRacRunAccPosFlag[RunV.gRacUserControlHorse] > 0) {
 						tR1 = PubF.Round(RunV.gRacRunAccPos[RunV.gRacUserControlHorse]/(RunV.gRacRunAccPosFlag[RunV.gRacUserControlHorse]*1.0f),1);
@@ -1079,7 +1075,7 @@ public class GoRaceCardF : MonoBehaviour
 					                     3,false);
 				}
 				// Check Pass
-				if (lResult == b_Temp) {
+				if (lResult) {
 					// The mission value 1 or 2 must equal the recorded inside or outside run.
 					if (RunV.gRacRunInOutSide == PubF.Val(gMission[lNo])) {
 						DrawF.DrawSimpleTexture(TexMIS_chop_pass,
@@ -1108,7 +1104,7 @@ public class GoRaceCardF : MonoBehaviour
 					                     3,false);
 				}
 				// Check Pass
-				if (lResult == b_Temp) {
+				if (lResult) {
 					// Set Fail First
 					x_Temp = 0;
 					// The wind reading is mapped to level 0, 1 or 2. The goal passes when the
@@ -1136,7 +1132,7 @@ public class GoRaceCardF : MonoBehaviour
 				                  367,lTop,200,69,4,Color.yellow,
 				                  true);
 				// Check Pass
-				if (lResult == b_Temp) {
+				if (lResult) {
 					// This passes when the run time is at or under the mission time.
 					if (RunV.gRacRunTime[RunV.gRacUserControlHorse] <= PubF.Val(gMission[lNo])) {
 						DrawF.DrawSimpleTexture(TexMIS_chop_pass,
@@ -1182,7 +1178,7 @@ public class GoRaceCardF : MonoBehaviour
 				}
 				
 				// Check Pass
-				if (lResult == b_Temp) {
+				if (lResult) {
 					// Winning is required first. The margin only decides a pass once the player's
 					// horse has won.
 					if (RunV.gRacRunResult[1] != RunV.gRacUserControlHorse) {
@@ -1216,7 +1212,6 @@ public class GoRaceCardF : MonoBehaviour
 	
 	// MouseUp
 	public virtual void MouseUp() {
-		bool b_Temp = true;
 		int x_Temp = 0;
 		
 		lPressPos = ControlF.MouseUpEvent();
@@ -1228,7 +1223,7 @@ public class GoRaceCardF : MonoBehaviour
 			if (isPress == false) {
 				// Back
 				if ((ControlF.isMouseUp(ButBack,lPressPos.x,lPressPos.y)) ||
-				    (PubF.PressEscapeKey() == b_Temp)) {
+				    (PubF.PressEscapeKey())) {
 					Back_Process();
 					SoundF.SoundPlay(0,SoundF.AudClose,SoundF.gSoundVolume,false);
 					isPress = true;
@@ -1299,7 +1294,7 @@ public class GoRaceCardF : MonoBehaviour
 			if (isPress == false) {
 				if (GoMainF.gRaceReplayMode == false) {
 					for (x_Temp=1;x_Temp<=(ButSelectHorse.Length-1);x_Temp++) {
-						if ((PubF.CheckInArea(lPressPos,lRaceScrollDispArea) == b_Temp) &&
+						if ((PubF.CheckInArea(lPressPos,lRaceScrollDispArea)) &&
 						    (ControlF.isMouseUp(ButSelectHorse[x_Temp],lPressPos.x,lPressPos.y)) &&
 						    (lSelectDispHorseNo != x_Temp)) {
 							// When the seat moves, the old seat goes back to its stored jockey
@@ -1326,7 +1321,7 @@ public class GoRaceCardF : MonoBehaviour
 			if (isPress == false) {
 				// Back
 				if ((ControlF.isMouseUp(ButMissionBack,lPressPos.x,lPressPos.y)) ||
-				    (PubF.PressEscapeKey() == b_Temp)) {
+				    (PubF.PressEscapeKey())) {
 					gGoRaceCardScreen = 0;
 					SoundF.SoundPlay(0,SoundF.AudClose,SoundF.gSoundVolume,false);
 					isPress = true;
@@ -1352,9 +1347,8 @@ public class GoRaceCardF : MonoBehaviour
 	
 	// MouseMove
 	public virtual void MouseMove() {
-		bool b_Temp = true;
 		
-		if (ControlF.gMouseMove == b_Temp) {
+		if (ControlF.gMouseMove) {
 			lPressPos = ControlF.MouseMoveEvent();
 			
 			if (gGoRaceCardScreen == 0) {
@@ -1464,10 +1458,9 @@ public class GoRaceCardF : MonoBehaviour
 	
 	// StartGoRaceRun
 	public static void StartGoRaceRun() {
-		bool b_Temp = true;
 		int x_Temp = 0;
 		// Replay Mode
-		if (GoMainF.gRaceReplayMode == b_Temp) {
+		if (GoMainF.gRaceReplayMode) {
 			RunV.gRacReplayMode = true;
 		}
 		// An existing server seed is reused, so a replay produces the same race. A new seed is
@@ -1848,7 +1841,6 @@ public class GoRaceCardF : MonoBehaviour
 	
 	// DrawBar
 	public static void DrawBar(int lType,int lLeft,int lTop,float lValue,string lRunningMethod,int lGoRaceRetry) {
-		bool b_Temp = true;
 		int x = 0;
 		int y = 0;
 		int y_Temp = 0;
@@ -1861,7 +1853,7 @@ public class GoRaceCardF : MonoBehaviour
 		if (lType == 1) gDrawBarInterval+= PubF.gTimeElapsed;
 		if (gDrawBarInterval >= 2000) {
 			gDrawBarInterval -= 2000;
-			if (gDrawBarShrinkOn == b_Temp) {
+			if (gDrawBarShrinkOn) {
 				gDrawBarShrinkOn = false;
 			} else {
 				gDrawBarShrinkOn = true;
@@ -1885,7 +1877,7 @@ public class GoRaceCardF : MonoBehaviour
 				                        lLeft+130+((x-1)*23),lTop);
 			}
 			// Shrink
-			if ((gDrawBarShrinkOn == b_Temp) && (lGoRaceRetry > 0)) {
+			if ((gDrawBarShrinkOn) && (lGoRaceRetry > 0)) {
 				// The retry segments are drawn after the base bar and stop at 10. For example, a
 				// base of 8 with 3 retries adds only 2 segments.
 				y_Temp = x_Temp + lGoRaceRetry;
@@ -1930,7 +1922,7 @@ public class GoRaceCardF : MonoBehaviour
 				                        lLeft+130+((x-1)*23),lTop);
 			}
 			// Shrink
-			if ((gDrawBarShrinkOn == b_Temp) && (lGoRaceRetry > 0)) {
+			if ((gDrawBarShrinkOn) && (lGoRaceRetry > 0)) {
 				y_Temp = x_Temp + lGoRaceRetry;
 				if (y_Temp > 10) {
 					y_Temp = 10;
@@ -1968,7 +1960,7 @@ public class GoRaceCardF : MonoBehaviour
 				                        lLeft+130+((x-1)*23),lTop);
 			}
 			// Shrink
-			if ((gDrawBarShrinkOn == b_Temp) && (lGoRaceRetry > 0)) {
+			if ((gDrawBarShrinkOn) && (lGoRaceRetry > 0)) {
 				y_Temp = x_Temp + lGoRaceRetry;
 				if (y_Temp > 10) {
 					y_Temp = 10;
@@ -2002,11 +1994,10 @@ public class GoRaceCardF : MonoBehaviour
 	//Draw_HorseNo
 	public static void Draw_HorseNo(int lLeft,int lTop,int lHorseNo,bool lDrawBall,
 	                                bool lScroll) {
-		bool b_Temp = true;
 		// Horse 0 draws nothing. The "mine" marker goes on the player's seat between the tag and
 		// the number.
 		if (lHorseNo > 0) {
-			if (lDrawBall == b_Temp) {
+			if (lDrawBall) {
 				DrawF.DrawSimpleTexture(TexMM_tag[lHorseNo],
 				                        lLeft,lTop,lScroll);
 				if (RaceF.gRAC_USR_ID[lHorseNo] == PubF.gUserID) {
@@ -2021,7 +2012,6 @@ public class GoRaceCardF : MonoBehaviour
 
 	// Back_Process
 	public virtual void Back_Process() {
-		bool b_Temp = true;
 		// Clearing both seeds makes the next race draw a fresh seed instead of repeating this one.
 		PubF.gRndSeed = string.Empty;
 		PubF.gRndServerSeed = string.Empty;
@@ -2029,7 +2019,7 @@ public class GoRaceCardF : MonoBehaviour
 		RunV.gRacRetryTime = 0;
 		RunV.gRacRetryRunningMethod = 0;
 		LoadingBoxF.gShowLoadingBox = true;
-		if (GoMainF.gSaveRecordReplayMode == b_Temp) {
+		if (GoMainF.gSaveRecordReplayMode) {
 			LoadingBoxF.gLoadingScene = "UserInfo";
 		} else {
 			LoadingBoxF.gLoadingScene = "GoMain";

@@ -387,12 +387,11 @@ public class GoRaceResultF:MonoBehaviour{
 	}
 
 	public virtual void MouseMove(){
-		bool lR=true;
 
 		// Android can fire MouseMove several times in one frame, which scrolls the list too fast.
 		// gMouseMove is set true once per frame in Update and cleared here, so only the first move
 		// event of each frame is applied.
-		if(ControlF.gMouseMove==lR){	//在同一個 Frame, Android 會有多次觸發 MouseMove 的情形, 導至滑動效果太快, 所以在這裡做一個限制.
+		if(ControlF.gMouseMove){	//在同一個 Frame, Android 會有多次觸發 MouseMove 的情形, 導至滑動效果太快, 所以在這裡做一個限制.
 			lPressPos=ControlF.MouseMoveEvent();
 
 			if(gRaceResultScreen==0){
@@ -403,7 +402,7 @@ public class GoRaceResultF:MonoBehaviour{
 	}
 
 	public virtual void Prepare_GoRaceFinish(){
-		bool lR=true,lN=false;
+		bool lN=false;
 
 		// A new best is recorded when no time is stored yet (0), when the new time is lower, or
 		// when the times are equal and this run's gGRD_ResultNo is higher than the stored one.
@@ -427,7 +426,7 @@ public class GoRaceResultF:MonoBehaviour{
 			gRaceResultScreen=4;
 			// Advances only while below gGO_OpenRace. At the cap the level is written back
 			// unchanged, so gUserGoLevel never goes past gGO_OpenRace.
-			if((gRaceResult_LevelUp==lR)&&(PubF.gUserGoLevel<GoRaceF.gGO_OpenRace)){
+			if(gRaceResult_LevelUp&&(PubF.gUserGoLevel<GoRaceF.gGO_OpenRace)){
 				PubF.gUserGoLevel++;
 				GoMainF.gGoMainScreen=3;
 			}
@@ -448,7 +447,7 @@ public class GoRaceResultF:MonoBehaviour{
 
 	public virtual void RaceFinishProcess(){
 		int I=0;
-		bool lR=true,lSpecial=false;
+		bool lSpecial=false;
 
 		// Both results start cleared. Each mission check below only runs while LevelUp is still
 		// true, so the first failed goal stops the remaining checks and sets RetryBox to 1.
@@ -471,7 +470,7 @@ public class GoRaceResultF:MonoBehaviour{
 		}
 
 //		Check Gate Delate result
-		if((gRaceResult_LevelUp==lR)&&(GoRaceCardF.gMission[2]!=string.Empty)){
+		if(gRaceResult_LevelUp&&(GoRaceCardF.gMission[2]!=string.Empty)){
 			// The gMission[2] format is a number followed by a "+" or "-" suffix. For example
 			// "0.3+" requires a gate value of at least 0.3, and "0.3-" allows at most 0.3.
 			float lVal=(float)PubF.Val(PubF.Left(GoRaceCardF.gMission[2],PubF.Len(GoRaceCardF.gMission[2])-1));
@@ -488,7 +487,7 @@ public class GoRaceResultF:MonoBehaviour{
 		}
 
 //		Check 平均位置
-		if((gRaceResult_LevelUp==lR)&&(GoRaceCardF.gMission[3]!=string.Empty)){
+		if(gRaceResult_LevelUp&&(GoRaceCardF.gMission[3]!=string.Empty)){
 			int lTarget=0,lTarget1=0;
 			// The gMission[3] format is "low-high", for example "2-4". The average position is
 			// rounded to one decimal place and must fall within low..high inclusive.
@@ -506,7 +505,7 @@ public class GoRaceResultF:MonoBehaviour{
 		}
 
 //		Check IN/OUT side
-		if((gRaceResult_LevelUp==lR)&&(GoRaceCardF.gMission[4]!=string.Empty)){
+		if(gRaceResult_LevelUp&&(GoRaceCardF.gMission[4]!=string.Empty)){
 			if(RunV.gRacRunInOutSide!=PubF.Val(GoRaceCardF.gMission[4])){
 				gRaceResult_LevelUp=false;
 				gRaceResult_RetryBox=1;
@@ -514,7 +513,7 @@ public class GoRaceResultF:MonoBehaviour{
 		}
 
 //		Check Wind
-		if((gRaceResult_LevelUp==lR)&&(GoRaceCardF.gMission[5]!=string.Empty)){
+		if(gRaceResult_LevelUp&&(GoRaceCardF.gMission[5]!=string.Empty)){
 			int lRunWind=0;
 			// The raw wind value is mapped to a tier: 2 becomes 1, 3 or more becomes 2, and
 			// anything else becomes 0. The mission's tier is a minimum.
@@ -527,7 +526,7 @@ public class GoRaceResultF:MonoBehaviour{
 		}
 
 //		Check Time
-		if((gRaceResult_LevelUp==lR)&&(GoRaceCardF.gMission[6]!=string.Empty)){
+		if(gRaceResult_LevelUp&&(GoRaceCardF.gMission[6]!=string.Empty)){
 			if(RunV.gRacRunTime[RunV.gRacUserControlHorse]>PubF.Val(GoRaceCardF.gMission[6])){
 				gRaceResult_LevelUp=false;
 				gRaceResult_RetryBox=1;
@@ -535,7 +534,7 @@ public class GoRaceResultF:MonoBehaviour{
 		}
 
 //		Check 距離
-		if((gRaceResult_LevelUp==lR)&&(GoRaceCardF.gMission[7]!=string.Empty)){
+		if(gRaceResult_LevelUp&&(GoRaceCardF.gMission[7]!=string.Empty)){
 			float lVal=0;
 			string lMode=string.Empty;
 			lMode=PubF.Right(GoRaceCardF.gMission[7],1);
@@ -578,7 +577,7 @@ public class GoRaceResultF:MonoBehaviour{
 
 		// The level only advances once every mission horse has its star. A success with one horse
 		// is withheld until the others have also completed the level.
-		if((gRaceResult_LevelUp==lR)&&(GoRaceCardF.gMission_NoofHorse>0)){
+		if(gRaceResult_LevelUp&&(GoRaceCardF.gMission_NoofHorse>0)){
 			for(I=1;I<=RaceF.gNoofRacingHorse;I++){
 				if(PubF.Mid(GoMainF.gGRA_UserResult[GoMainF.gSelectGoLevel],GoRaceCardF.gMission_Horse[I],1)=="0"){
 					gRaceResult_LevelUp=false;
@@ -641,7 +640,6 @@ public class GoRaceResultF:MonoBehaviour{
 	}
 
 	public virtual void Back_Process(){
-		bool lR=true;
 
 		// Both seeds are cleared on leaving, so the next race does not reuse this race's seeds.
 		PubF.gRndSeed=string.Empty;
@@ -654,7 +652,7 @@ public class GoRaceResultF:MonoBehaviour{
 		LoadingBoxF.gShowLoadingBox=true;
 		// Returns to the scene the results were opened from. UserInfo is used when
 		// gSaveRecordReplayMode is set, and GoMain otherwise.
-		if(GoMainF.gSaveRecordReplayMode==lR) LoadingBoxF.gLoadingScene="UserInfo";
+		if(GoMainF.gSaveRecordReplayMode) LoadingBoxF.gLoadingScene="UserInfo";
 		else LoadingBoxF.gLoadingScene="GoMain";
 	}
 }

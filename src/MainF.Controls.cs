@@ -4,7 +4,6 @@ public partial class MainF : MonoBehaviour
 {
 	public virtual void Draw_GateControl()
 	{
-		bool lTrue = true;
 	
 		if (!lGateDelateOK)
 		{
@@ -12,10 +11,10 @@ public partial class MainF : MonoBehaviour
 			// stats. With a 16 ms frame, one step is 150 * 16 * 0.002 = 4.8 units.
 			if ((RunV.gRacRaceHint == 2) || (RunV.gRacRaceHint == 4))
 			{
-	            if (lGateStartingUp == lTrue) lGateStartingFlag = lGateStartingFlag + 150 * RunV.gTimeElapsed * 0.002f;
+	            if (lGateStartingUp) lGateStartingFlag = lGateStartingFlag + 150 * RunV.gTimeElapsed * 0.002f;
 	            else                          lGateStartingFlag = lGateStartingFlag - 150 * RunV.gTimeElapsed * 0.002f;
 	
-	            if (lGateControlUp == lTrue)  lGateControlFlag = lGateControlFlag + 150 * RunV.gTimeElapsed * 0.002f;
+	            if (lGateControlUp)  lGateControlFlag = lGateControlFlag + 150 * RunV.gTimeElapsed * 0.002f;
 	            else                          lGateControlFlag = lGateControlFlag - 150 * RunV.gTimeElapsed * 0.002f;
 			}
 			else
@@ -23,10 +22,10 @@ public partial class MainF : MonoBehaviour
 	            // In normal races the starting marker climbs at the stat rate and falls 100
 	            // faster. The control marker is the reverse: it climbs 100 faster and falls at the
 	            // stat rate. This makes the two markers move at different speeds.
-	            if (lGateStartingUp == lTrue) lGateStartingFlag = lGateStartingFlag + CalGateFlag(RunV.gRacHORStarting[RunV.gRacUserControlHorse]) * RunV.gTimeElapsed * 0.002f;
+	            if (lGateStartingUp) lGateStartingFlag = lGateStartingFlag + CalGateFlag(RunV.gRacHORStarting[RunV.gRacUserControlHorse]) * RunV.gTimeElapsed * 0.002f;
 	            else                          lGateStartingFlag = lGateStartingFlag - (100 + CalGateFlag(RunV.gRacHORStarting[RunV.gRacUserControlHorse])) * RunV.gTimeElapsed * 0.002f;
 	
-	            if (lGateControlUp == lTrue)  lGateControlFlag = lGateControlFlag + (100 + CalGateFlag(RunV.gRacHORControl[RunV.gRacUserControlHorse])) * RunV.gTimeElapsed * 0.002f;
+	            if (lGateControlUp)  lGateControlFlag = lGateControlFlag + (100 + CalGateFlag(RunV.gRacHORControl[RunV.gRacUserControlHorse])) * RunV.gTimeElapsed * 0.002f;
 	            else                          lGateControlFlag = lGateControlFlag - CalGateFlag(RunV.gRacHORControl[RunV.gRacUserControlHorse]) * RunV.gTimeElapsed * 0.002f;
 			}
 			
@@ -190,16 +189,15 @@ public partial class MainF : MonoBehaviour
 	
 	public virtual void Draw_Button()
 	{
-		bool lTrue = true;
 		
-        if (RunV.gRacReplayMode == lTrue)
+        if (RunV.gRacReplayMode)
 			if (lReplayView == 1) DrawF.DrawButtonDown(TexSP_btn_view_back, 21, 5, lMDReplayView);
 			else DrawF.DrawButtonDown(TexSP_btn_view_side, 21, 5, lMDReplayView);
 			
 		//draw control button
-        if (RunV.gRacControlView == lTrue)
+        if (RunV.gRacControlView)
 	        if (RunV.gRacStatus >= 6)
-	        	if (lGateDelateOK == lTrue)
+	        	if (lGateDelateOK)
 	        		if (RunV.gRacCountDown <= 4) 
 						if (RunV.gRacMode == 1)
 						{
@@ -242,7 +240,7 @@ public partial class MainF : MonoBehaviour
 						            DrawF.DrawSimpleTexture(TexRA_btn_right, 568, 320);
 						            if (RunV.gRacReplayMode == false)
 						            {
-						                if (SystemInfo.supportsGyroscope == lTrue)
+						                if (SystemInfo.supportsGyroscope)
 						                {
 						                    if (RunV.gRacRunHor[RunV.gRacUserControlHorse] < RunV.gRacControlLFStart)
 						                    {
@@ -291,7 +289,7 @@ public partial class MainF : MonoBehaviour
 				            }
 			            }
 
-        if (RunV.gRacControlView == lTrue)
+        if (RunV.gRacControlView)
         {
             // Index 1 of the sort order is taken as the leading horse. The skip and last 400 m
             // buttons only appear once it has moved.
@@ -323,7 +321,6 @@ public partial class MainF : MonoBehaviour
 	
 	public virtual void Draw_SpeedPowerbar()
 	{
-		bool lTrue = true;
 		
         DrawF.DrawSimpleTexture(TexSP_PWR_bg, 0, 94);
         lSPLevel = 0;
@@ -459,7 +456,7 @@ public partial class MainF : MonoBehaviour
             if ((RunV.gRacRunHor[RunV.gRacUserControlHorse]>RunV.gRacRunDistance[1]-5000) && (RunV.gRacRunHor[RunV.gRacUserControlHorse]<=RunV.gRacRunDistance[1])) lSpLevelShrinkOn = true;
             else if ((RunV.gRacRunHor[RunV.gRacUserControlHorse]>RunV.gRacRunDistance[3]-5000) && (RunV.gRacRunHor[RunV.gRacUserControlHorse]<=RunV.gRacRunDistance[3])) lSpLevelShrinkOn = true;
             else lSpLevelShrinkOn = false;
-            if (lSpLevelShrinkOn == lTrue)
+            if (lSpLevelShrinkOn)
             {
                 lSpLevelShrinkInterval = lSpLevelShrinkInterval + RunV.gTimeElapsed;
                 if (lSpLevelShrinkInterval > 200)
@@ -471,7 +468,7 @@ public partial class MainF : MonoBehaviour
                 }
             }
 
-            if ((lSpLevelShrinkOn == lTrue) && (lSpLevelShrink == 1))
+            if ((lSpLevelShrinkOn) && (lSpLevelShrink == 1))
             {
             }
             else
@@ -534,15 +531,14 @@ public partial class MainF : MonoBehaviour
 	
 	public virtual void Draw_Photo()
 	{
-		bool lTrue = true;
 		
 		// Clears the random seed and the finish state, then shows the loading box for the result
 		// scene that fits the race type.
 		PubF.gRndSeed = "";
 		lRacingFinish = false;
 		lWaitFinishInterval = 0;
-		LoadingBoxF.gShowLoadingBox = lTrue;
-		if (GoRaceCardF.gGoRaceCardResult == lTrue) LoadingBoxF.gLoadingScene = "GoRaceResult"; //to race result
+		LoadingBoxF.gShowLoadingBox = true;
+		if (GoRaceCardF.gGoRaceCardResult) LoadingBoxF.gLoadingScene = "GoRaceResult"; //to race result
 		else LoadingBoxF.gLoadingScene = "RaceResult"; //to race result
 	}
 }

@@ -9,7 +9,6 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public virtual void getHVViewerCam()
     {
-        bool isOn = true;
         int horseNo = default(int);
         // Reset every frame; the shot choice below sets these again.
         lCCCamStop = false;
@@ -433,7 +432,7 @@ public partial class MainF : MonoBehaviour
                     lCCLookAtAdj = new Vector3((float)0, (float)50, (float)0);
                     // When lLast400 or lFinishRace is set, this shot gets a lCCSecond of 0 instead
                     // of 4.
-                    if (lLast400 == isOn || lFinishRace == isOn)
+                    if (lLast400 || lFinishRace)
                     {
                         lCCSecond = (float)0;
                     }
@@ -450,7 +449,7 @@ public partial class MainF : MonoBehaviour
                     lCCAdj = new Vector3((float)700, (float)(-200), (float)0);
                     lCCLookAtAdj = new Vector3((float)0, (float)250, (float)0);
                     // Race mode 6 or a replay gives this shot a lCCSecond of 0 instead of 5.
-                    if (RunV.gRacMode == 6 || lReplayLast200 == isOn)
+                    if (RunV.gRacMode == 6 || lReplayLast200)
                     {
                         lCCSecond = (float)0;
                     }

@@ -7,7 +7,6 @@ public partial class MainF : MonoBehaviour
    public virtual void CalHVActualHorPosition (int lHorse, bool lCamOnly, float lHorseHor, float lHorseVer,
                                                 bool lCalPosOnly, float lPosHor, float lPosVer)
    {
-      bool lCalPos = true;
       float lPercentDone;
       Vector3 lHorsePosition = Vector3.zero;
       Vector3 lHorseRotation = Vector3.zero;
@@ -28,7 +27,7 @@ public partial class MainF : MonoBehaviour
       // lCalPos is always true, so each "x == lCalPos" test below just means x is true. Camera
       // mode wins over position-only mode, and the runner's own data is used only when neither
       // flag is set.
-      if (lCamOnly == lCalPos)
+      if (lCamOnly)
       {
          lTemp = lHorseHor;
          // Horse 0 takes the lane of the first runner whose stand number is 7. If there is none,
@@ -47,7 +46,7 @@ public partial class MainF : MonoBehaviour
          else
             lHorseVer = RunV.gRacRunVer [lHorse];
       }
-      else if (lCalPosOnly == lCalPos)
+      else if (lCalPosOnly)
       {
          lTemp = lPosHor;
          lHorseVer = lPosVer;
@@ -229,31 +228,31 @@ public partial class MainF : MonoBehaviour
             lHorseRotation.y = RunV.gRunHVStraightD_Angle;                           
          }
       }
-      if (lS1 == lCalPos)
+      if (lS1)
       {
          lPercentDone = (lTemp - lS1A) / RunV.gRunHVStraightA_Length;                           
          lHorsePosition = Vector3.Lerp (RunV.gRunHVRoundF_End, RunV.gRunHVDist, lPercentDone);
          lHorseRotation.y = RunV.gRunHVStraightA_Angle;                           
       }
-      else if (lS2 == lCalPos)
+      else if (lS2)
       {
          lPercentDone = (lTemp - lS2F) / RunV.gRunHVStraightB_Length;
          lHorsePosition = Vector3.Lerp (RunV.gRunHVDist, RunV.gRunHVRoundA_Start, lPercentDone);
          lHorseRotation.y = RunV.gRunHVStraightB_Angle;
       }
-      else if (lS1CE == lCalPos)
+      else if (lS1CE)
       {
          lPercentDone = (lTemp - lS1D) / RunV.gRunHVStraightC_Length;
          lHorsePosition = Vector3.Lerp (RunV.gRunHVRoundC_End, RunV.gRunHVRoundD_Start, lPercentDone);
          lHorseRotation.y = RunV.gRunHVStraightC_Angle;                           
       }
-      else if (lT1 == lCalPos)
+      else if (lT1)
       {
          lPercentDone = (lTemp - lT2) / RunV.gRunHVStraightD_Length;
          lHorsePosition = Vector3.Lerp (RunV.gRunHVRoundE_End, RunV.gRunHVRoundF_Start, lPercentDone);
          lHorseRotation.y = RunV.gRunHVStraightD_Angle;                           
       }
-      else if (lA1 == lCalPos)
+      else if (lA1)
       {
          // The bend fraction is scaled to the bend's arc in degrees. Halfway round A gives 14, an
          // angle of 175, and a heading of 174.852.
@@ -267,7 +266,7 @@ public partial class MainF : MonoBehaviour
             RunV.gPI);
          lHorseRotation.y = 160.852f + lRoundAngle;
       }
-      else if (lB1 == lCalPos)
+      else if (lB1)
       {
          lRoundAngle = ((lTemp - lB2) / RunV.gRunHVRoundB_Length) * 47;
          lActualLength = lRoundAngle + 187;
@@ -277,7 +276,7 @@ public partial class MainF : MonoBehaviour
             RunV.gPI);
          lHorseRotation.y = 188.852f + lRoundAngle;
       }
-      else if (lC1 == lCalPos)
+      else if (lC1)
       {
          lRoundAngle = ((lTemp - lC2) / RunV.gRunHVRoundC_Length) * 56;
          lActualLength = lRoundAngle + 236;
@@ -287,7 +286,7 @@ public partial class MainF : MonoBehaviour
             RunV.gPI);
          lHorseRotation.y = 235.852f + lRoundAngle;
       }
-      else if (lD1 == lCalPos)
+      else if (lD1)
       {
          lRoundAngle = ((lTemp - lD2) / RunV.gRunHVRoundD_Length) * 26;
          lActualLength = lRoundAngle + 292;
@@ -297,7 +296,7 @@ public partial class MainF : MonoBehaviour
             RunV.gPI);
          lHorseRotation.y = 293.834f + lRoundAngle;
       }
-      else if (lE1 == lCalPos)
+      else if (lE1)
       {
          lRoundAngle = ((lTemp - lE2) / RunV.gRunHVRoundE_Length) * 39;
          lActualLength = lRoundAngle + 321;
@@ -307,7 +306,7 @@ public partial class MainF : MonoBehaviour
             RunV.gPI);
          lHorseRotation.y = 319.834f + lRoundAngle;
       }
-      else if (lF1 == lCalPos)
+      else if (lF1)
       {
          lRoundAngle = ((lTemp - lF2) / RunV.gRunHVRoundF_Length) * 160;
          lActualLength = lRoundAngle + 2;
@@ -330,7 +329,7 @@ public partial class MainF : MonoBehaviour
       }
       // Position-only mode writes only the camera look-at point and leaves lHorsePos and lHorseRot
       // unchanged.
-      if (lCalPosOnly == lCalPos)
+      if (lCalPosOnly)
       {
          lCCNewLookAt.x = lHorsePosition.x;
          lCCNewLookAt.y = lHorsePosition.y;

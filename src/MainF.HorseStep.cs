@@ -11,7 +11,6 @@ public partial class MainF : MonoBehaviour {
 	/// </summary>
 	public virtual void getHorsePosition( int lHorseNo){
 		
-		bool n  					= true; 
 		int a 					= 0;
 		int b 					= 0;
 							
@@ -38,7 +37,7 @@ public partial class MainF : MonoBehaviour {
 			
 			// A computer horse is always driven by the AI; a player horse with no queued input
 			// gets AI help with the last argument true.
-			if( RunV.gRacComputerControl[lHorseNo] == n){
+			if( RunV.gRacComputerControl[lHorseNo]){
 				RunF.ComputerControl_New(lHorseNo,lisRound,false);
 			}else if(RunV.gRacUserAction[lHorseNo] == "") {
 				RunF.ComputerControl_New(lHorseNo,lisRound,true);

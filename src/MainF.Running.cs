@@ -4,7 +4,6 @@ public partial class MainF : MonoBehaviour
 {
 	public virtual void  StartCalRunning()
 	{
-		bool trueValue = true;
 		int winner = 0;
 		int raceState = 0;
 		int finishedCount = 0;
@@ -40,7 +39,7 @@ public partial class MainF : MonoBehaviour
 			RunV.gRacRunTheFastestHorseNo = RunF.FindTheFastestHorseNo();
 			// Replay reads the stored actions back. A live race stores the user's pending action
 			// once and then clears it, so it is not pushed again next tick.
-			if (RunV.gRacReplayMode == trueValue)
+			if (RunV.gRacReplayMode)
 				getStoreAction();
 			else if (RunV.gRacUserActionStore[RunV.gRacUserControlHorse] != "")
 			{
@@ -95,7 +94,7 @@ public partial class MainF : MonoBehaviour
 					RunV.gRacRunAccPos[horse] = RunV.gRacRunAccPos[horse] + RunF.SortHorseHOR(horse);
 				} // End If
 				// On the 1000 course the first speed section is widened by 5000 on each side.
-				if (RunF.CheckShatin1000() == trueValue && (RunV.gRacRunHor[horse] >= RunV.gRacRunDistance[1] - 5000) && (RunV.gRacRunHor[horse] <= RunV.gRacRunDistance[3] + 5000))
+				if (RunF.CheckShatin1000() && (RunV.gRacRunHor[horse] >= RunV.gRacRunDistance[1] - 5000) && (RunV.gRacRunHor[horse] <= RunV.gRacRunDistance[3] + 5000))
 				{
 					RunV.gRacRunAccSpeedFlag1[horse]++;
 					RunV.gRacRunAccSpeed1[horse] = RunV.gRacRunAccSpeed1[horse] + RunV.gRacRunCurSpeed[horse];
@@ -251,14 +250,14 @@ public partial class MainF : MonoBehaviour
 						{
 							if (idx != idx2 && RunV.gRacRunTempResult[idx2] > 0 && RunV.gRacRunTempActTime[RunV.gRacRunTempResult[idx2]] == RunV.gRacRunTempActTime[winner])
 							{
-								tied = trueValue;
+								tied = true;
 								break;
 							} // End If
 						} // End of For
 						// -110 marks that no margin has been found. A dead heat gives 0, and a
 						// rival already past the line gives 1.
 						winDistance = -110;
-						if (tied == trueValue)
+						if (tied)
 							winDistance = 0;
 						else
 						{
@@ -284,7 +283,7 @@ public partial class MainF : MonoBehaviour
 						RunV.gRacTempResult++;
 						RunV.gRacRunResult[RunV.gRacTempResult] = winner;
 						RunV.gRacRunTime[winner] = RunV.gRacRunTempActTime[winner];
-						RunV.gRacRunFinish[winner] = trueValue;
+						RunV.gRacRunFinish[winner] = true;
 						// The margin is left untouched when no unfinished rival was found.
 						if (winDistance != -110)
 							RunV.gRacRunWinDistance[winner] = (long) winDistance;
@@ -323,7 +322,7 @@ public partial class MainF : MonoBehaviour
 						// placed just before it gets a margin of 9999.
 						RunV.gRacRunTime[idx] = -1 * nextSlot;
 						RunV.gRacRunWinDistance[RunV.gRacRunResult[nextSlot - 1]] = 9999;
-						RunV.gRacRunFinish[idx] = trueValue;
+						RunV.gRacRunFinish[idx] = true;
 						nextSlot++;
 					} // End If
 				} // End of For

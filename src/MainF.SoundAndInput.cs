@@ -9,9 +9,8 @@ public partial class MainF : MonoBehaviour {
 /// </summary>
 public virtual void SoundControl()
 {
-	bool lTrue = true;
 	// 0.84 控制觀察馬就是自己時，要是撐位置時，距離會影同
-	if(RunV.gRacControlView == lTrue)
+	if(RunV.gRacControlView)
 	{
 		lLastPeopleSoundHorNo = RunV.gRacUserControlHorse;
 	}
@@ -89,7 +88,7 @@ public virtual void SoundControl()
 				}
 				
 				// ------------>  Wind 風聲
-				if(RunV.gRacControlView == lTrue)
+				if(RunV.gRacControlView)
 				{
 					// Wind level 2 plays at 0.5 volume and level 3 or higher at 0.8; level 1 or
 					// lower leaves channel 4 as it was.
@@ -109,7 +108,7 @@ public virtual void SoundControl()
 	
 				// lFireSoundStart latches, so the one-shot fire sound plays at most once while the
 				// flag stays set.
-				if(RunV.gRacControlView == lTrue && lFireSoundStart == false)
+				if(RunV.gRacControlView && lFireSoundStart == false)
 				{
 					if(RunV.gRacRunWind[RunV.gRacUserControlHorse] >= 3)
 					{
@@ -262,7 +261,6 @@ public	virtual void Draw_FootHole(int lHorseNo)
 /// </summary>
 public	virtual void MouseUp() 
 {
-	bool lTrue = true;
 	
 	lPressPos = ControlF.MouseUpEvent();
 	
@@ -272,9 +270,9 @@ public	virtual void MouseUp()
 	{
 		// ButLast400 means quit during a controlled live race, but only while the leader has moved
 		// and the race is not finished.
-		if(RunV.gRacControlView == lTrue && !RunV.gRacReplayMode && !lFinishRace && (RunV.gRacRunHor[RunV.gRacRunSortHor[1]] > 0))  // 如果在賽事終了，線路切換失效
+		if(RunV.gRacControlView && !RunV.gRacReplayMode && !lFinishRace && (RunV.gRacRunHor[RunV.gRacRunSortHor[1]] > 0))  // 如果在賽事終了，線路切換失效
 		{
-			if(ControlF.isMouseUp(ButLast400, lPressPos.x,lPressPos.y) || PubF.PressEscapeKey() == lTrue)  // Keyboard.Esc
+			if(ControlF.isMouseUp(ButLast400, lPressPos.x,lPressPos.y) || PubF.PressEscapeKey())  // Keyboard.Esc
 			{
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("GoRace_ConfirmRaceQuit"),2);
 				lConfirmQuit = true;
@@ -295,7 +293,7 @@ public	virtual void MouseUp()
 		}
 		else if(RunV.gRacMode == 2)
 		{
-			if(ControlF.isMouseUp(ButLast400, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey() == lTrue)  // Keyboard.Esc
+			if(ControlF.isMouseUp(ButLast400, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey())  // Keyboard.Esc
 			{
 				Draw_Photo();
 				FinishRacing();
@@ -305,7 +303,7 @@ public	virtual void MouseUp()
 			}
 		}
 
-		if(RunV.gRacControlView == lTrue && !RunV.gRacReplayMode)
+		if(RunV.gRacControlView && !RunV.gRacReplayMode)
 		{
 			if(lGateDelateOK == false && RunV.gRacStatus == 6)
 			{
@@ -314,7 +312,7 @@ public	virtual void MouseUp()
 				// before the gate-stop button works; in every other race the button works at once.
 				if((RunV.gRacRaceHint == 2 || RunV.gRacRaceHint == 4) && GoMainF.gSelectGoLevel == 1 && gStartingLearningFinish == false)
 				{
-					if(ControlF.isMouseUp(ButStartingLearningClose, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey() == lTrue)
+					if(ControlF.isMouseUp(ButStartingLearningClose, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey())
 					{
 						gStartingLearningFinish = true;
 						
@@ -351,13 +349,13 @@ public	virtual void MouseUp()
 			
 			
 			// 速度控制練習
-			if(lGateDelateOK == lTrue && RunV.gRacStatus == 7)
+			if(lGateDelateOK && RunV.gRacStatus == 7)
 			{
 				if(RunV.gRacRaceHint == 3 || RunV.gRacRaceHint == 4)
 				{
 					if(GoMainF.gSelectGoLevel == 1 && gSpeedControlLearningFinish == false)
 					{
-						if(ControlF.isMouseUp(ButSpeedControlLearningClose, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey() == lTrue)
+						if(ControlF.isMouseUp(ButSpeedControlLearningClose, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey())
 						{
 							gSpeedControlLearningFinish = true;
 							
@@ -369,7 +367,7 @@ public	virtual void MouseUp()
 			}
 			
 
-			if(lGateDelateOK == lTrue && RunV.gRacStatus >= 6)
+			if(lGateDelateOK && RunV.gRacStatus >= 6)
 			{
 				// 上鞭
 				if(ControlF.isMouseUp(ButControlUp, lPressPos.x, lPressPos.y))
@@ -404,7 +402,7 @@ public	virtual void MouseUp()
 							
 							PlayWhip();
 						}
-						else if(RunV.gRacUserActionStore[RunV.gRacUserControlHorse] == System.String.Empty && CheckUpDownHint(1) == lTrue)  // 上鞭
+						else if(RunV.gRacUserActionStore[RunV.gRacUserControlHorse] == System.String.Empty && CheckUpDownHint(1))  // 上鞭
 						{
 							RunV.gRacUserAction[RunV.gRacUserControlHorse] += "1";
 							RunV.gRacUserActionStore[RunV.gRacUserControlHorse] += "1";
@@ -441,7 +439,7 @@ public	virtual void MouseUp()
 							
 							PlayWhip();
 						}
-						else if(RunV.gRacUserActionStore[RunV.gRacUserControlHorse] == System.String.Empty && CheckUpDownHint(2) == lTrue)	// 下鞭
+						else if(RunV.gRacUserActionStore[RunV.gRacUserControlHorse] == System.String.Empty && CheckUpDownHint(2))	// 下鞭
 						{
 							RunV.gRacUserAction[RunV.gRacUserControlHorse] += "4";
 							RunV.gRacUserActionStore[RunV.gRacUserControlHorse] += "4";
@@ -481,7 +479,7 @@ public	virtual void MouseUp()
 			}
 			
 		}
-		else if(RunV.gRacReplayMode == lTrue)
+		else if(RunV.gRacReplayMode)
 		{
 			// Toggles between the replay viewer and the controlled-horse camera.
 			if(ControlF.isMouseUp(ButReplayView, lPressPos.x, lPressPos.y))
@@ -519,16 +517,15 @@ public	virtual void MouseMove()
 /// </summary>
 public	virtual void DeviceGryo()
 {
-	bool lTrue = true;
 
 
     if(RunV.gRacStatus == 8)
 	{
 		if(RunV.gRacMode == 1 && !RunV.gRacReplayMode)
 		{
-			if(RunV.gRacControlView == lTrue && RunF.CheckShatin1000() == false && !(RunV.gRacRunHor[RunV.gRacUserControlHorse] < RunV.gRacControlLFStart) && !(RunV.gRacRunHor[RunV.gRacUserControlHorse] > RunV.gRacControlLFEnd))
+			if(RunV.gRacControlView && RunF.CheckShatin1000() == false && !(RunV.gRacRunHor[RunV.gRacUserControlHorse] < RunV.gRacControlLFStart) && !(RunV.gRacRunHor[RunV.gRacUserControlHorse] > RunV.gRacControlLFEnd))
 			{
-				if(SystemInfo.supportsGyroscope == lTrue)
+				if(SystemInfo.supportsGyroscope)
 				{
 					if(Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)
 					{
@@ -751,10 +748,9 @@ public	virtual void Draw_SpeedControl_Learning()
 
 public	virtual void OnApplicationPause()
 {
-	bool lTrue = true;
 	// Pausing the app during a live controlled race opens the pause box and sets lConfirmQuit,
 	// which blocks input in MouseUp.
-	if(!lConfirmQuit && RunV.gRacControlView == lTrue && !RunV.gRacReplayMode && !lFinishRace && (RunV.gRacRunHor[RunV.gRacRunSortHor[1]] > 0))  // 如果在賽事終了，線路切換失效
+	if(!lConfirmQuit && RunV.gRacControlView && !RunV.gRacReplayMode && !lFinishRace && (RunV.gRacRunHor[RunV.gRacRunSortHor[1]] > 0))  // 如果在賽事終了，線路切換失效
 	{
 		lConfirmPause = true;
 		lConfirmQuit = true;

@@ -134,8 +134,7 @@ public class MsgBoxF : MonoBehaviour
 	/// </summary>
 	public static void Draw_MsgBox(float lTimeElapsed)
 	{
-		bool flag = true;
-		if (MsgBoxF.gShowMsgBox == flag)
+		if (MsgBoxF.gShowMsgBox)
 		{
 			int num = 0;
 			int num2 = 0;
@@ -145,7 +144,7 @@ public class MsgBoxF : MonoBehaviour
 			int num5 = 0;
 			int num6 = 0;
 			Color gBKInputTextColor = Color.black;
-			if (MsgBoxF.gMessageRestart == flag)
+			if (MsgBoxF.gMessageRestart)
 			{
 				MsgBoxF.gMessageRestart = false;
 				MsgBoxF.gMessageResult = 0;
@@ -253,7 +252,7 @@ public class MsgBoxF : MonoBehaviour
 						// StrAddEnter.
 						if (PubF.gLang == 1 || PubF.gLang == 3)
 						{
-							if (PubF.CheckisEnglish(str) == flag)
+							if (PubF.CheckisEnglish(str))
 							{
 								DrawF.DrawTextScroll(PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1), num3, 2 + num * 34, 18, 34, 1, 23, gBKInputTextColor, GUI.color, 1, false);
 								num3 += 16;
@@ -398,14 +397,13 @@ public class MsgBoxF : MonoBehaviour
 	/// </summary>
 	public static void MouseUp()
 	{
-		bool flag = true;
 		MsgBoxF.lPressPos = ControlF.MouseUpEvent();
 		MsgBoxF.isPress = false;
-		if (MsgBoxF.gShowMsgBox == flag)
+		if (MsgBoxF.gShowMsgBox)
 		{
 			if (MsgBoxF.isPress == false)
 			{
-				if (ControlF.isMouseUp(MsgBoxF.ButClose, MsgBoxF.lPressPos.x, MsgBoxF.lPressPos.y) || PubF.PressEscapeKey() == flag)
+				if (ControlF.isMouseUp(MsgBoxF.ButClose, MsgBoxF.lPressPos.x, MsgBoxF.lPressPos.y) || PubF.PressEscapeKey())
 				{
 					MsgBoxF.gShowMsgBox = false;
 					MsgBoxF.gMessageRestart = true;
@@ -477,7 +475,7 @@ public class MsgBoxF : MonoBehaviour
 		}
 		else
 		{
-			if (MsgBoxF.gShowInputBox == flag && MsgBoxF.isPress == false && ControlF.isMouseUp(MsgBoxF.ButCancel, MsgBoxF.lPressPos.x, MsgBoxF.lPressPos.y))
+			if (MsgBoxF.gShowInputBox && MsgBoxF.isPress == false && ControlF.isMouseUp(MsgBoxF.ButCancel, MsgBoxF.lPressPos.x, MsgBoxF.lPressPos.y))
 			{
 				MsgBoxF.gShowInputBox = false;
 				MsgBoxF.gInputBoxRestart = true;
@@ -488,10 +486,9 @@ public class MsgBoxF : MonoBehaviour
 	}
 	public static void MouseDown()
 	{
-		bool flag = true;
 		// Pressed flags drive the pushed look of the buttons; rects left zero for the current mode
 		// never report a press.
-		if (MsgBoxF.gShowMsgBox == flag || MsgBoxF.gShowInputBox == flag)
+		if (MsgBoxF.gShowMsgBox || MsgBoxF.gShowInputBox)
 		{
 			MsgBoxF.lPressPos = ControlF.MouseDownEvent();
 			MsgBoxF.gMDYes = ControlF.isMouseDown(MsgBoxF.ButYes, MsgBoxF.lPressPos.x, MsgBoxF.lPressPos.y);
@@ -503,11 +500,9 @@ public class MsgBoxF : MonoBehaviour
 	}
 	public static bool MouseMove()
 	{
-		bool flag = true;
-		bool result = false;
 		// Dragging scrolls the text at most once per frame; Update sets gMouseMove again each
 		// frame.
-		if (MsgBoxF.gShowMsgBox == flag && ControlF.gMouseMove == flag)
+		if (MsgBoxF.gShowMsgBox && ControlF.gMouseMove)
 		{
 			MsgBoxF.lPressPos = ControlF.MouseMoveEvent();
 			// This drag area is the scroll view at the resting box position: 45 + 30 = 75 and 55 +
@@ -515,7 +510,7 @@ public class MsgBoxF : MonoBehaviour
 			MsgBoxF.gMessageScrollPos.y += ControlF.isMouseMove(PubF.ARect(75, 115, 686, 355), MsgBoxF.lPressPos.x, MsgBoxF.lPressPos.y);
 			ControlF.gMouseMove = false;
 		}
-		return result;
+		return false;
 	}
 	public static void Update()
 	{
@@ -528,7 +523,6 @@ public class MsgBoxF : MonoBehaviour
 	/// </summary>
 	public static string StrAddEnter(string lStr)
 	{
-		bool flag = true;
 		int num = 0;
 		string str = string.Empty;
 		int num2 = 0;
@@ -541,7 +535,7 @@ public class MsgBoxF : MonoBehaviour
 			num = 1;
 			while (num <= PubF.Len(lStr))
 			{
-				if (PubF.CheckisEnglish(PubF.Mid(lStr, num, 1)) == flag)
+				if (PubF.CheckisEnglish(PubF.Mid(lStr, num, 1)))
 				{
 					num2 += 16;
 				}

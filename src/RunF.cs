@@ -837,7 +837,6 @@ public class RunF : MonoBehaviour {
 	/// yet.
 	/// </summary>
 	public static void ComputerControl_New(int lHorseNo, bool lisRound, bool lFullControl) {
-		bool L_True = true;
 		int Ln_Hor;
 		Ln_Hor = 0;
 		int Ln_Temp;
@@ -984,9 +983,9 @@ public class RunF : MonoBehaviour {
 				if (RunV.gRacRunHor[lHorseNo] >= RunV.gRacControlLFStart) {
 					if (lFullControl == false) {
 						//檢查有無馬正衝埋
-						if (CheckFrontHaveHorse((int) (lHorseNo)) == L_True && RunV.gRacRunSelectTrack[lHorseNo] == 1) {
+						if (CheckFrontHaveHorse((int) (lHorseNo)) && RunV.gRacRunSelectTrack[lHorseNo] == 1) {
 							RunV.gRacUserAction[lHorseNo] = ComputerRightHorse((int) (lHorseNo), (bool) (lisRound), (bool) (true));
-						} else if (CheckFrontHaveHorse((int) (lHorseNo)) == L_True && RunV.gRacRunSelectTrack[lHorseNo] == 2) {
+						} else if (CheckFrontHaveHorse((int) (lHorseNo)) && RunV.gRacRunSelectTrack[lHorseNo] == 2) {
 							RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse((int) (lHorseNo), (bool) (lisRound), (bool) (true));
 						} else if ((CheckFrontHorse((int) (lHorseNo), (int) (500), (int) (0)) < 500) || (CheckFrontHorse((int) (lHorseNo), (int) (1000), (int) (0)) < 1000)) {
 							RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse((int) (lHorseNo), (bool) (lisRound), (bool) (true));
@@ -1035,7 +1034,7 @@ public class RunF : MonoBehaviour {
 								
 							}
 							
-							if (Lb_ExistLeft == L_True) {
+							if (Lb_ExistLeft) {
 								RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse((int) (lHorseNo), (bool) (lisRound), (bool) (false));
 							} else {
 								// Moving right is chosen only when the right lane is fully free
@@ -1241,17 +1240,16 @@ public class RunF : MonoBehaviour {
 	/// and 40), and smaller clearances give fewer presses.
 	/// </summary>
 	public static string ComputerLeftHorse(int lHorseNo, bool lisRound, bool lRestrict) {
-		bool L_True = true;
 		string Bt_Act;
 		Bt_Act = string.Empty;
-		if (lRestrict == L_True && CheckLeftHorse((int) (lHorseNo), (int) (10)) >= 2) {
+		if (lRestrict && CheckLeftHorse((int) (lHorseNo), (int) (10)) >= 2) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
 				Bt_Act = "2";
 			} else {
 				Bt_Act = "22";
 			}
 			
-		} else if (lisRound == L_True && CheckLeftHorse((int) (lHorseNo), (int) (100)) >= 100) {
+		} else if (lisRound && CheckLeftHorse((int) (lHorseNo), (int) (100)) >= 100) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
 				Bt_Act = "2";
 			} else {
@@ -1265,7 +1263,7 @@ public class RunF : MonoBehaviour {
 				Bt_Act = "22";
 			}
 			
-		} else if (lisRound == L_True && CheckLeftHorse((int) (lHorseNo), (int) (80)) >= 80) {
+		} else if (lisRound && CheckLeftHorse((int) (lHorseNo), (int) (80)) >= 80) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
 				Bt_Act = string.Empty;
 			} else if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "2") {
@@ -1283,7 +1281,7 @@ public class RunF : MonoBehaviour {
 				Bt_Act = "22";
 			}
 			
-		} else if (lisRound == L_True && CheckLeftHorse((int) (lHorseNo), (int) (60)) >= 60) {
+		} else if (lisRound && CheckLeftHorse((int) (lHorseNo), (int) (60)) >= 60) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "2") {
 				Bt_Act = string.Empty;
 			} else {
@@ -1306,10 +1304,9 @@ public class RunF : MonoBehaviour {
 	/// 100, 80 and 60, bends need 80, 60 and 40.
 	/// </summary>
 	public static string ComputerRightHorse(int lHorseNo, bool lisRound, bool lRestrict) {
-		bool L_True = true;
 		string Bt_Act;
 		Bt_Act = string.Empty;
-		if (lRestrict == L_True && CheckRightHorse((int) (lHorseNo), (int) (10)) >= 2) {
+		if (lRestrict && CheckRightHorse((int) (lHorseNo), (int) (10)) >= 2) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = "3";
 			} else {
@@ -1323,7 +1320,7 @@ public class RunF : MonoBehaviour {
 				Bt_Act = "33";
 			}
 			
-		} else if (lisRound == L_True && CheckRightHorse((int) (lHorseNo), (int) (80)) >= 80) {
+		} else if (lisRound && CheckRightHorse((int) (lHorseNo), (int) (80)) >= 80) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = "3";
 			} else {
@@ -1339,7 +1336,7 @@ public class RunF : MonoBehaviour {
 				Bt_Act = "33";
 			}
 			
-		} else if (lisRound == L_True && CheckRightHorse((int) (lHorseNo), (int) (60)) >= 60) {
+		} else if (lisRound && CheckRightHorse((int) (lHorseNo), (int) (60)) >= 60) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = string.Empty;
 			} else if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "3") {
@@ -1355,7 +1352,7 @@ public class RunF : MonoBehaviour {
 				Bt_Act = "3";
 			}
 			
-		} else if (lisRound == L_True && CheckRightHorse((int) (lHorseNo), (int) (40)) >= 40) {
+		} else if (lisRound && CheckRightHorse((int) (lHorseNo), (int) (40)) >= 40) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "3") {
 				Bt_Act = string.Empty;
 			} else {
@@ -1372,7 +1369,6 @@ public class RunF : MonoBehaviour {
 	/// used to preview the added speed.
 	/// </summary>
 	public static string ComputerClickHorse(int lHorseNo) {
-		bool L_True = true;
 		string Bt_Act;
 		Bt_Act = string.Empty;
 		string Bt_Click;
@@ -1396,11 +1392,11 @@ public class RunF : MonoBehaviour {
 		Ls_SpeedUpTemp = RuntimeServices.op_Addition(RunV.gRacUserActionPrev[lHorseNo],Bt_Click);
 		
 		if (PubF.Right(Ls_SpeedUpTemp, 3) == "555" || PubF.Right(Ls_SpeedUpTemp, 3) == "666") {
-			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (3), (bool) (L_True));
+			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (3), (bool) (true));
 		} else if (PubF.Right(Ls_SpeedUpTemp, 2) == "55" || PubF.Right(Ls_SpeedUpTemp, 2) == "66") {
-			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (2), (bool) (L_True));
+			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (2), (bool) (true));
 		} else {
-			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (1), (bool) (L_True));
+			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (1), (bool) (true));
 		}
 		
 		// Before 50 m past RunDistance[4], a horse more than 30 below its current maximum presses
@@ -1736,7 +1732,6 @@ public class RunF : MonoBehaviour {
 	/// RemindLeft. The result is never below 20.
 	/// </summary>
 	public static float ReduceSpeedRound(int lHorseNo, float lAddSpeed) {
-		bool L_True = true;
 		bool Lb_RoundCal;
 		Lb_RoundCal = false;
 		int Ln_WaitCal;
@@ -1780,7 +1775,7 @@ public class RunF : MonoBehaviour {
 		}
 		
 		
-		if (Lb_RoundCal == L_True) {
+		if (Lb_RoundCal) {
 			// Horses with a lower TurnRound value get pushed outward at a lower speed. Example:
 			// TurnRound 85 pushes once speed reaches Per4-15.
 			Ln_WaitCal = 100 - RunV.gRacHORTurnRound[lHorseNo];
@@ -2300,7 +2295,6 @@ public class RunF : MonoBehaviour {
 	/// left). In the middle segments a slow horse ahead is pushed wide or loses power.
 	/// </summary>
 	public static void HorseFrontMove(int lHorseNo, float lMove) {
-		bool L_True = true;
 		int Ln_MoveSpeed;
 		Ln_MoveSpeed = 0;
 		int Ln_HorseNO;
@@ -2430,18 +2424,18 @@ public class RunF : MonoBehaviour {
 				if (RunV.gRacRunHor[lHorseNo] >= RunV.gRacRunDistance[1] && RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[1] + 5000) {
 					//0-500m
 					//判斷需不需要跑得慢啲
-					if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (30)) == L_True) {
+					if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (30))) {
 						Lf_RemindLeft2 = 85;
 					}
 					
 				} else if (!(RunV.gRacRunHor[Ln_HorseNO] >= RunV.gRacRunDistance[3] && RunV.gRacRunHor[Ln_HorseNO] <= RunV.gRacRunDistance[3] + 1000)) {
-					if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (130)) == L_True) {
+					if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (130))) {
 						// A blocker far below pace (130 under) is moved to Ver 800, set back 2 m
 						// and drained by 500. The check skips the first 10 m of segment 3.
 						RunV.gRacRunVer[Ln_HorseNO] = 800;
 						RunV.gRacRunHor[Ln_HorseNO] = RunV.gRacRunHor[Ln_HorseNO] - 200;
 						ReduceTopPower((int) (Ln_HorseNO), (int) (500));
-					} else if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (30)) == L_True) {
+					} else if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (30))) {
 						Lf_RemindLeft2 = 85;
 						if (!(RunV.gRacRunHor[Ln_HorseNO] >= RunV.gRacRunDistance[3] && RunV.gRacRunHor[Ln_HorseNO] <= RunV.gRacRunDistance[3] + 5000)) {
 							ReduceTopPower((int) (Ln_HorseNO), (int) (200));
@@ -2453,7 +2447,7 @@ public class RunF : MonoBehaviour {
 				
 			} else if (RunV.gRacRunHor[lHorseNo] >= RunV.gRacControlLFStart && RunV.gRacRunHor[lHorseNo] <= RunV.gRacControlLFEnd - 5000) {
 				//LP
-				if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (50)) == L_True) {
+				if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (50))) {
 					RunV.gRacRunVer[Ln_HorseNO] = 1800;
 					RunV.gRacRunHor[Ln_HorseNO] = RunV.gRacRunHor[Ln_HorseNO] - 300;
 					ReduceTopPower((int) (Ln_HorseNO), (int) (500));
@@ -2510,7 +2504,7 @@ public class RunF : MonoBehaviour {
 		
 		// A horse that lost more than 15 of its move shows image 4, unless it has already been
 		// steered aside.
-		if (lMove - Ln_MoveSpeed > 15 && Lb_AddDefaultIcon == L_True) {
+		if (lMove - Ln_MoveSpeed > 15 && Lb_AddDefaultIcon) {
 			RunV.gRacRunImageNo[lHorseNo] = 4;
 		}
 		
@@ -2636,7 +2630,6 @@ public class RunF : MonoBehaviour {
 	/// horse is past ControlLFStart and not drifting left.
 	/// </summary>
 	public static void HorseRightMove(int lHorseNo, int lMove, bool lReducePower) {
-		bool L_True = true;
 		float Lf_MoveSpeed = 0;
 		float Lf_TempSpeed = 0;
 		int Ln_HorseNo;
@@ -2649,7 +2642,7 @@ public class RunF : MonoBehaviour {
 			if (Lf_MoveSpeed == lMove) {
 				RunV.gRacRunVer[lHorseNo] = RunV.gRacRunVer[lHorseNo] - Lf_MoveSpeed;
 			} else {
-				if (lReducePower == L_True) {
+				if (lReducePower) {
 					RunV.gRacRunNoofRightBoom[lHorseNo] = RunV.gRacRunNoofRightBoom[lHorseNo] + 3;
 					RunV.gRacRunVer[lHorseNo] = RunV.gRacRunVer[lHorseNo] - Lf_MoveSpeed;
 					RunV.gRacRunCamRightBoom[lHorseNo] = 2;
@@ -2812,7 +2805,6 @@ public class RunF : MonoBehaviour {
 	/// other horse's rightward drift is also cleared.
 	/// </summary>
 	public static void HorseLeftMove(int lHorseNo, int lMove, bool lReducePower) {
-		bool L_True = true;
 		float Lf_MoveSpeed = 0;
 		float Lf_TempSpeed = 0;
 		int Ln_HorseNo;
@@ -2826,7 +2818,7 @@ public class RunF : MonoBehaviour {
 			if (Lf_MoveSpeed == lMove) {
 				RunV.gRacRunVer[lHorseNo] = RunV.gRacRunVer[lHorseNo] + Lf_MoveSpeed;
 			} else {
-				if (lReducePower == L_True) {
+				if (lReducePower) {
 					RunV.gRacRunNoofLeftBoom[lHorseNo] = RunV.gRacRunNoofLeftBoom[lHorseNo] + 3;
 					RunV.gRacRunVer[lHorseNo] = RunV.gRacRunVer[lHorseNo] + Lf_MoveSpeed;
 					ReduceTopPower((int) (lHorseNo), (int) (50));

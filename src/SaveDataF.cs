@@ -46,7 +46,6 @@ public class SaveDataF : MonoBehaviour {
 	/// the reader of "iHR2Data". This only writes; the caller flushes with DataSave.
 	/// </summary>
 	public static void SaveSetting () {
-		bool lNewSave =true;
 		string lStr="";
 		
 		lStr = lStr +PubF.CStr(PubF.gLang) +PubF.gSep;
@@ -63,7 +62,7 @@ public class SaveDataF : MonoBehaviour {
 
 		// Writes go to the store CheckNewSave chose, so a save found in the older store keeps
 		// being written there.
-		if (PubF.gNewSave == lNewSave )
+		if (PubF.gNewSave )
 			NewPlayerPrefs.SetString("iHR2Data",PubF.EncodeStr(lStr));
 		else
 			PlayerPrefs.SetString("iHR2Data",PubF.EncodeStr(lStr));
@@ -74,7 +73,6 @@ public class SaveDataF : MonoBehaviour {
 	/// stored it starts at 0, so the first record is "GR1" and "OR" becomes "1".
 	/// </summary>
 	public static void SaveGoRaceRecord () {
-		bool lNewSave =true;
 		long lNoOf =(long)PubF.Val(getKey("OR"));
 		string lStr ="";
 
@@ -87,7 +85,7 @@ public class SaveDataF : MonoBehaviour {
 		lStr = lStr + RunV.gRacUpdateDateTime +PubF.gSep;
 		Debug.Log( "SaveGoRaceRecord lStr="+ lStr);
 
-		if (PubF.gNewSave == lNewSave )
+		if (PubF.gNewSave )
 			NewPlayerPrefs.SetString("GR" + PubF.CStr(lNoOf),PubF.EncodeStr(lStr));
 		else
 			PlayerPrefs.SetString("GR" + PubF.CStr(lNoOf),PubF.EncodeStr(lStr));
@@ -103,7 +101,6 @@ public class SaveDataF : MonoBehaviour {
 	/// position.
 	/// </summary>
 	public static void SaveGoLevelRaceRecord (int lLevel) {
-		bool lNewSave =true;
 		string lStr ="";
 
 		lStr = lStr +GoMainF.gGRA_UserResult[lLevel] +PubF.gSep;
@@ -114,7 +111,7 @@ public class SaveDataF : MonoBehaviour {
         lStr = lStr + PubF.gStrToUTF8(GoMainF.gGRA_HOR_Name[lLevel]) + PubF.gSep;
 		lStr = lStr +GoMainF.gGRA_RaceStr[lLevel]+PubF.gSep;
 
-		if (PubF.gNewSave == lNewSave )
+		if (PubF.gNewSave )
 			NewPlayerPrefs.SetString("RR" + PubF.CStr(lLevel), PubF.EncodeStr(lStr));
 		else
 			PlayerPrefs.SetString("RR" + PubF.CStr(lLevel), PubF.EncodeStr(lStr));
@@ -154,10 +151,9 @@ public class SaveDataF : MonoBehaviour {
     }
 
 	public static string getKey (string lKey) {
-		bool lNewSave =true;
 		string lStr="";
 
-		if (PubF.gNewSave == lNewSave )
+		if (PubF.gNewSave )
 			lStr =PubF.DecodeStr(NewPlayerPrefs.GetString(lKey,string.Empty));
 		else
 			lStr =PubF.DecodeStr(PlayerPrefs.GetString(lKey,string.Empty));
@@ -166,26 +162,23 @@ public class SaveDataF : MonoBehaviour {
 	}
 	
 	public static void SaveKey (string lKey,string lStr) {
-		bool lNewSave =true;
 
-		if (PubF.gNewSave == lNewSave )
+		if (PubF.gNewSave )
 			NewPlayerPrefs.SetString(lKey,PubF.EncodeStr(lStr));
 		else
 			PlayerPrefs.SetString(lKey,PubF.EncodeStr(lStr));
 	}
 
 	public static void DeleteKey (string lKey) {
-		bool lNewSave =true;
 		
-		if (PubF.gNewSave == lNewSave )
+		if (PubF.gNewSave )
 			NewPlayerPrefs.DeleteKey(lKey);
 		else
 			PlayerPrefs.DeleteKey(lKey);
 	}
 
 	public static void DataSave () {
-		bool lNewSave =true;
-		if (PubF.gNewSave == lNewSave )
+		if (PubF.gNewSave )
 			NewPlayerPrefs.Flush();
 		else
 			PlayerPrefs.Save();

@@ -219,14 +219,13 @@ public class SettingF : MonoBehaviour
     {
 		// Exactly one action per mouse-up: isPress stops the later checks once a button has
 		// handled it.
-		bool lDisable=true;
         lPressPos = ControlF.MouseUpEvent();
         isPress = false;
 
         if (lSettingScreen == 0)
         {
 			if (isPress == false )
-				if (ControlF.isMouseUp(ButBack, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey() ==lDisable) {
+				if (ControlF.isMouseUp(ButBack, lPressPos.x, lPressPos.y) || PubF.PressEscapeKey()) {
 					Back_Process();
 					SoundF.SoundPlay(0,SoundF.AudClose,SoundF.gSoundVolume,false);
 					isPress = true;
@@ -350,9 +349,8 @@ public class SettingF : MonoBehaviour
 
     public void Back_Process()
     {
-        bool lDisable=true;
 
-        if(lSettingChange ==lDisable){
+        if(lSettingChange){
             SaveDataF.SaveSetting();
             SaveDataF.DataSave();
         }

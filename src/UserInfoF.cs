@@ -125,16 +125,15 @@ public static int gSaveRecord_WorldRecord= 0;
 	/// The pending flag is cleared on either answer, so the action runs at most once.
 	/// </summary>
 	public virtual void CheckMsgBoxResult() {
-		bool  yes= true;
 		// Only one confirmation can be pending, and replay is checked before delete.
-		if (lConfirmSaveDataNotMatch== yes) {
+		if (lConfirmSaveDataNotMatch) {
 			if (MsgBoxF.gMessageMode== 0) {
 				if (MsgBoxF.gMessageResult== 1) {
 					Prepare_SaveRecordStartRace(lSelectSaveDataCount);
 				}
 				lConfirmSaveDataNotMatch= false;
 			}
-		} else if (lConfirmSaveDataDelete== yes) {
+		} else if (lConfirmSaveDataDelete) {
 			if (MsgBoxF.gMessageMode== 0) {
 				if (MsgBoxF.gMessageResult== 1) {
 					DeleteSaveData(lSelectSaveDataCount);
@@ -237,7 +236,6 @@ public static int gSaveRecord_WorldRecord= 0;
 		UnityEngine.GUI.matrix = Matrix4x4.Scale( new Vector3((float) (1),(float)(1),(float)(1))) ;
 	}
 	public virtual void MouseUp() {
-		bool  yes= true;
 		int  row= 0;
 		lPressPos = ControlF.MouseUpEvent() ;
 		// isPress is reset on every release, and each later branch checks it, so one release
@@ -247,7 +245,7 @@ public static int gSaveRecord_WorldRecord= 0;
 			if (!isPress) {
 				// Escape acts like the back button on the main view. On the record view it closes
 				// the list instead.
-				if ((ControlF.isMouseUp( ButBack, lPressPos.x,lPressPos.y)) || (PubF.PressEscapeKey() == yes) ) {
+				if ((ControlF.isMouseUp( ButBack, lPressPos.x,lPressPos.y)) || (PubF.PressEscapeKey()) ) {
 					Back_Process();
 					SoundF.SoundPlay( 0, SoundF.AudClose, SoundF.gSoundVolume,false);
 					isPress= true;
@@ -268,14 +266,14 @@ public static int gSaveRecord_WorldRecord= 0;
 			}
 		} else if (gUserInfoScreen == 4) {
 			if (!isPress) {
-				if ((ControlF.isMouseUp( ButSaveRecordClose, lPressPos.x,lPressPos.y)) || (PubF.PressEscapeKey() == yes) ) {
+				if ((ControlF.isMouseUp( ButSaveRecordClose, lPressPos.x,lPressPos.y)) || (PubF.PressEscapeKey()) ) {
 					gUserInfoScreen= 0;
 					SoundF.SoundPlay( 0, SoundF.AudClose, SoundF.gSoundVolume,false);
 					isPress= true;
 				}
 			}
 			if (!isPress) {
-				if (PubF.CheckInArea( lPressPos, lSaveDataScrollDispArea) == yes) {
+				if (PubF.CheckInArea( lPressPos, lSaveDataScrollDispArea)) {
 					row = 1;
 					for ( ; row < ButSaveDataReplay.length; row++) {
 						if (!isPress) {
@@ -311,7 +309,6 @@ public static int gSaveRecord_WorldRecord= 0;
 		}
 	}
 	public virtual void MouseDown() {
-		bool  yes= true;
 		int  row= 0;
 		lPressPos = ControlF.MouseDownEvent() ;
 		if (gUserInfoScreen == 0) {
@@ -325,7 +322,7 @@ public static int gSaveRecord_WorldRecord= 0;
 				lMDSaveDataReplay[row] = false;
 				lMDSaveDataDelete[row] = false;
 			}
-			if (PubF.CheckInArea( lPressPos, lSaveDataScrollDispArea) == yes) {
+			if (PubF.CheckInArea( lPressPos, lSaveDataScrollDispArea)) {
 				row = 1;
 				for ( ; row < lMDSaveDataReplay.length; row++) {
 					lMDSaveDataReplay[row] = ControlF.isMouseDown( ((Rect) ButSaveDataReplay[row]), lPressPos.x,lPressPos.y);
@@ -335,8 +332,7 @@ public static int gSaveRecord_WorldRecord= 0;
 		}
 	}
 	public virtual void MouseMove() {
-		bool  yes = true;
-		if (ControlF.gMouseMove == yes) {
+		if (ControlF.gMouseMove) {
 			lPressPos = ControlF.MouseMoveEvent() ;
 			ControlF.gMouseMove= false;
 		}
