@@ -114,7 +114,7 @@ public class ControlF : MonoBehaviour {
 		Touch lTouch=new Touch();
 		if (lMX >= lRect.x && lMX <= lRect.x + lRect.width && lMY >= lRect.y && lMY <= lRect.y + lRect.height) {
 			if (Input.touches.Length >= 1){
-				lTouch = (Touch)Input.touches[0];
+				lTouch = Input.touches[0];
 				isDone = true;
 				// Touching resets the stored momentum, so inertia starts from the last moved delta
 				// rather than accumulating.
@@ -123,7 +123,7 @@ public class ControlF : MonoBehaviour {
 			}
 			
 			if(lTouch.phase == TouchPhase.Moved){
-				lDeltaPosY = (float)lTouch.deltaPosition.y;
+				lDeltaPosY = lTouch.deltaPosition.y;
 				if(PubF.Left(PubF.gDevice,8) == "iPadMini")
 					lDeltaPosY *= 40.0f/100;
 				else if(PubF.Left(PubF.gDevice,4) == "iPad")

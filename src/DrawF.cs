@@ -303,7 +303,7 @@ public static void DrawButtonDown(Texture lTexture, int lLeft, int lTop, int lWi
 			// it. This keeps the button visible while only the glow fades.
 			DrawSimpleTexture(lTexture, lLeft, lTop, lWidth, lHeight, lScroll);
 			GUI.color = new Color(GUI.color.r , GUI.color.g, GUI.color.b, gDTSInterval[lChannel] / 1000);
-			DrawSimpleTexture((Texture)PubF.TexPT_btn_light, lLeft, lTop, lWidth, lHeight, lScroll);
+			DrawSimpleTexture(PubF.TexPT_btn_light, lLeft, lTop, lWidth, lHeight, lScroll);
 			GUI.color = lColor;			
 		}
 	}
@@ -636,7 +636,7 @@ public static void DrawTextWrap(string lText, int lLeft, int lTop, int lWidth, i
 }
 
 public static void Draw_Dark_BG() {
-	DrawSimpleTexture((Texture)PubF.TexPT_Dark_BG, 0, 0, 960, 640);
+	DrawSimpleTexture(PubF.TexPT_Dark_BG, 0, 0, 960, 640);
 }
 
 public static void Draw_Box(int lBoxNo, string lTitle) {
@@ -656,19 +656,19 @@ public static void Draw_Box(int lBoxNo, string lTitle, int lPeople) {
 public static void Draw_Box(int lBoxNo, string lTitle, int lLeft, int lTop, int lPeople) {
 	Draw_Dark_BG();
 	if (lBoxNo == 1) {
-		DrawSimpleTexture((Texture)PubF.TexBX_box1, lLeft, lTop);
+		DrawSimpleTexture(PubF.TexBX_box1, lLeft, lTop);
 		DrawText(lTitle, lLeft, lTop, 784, 50, new Vector3(1, 1, 0), Color.white, GUI.color, 4);
 		// The portrait is anchored to the box's bottom-right, so its position follows the box
 		// texture size.
-		MsgBoxF.Draw_People(lPeople, lLeft + ((Texture)PubF.TexBX_box1).width - 100, lTop + ((Texture)PubF.TexBX_box1).height - 285);
+		MsgBoxF.Draw_People(lPeople, lLeft + PubF.TexBX_box1.width - 100, lTop + PubF.TexBX_box1.height - 285);
 	} else if (lBoxNo == 2) {
-		DrawSimpleTexture((Texture)PubF.TexBX_box2, lLeft, lTop);
+		DrawSimpleTexture(PubF.TexBX_box2, lLeft, lTop);
 		DrawText(lTitle, lLeft, lTop, 492, 50, new Vector3(1, 1, 0), Color.white, GUI.color, 4);
-		MsgBoxF.Draw_People(lPeople, lLeft + ((Texture)PubF.TexBX_box2).width - 35, lTop + ((Texture)PubF.TexBX_box2).height - 285);
+		MsgBoxF.Draw_People(lPeople, lLeft + PubF.TexBX_box2.width - 35, lTop + PubF.TexBX_box2.height - 285);
 	} else if (lBoxNo == 3) {
-		DrawSimpleTexture((Texture)PubF.TexBX_box3, lLeft, lTop);
+		DrawSimpleTexture(PubF.TexBX_box3, lLeft, lTop);
 		DrawText(lTitle, lLeft, lTop, 662, 50, new Vector3(1, 1, 0), Color.white, GUI.color, 4);
-		MsgBoxF.Draw_People(lPeople, lLeft + ((Texture)PubF.TexBX_box3).width - 100, lTop + ((Texture)PubF.TexBX_box3).height - 285);	
+		MsgBoxF.Draw_People(lPeople, lLeft + PubF.TexBX_box3.width - 100, lTop + PubF.TexBX_box3.height - 285);	
 	}
 }
 //-----------------------------------------------------

@@ -36,19 +36,19 @@ public class GoMainF : MonoBehaviour
 	[System.NonSerialized]
 	public static bool gConfirmFBRegister = new bool();
 	[System.NonSerialized]
-	public static string[] gGRA_UserResult = new string[(int)GoRaceF.gGO_TotalLevel + 1];
+	public static string[] gGRA_UserResult = new string[GoRaceF.gGO_TotalLevel + 1];
 	[System.NonSerialized]
-	public static long[] gGRA_UserRaceTime = new long[(int)GoRaceF.gGO_TotalLevel + 1];
+	public static long[] gGRA_UserRaceTime = new long[GoRaceF.gGO_TotalLevel + 1];
 	[System.NonSerialized]
-	public static int[] gGRA_HOR_No = new int[(int)GoRaceF.gGO_TotalLevel + 1];
+	public static int[] gGRA_HOR_No = new int[GoRaceF.gGO_TotalLevel + 1];
 	[System.NonSerialized]
-	public static int[] gGRA_ResultNo = new int[(int)GoRaceF.gGO_TotalLevel + 1];
+	public static int[] gGRA_ResultNo = new int[GoRaceF.gGO_TotalLevel + 1];
 	[System.NonSerialized]
-	public static string[] gGRA_HOR_Name = new string[(int)GoRaceF.gGO_TotalLevel + 1];
+	public static string[] gGRA_HOR_Name = new string[GoRaceF.gGO_TotalLevel + 1];
 	[System.NonSerialized]
-	public static string[] gGRA_RaceStr = new string[(int)GoRaceF.gGO_TotalLevel + 1];
+	public static string[] gGRA_RaceStr = new string[GoRaceF.gGO_TotalLevel + 1];
 	[System.NonSerialized]
-	public static bool[] gGRA_Get = new bool[(int)GoRaceF.gGO_TotalLevel + 1];
+	public static bool[] gGRA_Get = new bool[GoRaceF.gGO_TotalLevel + 1];
 	[System.NonSerialized]
 	public static bool gFirstLoad = true;
 	public int lStartLevel = new int();
@@ -131,19 +131,19 @@ public class GoMainF : MonoBehaviour
 	public Texture2D TexLEV_level_up_light;
 	public Texture2D TexLEV_level_up_spot;
 	public Texture2D TexLC_btn_ihorse_go;
-	public int lGoMainBGNo = (int)2;
+	public int lGoMainBGNo = 2;
 	public float lGoMainBGInterval = new float();
-	public int lGoMainLevelUpNo = (int)1;
+	public int lGoMainLevelUpNo = 1;
 	public float lGoMainLevelUpInterval = new float();
 	public float lLevelUp_LightAngle = new float();
-	public Vector3 lRaceInfoVec = new Vector3((float)0, (float)0, (float)0);
+	public Vector3 lRaceInfoVec = new Vector3(0, 0, 0);
 	public bool lGoAdvViewStart = new bool();
 	public bool lGoAdvViewStartCount = new bool();
 	public DateTime lGoAdvViewStartTime = new DateTime();
 	public long lGoAdvViewNoofSec = new long();
 	public bool lGoAdvFinishTCP = new bool();
 	[System.NonSerialized]
-	public static int gAddHeartReturn = (int)1;
+	public static int gAddHeartReturn = 1;
 	public bool lConfirmExit = new bool();
 	public bool lNextLevelSound = true;
 	public AudioClip AudLevelUp;
@@ -199,35 +199,35 @@ public class GoMainF : MonoBehaviour
 		Input.multiTouchEnabled = false;
 		this.ButUserInfo = PubF.ARect(PubF.gLButton1);
 		this.ButSetting = PubF.ARect(PubF.gLButton2);
-		this.ButPrevRaceNo = PubF.ARect((int)8, (int)480, (int)69, (int)69);
-		this.ButNextRaceNo = PubF.ARect((int)795, (int)480, (int)69, (int)69);
-		(this.ButRaceNo[(int)1]) = PubF.ARect((int)120, (int)110, (int)107, (int)107);
-		(this.ButRaceNo[(int)2]) = PubF.ARect((int)297, (int)110, (int)107, (int)107);
-		(this.ButRaceNo[(int)3]) = PubF.ARect((int)471, (int)90, (int)107, (int)107);
-		(this.ButRaceNo[(int)4]) = PubF.ARect((int)634, (int)132, (int)107, (int)107);
-		(this.ButRaceNo[(int)5]) = PubF.ARect((int)728, (int)255, (int)107, (int)107);
-		(this.ButRaceNo[(int)6]) = PubF.ARect((int)634, (int)377, (int)107, (int)107);
-		(this.ButRaceNo[(int)7]) = PubF.ARect((int)471, (int)422, (int)107, (int)107);
-		(this.ButRaceNo[(int)8]) = PubF.ARect((int)297, (int)402, (int)107, (int)107);
-		(this.ButRaceNo[(int)9]) = PubF.ARect((int)120, (int)400, (int)107, (int)107);
-		(this.ButRaceNo[(int)10]) = PubF.ARect((int)60, (int)255, (int)107, (int)107);
-		this.ButStartRace = PubF.ARect((int)416, (int)454, (int)153, (int)53);
-		this.ButRecordTimeReplay = PubF.ARect((int)672, (int)372, (int)78, (int)53);
-		this.ButRaceDetailClose = PubF.ARect((int)697, (int)51, (int)86, (int)80);
-		this.ButLevelUpClose = PubF.ARect((int)0, (int)0, (int)876, (int)570);
-		this.ButGoToiHorseGO = PubF.ARect((int)270, (int)225, (int)336, (int)160);
+		this.ButPrevRaceNo = PubF.ARect(8, 480, 69, 69);
+		this.ButNextRaceNo = PubF.ARect(795, 480, 69, 69);
+		(this.ButRaceNo[1]) = PubF.ARect(120, 110, 107, 107);
+		(this.ButRaceNo[2]) = PubF.ARect(297, 110, 107, 107);
+		(this.ButRaceNo[3]) = PubF.ARect(471, 90, 107, 107);
+		(this.ButRaceNo[4]) = PubF.ARect(634, 132, 107, 107);
+		(this.ButRaceNo[5]) = PubF.ARect(728, 255, 107, 107);
+		(this.ButRaceNo[6]) = PubF.ARect(634, 377, 107, 107);
+		(this.ButRaceNo[7]) = PubF.ARect(471, 422, 107, 107);
+		(this.ButRaceNo[8]) = PubF.ARect(297, 402, 107, 107);
+		(this.ButRaceNo[9]) = PubF.ARect(120, 400, 107, 107);
+		(this.ButRaceNo[10]) = PubF.ARect(60, 255, 107, 107);
+		this.ButStartRace = PubF.ARect(416, 454, 153, 53);
+		this.ButRecordTimeReplay = PubF.ARect(672, 372, 78, 53);
+		this.ButRaceDetailClose = PubF.ARect(697, 51, 86, 80);
+		this.ButLevelUpClose = PubF.ARect(0, 0, 876, 570);
+		this.ButGoToiHorseGO = PubF.ARect(270, 225, 336, 160);
 	}
 	public virtual void LoadPrivateTexture()
 	{
-		int I = (int)0;
+		int I = 0;
 		this.TexPT_BG = (Texture2D)Resources.Load("PT_bg1");
 		this.TexMA_btn_palyer_data = (Texture2D)Resources.Load("MA_btn_palyer_data");
 		this.TexPT_btn_setting = (Texture2D)Resources.Load("PT_btn_setting");
 		this.TexPT_btn_help = (Texture2D)Resources.Load("PT_btn_help");
-		I = (int)1;
-		for (; I < ((System.Array)this.TexGOM_menu_bg).Length; I++)
+		I = 1;
+		for (; I < TexGOM_menu_bg.Length; I++)
 		{
-			(this.TexGOM_menu_bg[(int)I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("GOM_menu_bg", I.ToString()));
+			(this.TexGOM_menu_bg[I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("GOM_menu_bg", I.ToString()));
 		}
 		this.TexGOM_race_info_start_btn = (Texture2D)Resources.Load("GOM_race_info_start_btn");
 		this.TexGOM_race_spot_grass = (Texture2D)Resources.Load("GOM_race_spot_grass");
@@ -238,10 +238,10 @@ public class GoMainF : MonoBehaviour
 		this.TexGOM_race_spot_rain = (Texture2D)Resources.Load("GOM_race_spot_rain");
 		this.TexGOM_arrow_L = (Texture2D)Resources.Load("GOM_arrow_L");
 		this.TexGOM_arrow_R = (Texture2D)Resources.Load("GOM_arrow_R");
-		I = (int)1;
-		for (; I < ((System.Array)this.TexGOM_race_frame_light).Length; I++)
+		I = 1;
+		for (; I < TexGOM_race_frame_light.Length; I++)
 		{
-			(this.TexGOM_race_frame_light[(int)I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("GOM_race_frame_light_", I.ToString()));
+			(this.TexGOM_race_frame_light[I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("GOM_race_frame_light_", I.ToString()));
 		}
 		this.TexGOM_race_info_box = (Texture2D)Resources.Load("GOM_race_info_box");
 		this.TexGOM_race_info_box_bar = (Texture2D)Resources.Load("GOM_race_info_box_bar");
@@ -285,10 +285,10 @@ public class GoMainF : MonoBehaviour
 		this.TexGOM_race_info_box_mud = (Texture2D)Resources.Load("GOM_race_info_box_mud");
 		this.TexGOM_race_spot_dark_lock = (Texture2D)Resources.Load("GOM_race_spot_dark_lock");
 		this.TexLEV_level_up_box_bg = (Texture2D)Resources.Load("LEV_level_up_box_bg");
-		I = (int)1;
-		for (; I < ((System.Array)this.TexLEV_level_up_box).Length; I++)
+		I = 1;
+		for (; I < TexLEV_level_up_box.Length; I++)
 		{
-			(this.TexLEV_level_up_box[(int)I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("LEV_level_up_box_", I.ToString()));
+			(this.TexLEV_level_up_box[I]) = (Texture2D)Resources.Load(RuntimeServices.op_Addition("LEV_level_up_box_", I.ToString()));
 		}
 		this.TexLEV_level_up_light = (Texture2D)Resources.Load("LEV_level_up_light");
 		this.TexLEV_level_up_spot = (Texture2D)Resources.Load("LEV_level_up_spot");
@@ -302,7 +302,7 @@ public class GoMainF : MonoBehaviour
 	{
 		if (!PubF.gSystemProcessing && GoMainF.gGoMainScreen == 0 && PubF.PressEscapeKey())
 		{
-			SoundF.SoundPlay((int)0, SoundF.AudClose, SoundF.gSoundVolume, false);
+			SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 			this.Back_Process();
 		}
 		ControlF.gMouseMove = true;
@@ -347,9 +347,9 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void CheckMsgBoxResult()
 	{
-		if (this.lConfirmExit && MsgBoxF.gMessageMode == (int)0)
+		if (this.lConfirmExit && MsgBoxF.gMessageMode == 0)
 		{
-			if (MsgBoxF.gMessageResult == (int)1)
+			if (MsgBoxF.gMessageResult == 1)
 			{
 				Application.Quit();
 			}
@@ -362,26 +362,26 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_BG()
 	{
-		DrawF.DrawSimpleTexture(this.TexPT_BG, (int)0, (int)0);
-		DrawF.DrawSimpleTexture(this.TexGOM_menu_bg[(int)1], (int)30, (int)77);
-		this.lGoMainLevelUpInterval = (float)(this.lGoMainLevelUpInterval + PubF.gTimeElapsed);
+		DrawF.DrawSimpleTexture(this.TexPT_BG, 0, 0);
+		DrawF.DrawSimpleTexture(this.TexGOM_menu_bg[1], 30, 77);
+		this.lGoMainLevelUpInterval = this.lGoMainLevelUpInterval + PubF.gTimeElapsed;
 		// Subtracting 1000, rather than resetting to zero, carries the leftover time into the next
 		// frame, so the cycle rate stays steady.
 		if (!(this.lGoMainLevelUpInterval < 1000))
 		{
 			this.lGoMainLevelUpInterval -= 1000;
 			this.lGoMainBGNo++;
-			if (this.lGoMainBGNo >= ((System.Array)this.TexGOM_menu_bg).Length)
+			if (this.lGoMainBGNo >= TexGOM_menu_bg.Length)
 			{
-				this.lGoMainBGNo = (int)2;
+				this.lGoMainBGNo = 2;
 			}
 		}
-		DrawF.DrawSimpleTexture(this.TexGOM_menu_bg[(int)this.lGoMainBGNo], (int)66, (int)113);
-		DrawF.DrawSimpleTexture(PubF.TexPT_bar_bottom, (int)0, (int)572);
+		DrawF.DrawSimpleTexture(this.TexGOM_menu_bg[lGoMainBGNo], 66, 113);
+		DrawF.DrawSimpleTexture(PubF.TexPT_bar_bottom, 0, 572);
 	}
 	public virtual void Draw_Main()
 	{
-		PubF.Draw_TopBar((int)4, false, (int)0, (int)0, (int)0);
+		PubF.Draw_TopBar(4, false, 0, 0, 0);
 		DrawF.DrawButtonDown(this.TexMA_btn_palyer_data, (int)PubF.gLButton1.xMin, (int)PubF.gLButton1.yMin, this.lMDUserInfo);
 		DrawF.DrawButtonDown(this.TexPT_btn_setting, (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin, this.lMDSetting);
 	}
@@ -391,26 +391,26 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_RaceList()
 	{
-		this.Draw_RaceButton((int)120, (int)110, this.lStartLevel, (int)1);
-		this.Draw_RaceButton((int)297, (int)110, this.lStartLevel + 1, (int)2);
-		this.Draw_RaceButton((int)471, (int)90, this.lStartLevel + 2, (int)3);
-		this.Draw_RaceButton((int)634, (int)132, this.lStartLevel + 3, (int)4);
-		this.Draw_RaceButton((int)728, (int)255, this.lStartLevel + 4, (int)5);
-		this.Draw_RaceButton((int)634, (int)377, this.lStartLevel + 5, (int)6);
-		this.Draw_RaceButton((int)471, (int)422, this.lStartLevel + 6, (int)7);
-		this.Draw_RaceButton((int)297, (int)402, this.lStartLevel + 7, (int)8);
-		this.Draw_RaceButton((int)120, (int)400, this.lStartLevel + 8, (int)9);
-		this.Draw_RaceButton((int)60, (int)255, this.lStartLevel + 9, (int)10);
+		this.Draw_RaceButton(120, 110, this.lStartLevel, 1);
+		this.Draw_RaceButton(297, 110, this.lStartLevel + 1, 2);
+		this.Draw_RaceButton(471, 90, this.lStartLevel + 2, 3);
+		this.Draw_RaceButton(634, 132, this.lStartLevel + 3, 4);
+		this.Draw_RaceButton(728, 255, this.lStartLevel + 4, 5);
+		this.Draw_RaceButton(634, 377, this.lStartLevel + 5, 6);
+		this.Draw_RaceButton(471, 422, this.lStartLevel + 6, 7);
+		this.Draw_RaceButton(297, 402, this.lStartLevel + 7, 8);
+		this.Draw_RaceButton(120, 400, this.lStartLevel + 8, 9);
+		this.Draw_RaceButton(60, 255, this.lStartLevel + 9, 10);
 		// Left arrow appears only past the first page. This must match the same check in MouseUp.
-		if (this.lStartLevel > (int)10)
+		if (this.lStartLevel > 10)
 		{
-			DrawF.DrawButtonDown(this.TexGOM_arrow_L, (int)8, (int)480, this.lMDPrevRaceNo);
+			DrawF.DrawButtonDown(this.TexGOM_arrow_L, 8, 480, this.lMDPrevRaceNo);
 		}
 		if (this.lStartLevel < GoRaceF.gGO_TotalLevel - 10)
 		{
-			DrawF.DrawButtonDown(this.TexGOM_arrow_R, (int)795, (int)480, this.lMDNextRaceNo);
+			DrawF.DrawButtonDown(this.TexGOM_arrow_R, 795, 480, this.lMDNextRaceNo);
 		}
-		DrawF.DrawButtonDown(this.TexLC_btn_ihorse_go, (int)270, (int)225, this.lMDGoToiHorseGO);
+		DrawF.DrawButtonDown(this.TexLC_btn_ihorse_go, 270, 225, this.lMDGoToiHorseGO);
 	}
 	/// <summary>
 	/// Draws one race spot. A locked level (above the user's level) gets dimmed icons and a lock
@@ -419,8 +419,8 @@ public class GoMainF : MonoBehaviour
 	public virtual void Draw_RaceButton(int lLeft, int lTop, int lRaceNo, int lButtonNo)
 	{
 		int lStar = PubF.getGoLevelStar(lRaceNo);
-		int Sizew = (int)0;
-		int Sizeh = (int)0;
+		int Sizew = 0;
+		int Sizeh = 0;
 		Color OldColor = GUI.color;
 		if (lRaceNo > PubF.gUserGoLevel)
 		{
@@ -435,14 +435,14 @@ public class GoMainF : MonoBehaviour
 			case 3:
 			case 4:
 			{
-				Sizew = (int)(-17);
-				Sizeh = (int)(-17);
+				Sizew = -17;
+				Sizeh = -17;
 				break;
 			}
 			case 5:
 			{
-				Sizew = (int)85;
-				Sizeh = (int)(-17);
+				Sizew = 85;
+				Sizeh = -17;
 				break;
 			}
 			case 6:
@@ -450,14 +450,14 @@ public class GoMainF : MonoBehaviour
 			case 8:
 			case 9:
 			{
-				Sizew = (int)(-17);
-				Sizeh = (int)85;
+				Sizew = -17;
+				Sizeh = 85;
 				break;
 			}
 			case 10:
 			{
-				Sizew = (int)(-17);
-				Sizeh = (int)(-17);
+				Sizew = -17;
+				Sizeh = -17;
 				break;
 			}
 		}
@@ -531,14 +531,14 @@ public class GoMainF : MonoBehaviour
 			case 3:
 			case 4:
 			{
-				Sizew = (int)84;
-				Sizeh = (int)(-16);
+				Sizew = 84;
+				Sizeh = -16;
 				break;
 			}
 			case 5:
 			{
-				Sizew = (int)84;
-				Sizeh = (int)84;
+				Sizew = 84;
+				Sizeh = 84;
 				break;
 			}
 			case 6:
@@ -546,34 +546,34 @@ public class GoMainF : MonoBehaviour
 			case 8:
 			case 9:
 			{
-				Sizew = (int)84;
-				Sizeh = (int)84;
+				Sizew = 84;
+				Sizeh = 84;
 				break;
 			}
 			case 10:
 			{
-				Sizew = (int)(-16);
-				Sizeh = (int)84;
+				Sizew = -16;
+				Sizeh = 84;
 				break;
 			}
 		}
 		// Class values 8, 7 and 6 pick the GI, GII and GIII icons. INT equal to 1 picks the "_int"
 		// variant. Any other class draws no icon.
-		if (GoRaceF.gGRA_INT[lRaceNo] == (int)1)
+		if (GoRaceF.gGRA_INT[lRaceNo] == 1)
 		{
-			if (GoRaceF.gGRA_Class[lRaceNo] == (int)8)
+			if (GoRaceF.gGRA_Class[lRaceNo] == 8)
 			{
 				DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GI_int, lLeft + Sizew, lTop + Sizeh);
 			}
 			else
 			{
-				if (GoRaceF.gGRA_Class[lRaceNo] == (int)7)
+				if (GoRaceF.gGRA_Class[lRaceNo] == 7)
 				{
 					DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GII_int, lLeft + Sizew, lTop + Sizeh);
 				}
 				else
 				{
-					if (GoRaceF.gGRA_Class[lRaceNo] == (int)6)
+					if (GoRaceF.gGRA_Class[lRaceNo] == 6)
 					{
 						DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GIII_int, lLeft + Sizew, lTop + Sizeh);
 					}
@@ -582,19 +582,19 @@ public class GoMainF : MonoBehaviour
 		}
 		else
 		{
-			if (GoRaceF.gGRA_Class[lRaceNo] == (int)8)
+			if (GoRaceF.gGRA_Class[lRaceNo] == 8)
 			{
 				DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GI, lLeft + Sizew, lTop + Sizeh);
 			}
 			else
 			{
-				if (GoRaceF.gGRA_Class[lRaceNo] == (int)7)
+				if (GoRaceF.gGRA_Class[lRaceNo] == 7)
 				{
 					DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GII, lLeft + Sizew, lTop + Sizeh);
 				}
 				else
 				{
-					if (GoRaceF.gGRA_Class[lRaceNo] == (int)6)
+					if (GoRaceF.gGRA_Class[lRaceNo] == 6)
 					{
 						DrawF.DrawSimpleTexture(this.TexCLA_race_spot_GIII, lLeft + Sizew, lTop + Sizeh);
 					}
@@ -606,29 +606,29 @@ public class GoMainF : MonoBehaviour
 		GUI.color = OldColor;
 		if (lRaceNo <= PubF.gUserGoLevel)
 		{
-			if (GoRaceF.gGRA_Land[lRaceNo] == (int)2)
+			if (GoRaceF.gGRA_Land[lRaceNo] == 2)
 			{
-				DrawF.DrawButtonDown(this.TexGOM_race_spot_grass_night, lLeft, lTop, this.lMDRaceNo[(int)lButtonNo]);
+				DrawF.DrawButtonDown(this.TexGOM_race_spot_grass_night, lLeft, lTop, this.lMDRaceNo[lButtonNo]);
 			}
 			else
 			{
-				if (GoRaceF.gGRA_Land[lRaceNo] == (int)3)
+				if (GoRaceF.gGRA_Land[lRaceNo] == 3)
 				{
-					DrawF.DrawButtonDown(this.TexGOM_race_spot_mud, lLeft, lTop, this.lMDRaceNo[(int)lButtonNo]);
+					DrawF.DrawButtonDown(this.TexGOM_race_spot_mud, lLeft, lTop, this.lMDRaceNo[lButtonNo]);
 				}
 				else
 				{
-					DrawF.DrawButtonDown(this.TexGOM_race_spot_grass, lLeft, lTop, this.lMDRaceNo[(int)lButtonNo]);
+					DrawF.DrawButtonDown(this.TexGOM_race_spot_grass, lLeft, lTop, this.lMDRaceNo[lButtonNo]);
 				}
 			}
 			// Weather 4 and 5 add a rain overlay on top of the ground texture.
-			if (GoRaceF.gGRA_Weather[lRaceNo] == (int)4 || GoRaceF.gGRA_Weather[lRaceNo] == (int)5)
+			if (GoRaceF.gGRA_Weather[lRaceNo] == 4 || GoRaceF.gGRA_Weather[lRaceNo] == 5)
 			{
-				DrawF.DrawButtonDown(this.TexGOM_race_spot_rain, lLeft, lTop, this.lMDRaceNo[(int)lButtonNo]);
+				DrawF.DrawButtonDown(this.TexGOM_race_spot_rain, lLeft, lTop, this.lMDRaceNo[lButtonNo]);
 			}
 			if (lRaceNo == PubF.gUserGoLevel)
 			{
-				DrawF.DrawTextureShrink(this.TexGOM_race_spot_light, PubF.gTimeElapsed, lLeft - 2, lTop - 2, (int)1, (int)1, false);
+				DrawF.DrawTextureShrink(this.TexGOM_race_spot_light, PubF.gTimeElapsed, lLeft - 2, lTop - 2, 1, 1, false);
 			}
 		}
 		else
@@ -637,9 +637,9 @@ public class GoMainF : MonoBehaviour
 			DrawF.DrawSimpleTexture(this.TexGOM_race_spot_dark_lock, lLeft + 33, lTop - 10);
 		}
 		// The star count indexes TexGOM_race_frame_light, which is loaded for indices 1..12.
-		if (lStar > (int)0)
+		if (lStar > 0)
 		{
-			DrawF.DrawButtonDown(this.TexGOM_race_frame_light[(int)lStar], lLeft - 5, lTop - 5, this.lMDRaceNo[(int)lButtonNo]);
+			DrawF.DrawButtonDown(this.TexGOM_race_frame_light[lStar], lLeft - 5, lTop - 5, this.lMDRaceNo[lButtonNo]);
 		}
 		PubF.DrawGoRaceNo(lLeft, lTop, lRaceNo, (lRaceNo == PubF.gUserGoLevel));
 	}
@@ -649,133 +649,133 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_RaceDetail()
 	{
-		int lStar = (int)0;
-		this.lRaceInfoVec = DrawF.DrawTextureMoveIn(this.TexGOM_race_info_box, (int)200, (int)61, (int)2, (int)0, this.lRaceInfoVec, (int)200, PubF.gTimeElapsed);
+		int lStar = 0;
+		this.lRaceInfoVec = DrawF.DrawTextureMoveIn(this.TexGOM_race_info_box, 200, 61, 2, 0, this.lRaceInfoVec, 200, PubF.gTimeElapsed);
 		PubF.DrawGoRaceNo((int)(this.lRaceInfoVec.x + 310), (int)(this.lRaceInfoVec.y - 28), GoMainF.gSelectGoLevel, false);
-		lStar = (int)1;
+		lStar = 1;
 		// Filled stars first, then blank stars up to 12 slots, each 43 px apart. Example: 5 stars
 		// fills slots 1-5 and leaves 6-12 blank.
 		for (; lStar <= PubF.getGoLevelStar(GoMainF.gSelectGoLevel); lStar++)
 		{
-			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star, (int)(this.lRaceInfoVec.x + 36 + (lStar - 1) * 43), (int)116);
+			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star, (int)(this.lRaceInfoVec.x + 36 + (lStar - 1) * 43), 116);
 		}
 		lStar = PubF.getGoLevelStar(GoMainF.gSelectGoLevel) + 1;
 		for (; lStar <= 12; lStar++)
 		{
-			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star_blank, (int)(this.lRaceInfoVec.x + 36 + (lStar - 1) * 43), (int)116);
+			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star_blank, (int)(this.lRaceInfoVec.x + 36 + (lStar - 1) * 43), 116);
 		}
-		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_1, (int)(this.lRaceInfoVec.x + 28), (int)170);
-		if (GoRaceF.gGRA_INT[GoMainF.gSelectGoLevel] == (int)1)
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_1, (int)(this.lRaceInfoVec.x + 28), 170);
+		if (GoRaceF.gGRA_INT[GoMainF.gSelectGoLevel] == 1)
 		{
-			if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)8)
+			if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == 8)
 			{
-				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GI_int, (int)(this.lRaceInfoVec.x + 28), (int)170);
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GI_int, (int)(this.lRaceInfoVec.x + 28), 170);
 			}
 			else
 			{
-				if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)7)
+				if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == 7)
 				{
-					DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GII_int, (int)(this.lRaceInfoVec.x + 28), (int)170);
+					DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GII_int, (int)(this.lRaceInfoVec.x + 28), 170);
 				}
 				else
 				{
-					if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)6)
+					if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == 6)
 					{
-						DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GIII_int, (int)(this.lRaceInfoVec.x + 28), (int)170);
+						DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GIII_int, (int)(this.lRaceInfoVec.x + 28), 170);
 					}
 				}
 			}
 		}
 		else
 		{
-			if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)8)
+			if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == 8)
 			{
-				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GI, (int)(this.lRaceInfoVec.x + 28), (int)170);
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GI, (int)(this.lRaceInfoVec.x + 28), 170);
 			}
 			else
 			{
-				if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)7)
+				if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == 7)
 				{
-					DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GII, (int)(this.lRaceInfoVec.x + 28), (int)170);
+					DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GII, (int)(this.lRaceInfoVec.x + 28), 170);
 				}
 				else
 				{
-					if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == (int)6)
+					if (GoRaceF.gGRA_Class[GoMainF.gSelectGoLevel] == 6)
 					{
-						DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GIII, (int)(this.lRaceInfoVec.x + 28), (int)170);
+						DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_GIII, (int)(this.lRaceInfoVec.x + 28), 170);
 					}
 				}
 			}
 		}
-		DrawF.DrawText(GoRaceF.gGRA_Desc[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 137), (int)171, (int)528, (int)42, new Vector3((float)1, (float)1, (float)0), Color.yellow, Color.white, (int)3);
-		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), (int)218);
-		DrawF.DrawText(TxtF.Race_Year, (int)(this.lRaceInfoVec.x + 27), (int)218, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
-		PubF.DrawGoNumber(PubF.CStr(GoRaceF.gGRA_Year[GoMainF.gSelectGoLevel]), (int)(this.lRaceInfoVec.x + 199), (int)219, (int)40, (int)42, (int)4, Color.white, false);
-		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), (int)218);
-		DrawF.DrawText(TxtF.Race_Distance, (int)(this.lRaceInfoVec.x + 297), (int)218, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
-		if (GoRaceF.gGRA_Land[GoMainF.gSelectGoLevel] == (int)3)
+		DrawF.DrawText(GoRaceF.gGRA_Desc[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 137), 171, 528, 42, new Vector3(1, 1, 0), Color.yellow, Color.white, 3);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), 218);
+		DrawF.DrawText(TxtF.Race_Year, (int)(this.lRaceInfoVec.x + 27), 218, 126, 42, new Vector3(1, 1, 0), Color.white, Color.white, 4);
+		PubF.DrawGoNumber(PubF.CStr(GoRaceF.gGRA_Year[GoMainF.gSelectGoLevel]), (int)(this.lRaceInfoVec.x + 199), 219, 40, 42, 4, Color.white, false);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), 218);
+		DrawF.DrawText(TxtF.Race_Distance, (int)(this.lRaceInfoVec.x + 297), 218, 126, 42, new Vector3(1, 1, 0), Color.white, Color.white, 4);
+		if (GoRaceF.gGRA_Land[GoMainF.gSelectGoLevel] == 3)
 		{
-			DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_mud, (int)(this.lRaceInfoVec.x + 424), (int)218);
+			DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_mud, (int)(this.lRaceInfoVec.x + 424), 218);
 		}
 		else
 		{
-			DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_grass, (int)(this.lRaceInfoVec.x + 424), (int)218);
+			DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_grass, (int)(this.lRaceInfoVec.x + 424), 218);
 		}
-		PubF.DrawGoNumber(RuntimeServices.op_Addition(PubF.CStr(GoRaceF.gGRA_Distance[GoMainF.gSelectGoLevel]), "m"), (int)(this.lRaceInfoVec.x + 469), (int)220, (int)40, (int)42, (int)4, Color.white, false);
-		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), (int)264);
-		DrawF.DrawText(TxtF.Race_Regional, (int)(this.lRaceInfoVec.x + 27), (int)264, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		PubF.DrawGoNumber(RuntimeServices.op_Addition(PubF.CStr(GoRaceF.gGRA_Distance[GoMainF.gSelectGoLevel]), "m"), (int)(this.lRaceInfoVec.x + 469), 220, 40, 42, 4, Color.white, false);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), 264);
+		DrawF.DrawText(TxtF.Race_Regional, (int)(this.lRaceInfoVec.x + 27), 264, 126, 42, new Vector3(1, 1, 0), Color.white, Color.white, 4);
 		string lRegion = GoRaceF.gGRA_Region[GoMainF.gSelectGoLevel];
 		if (lRegion == "AUS")
 		{
-			DrawF.DrawSimpleTexture(this.TexFL_flag_Australia, (int)(this.lRaceInfoVec.x + 191), (int)264);
+			DrawF.DrawSimpleTexture(this.TexFL_flag_Australia, (int)(this.lRaceInfoVec.x + 191), 264);
 		}
 		else
 		{
 			if (lRegion == "FRA")
 			{
-				DrawF.DrawSimpleTexture(this.TexFL_flag_France, (int)(this.lRaceInfoVec.x + 191), (int)264);
+				DrawF.DrawSimpleTexture(this.TexFL_flag_France, (int)(this.lRaceInfoVec.x + 191), 264);
 			}
 			else
 			{
 				if (lRegion == "UAE")
 				{
-					DrawF.DrawSimpleTexture(this.TexFL_flag_Dubai, (int)(this.lRaceInfoVec.x + 191), (int)264);
+					DrawF.DrawSimpleTexture(this.TexFL_flag_Dubai, (int)(this.lRaceInfoVec.x + 191), 264);
 				}
 				else
 				{
 					if (lRegion == "HKG")
 					{
-						DrawF.DrawSimpleTexture(this.TexFL_flag_HongKong, (int)(this.lRaceInfoVec.x + 191), (int)264);
+						DrawF.DrawSimpleTexture(this.TexFL_flag_HongKong, (int)(this.lRaceInfoVec.x + 191), 264);
 					}
 					else
 					{
 						if (lRegion == "JPN")
 						{
-							DrawF.DrawSimpleTexture(this.TexFL_flag_Japan, (int)(this.lRaceInfoVec.x + 191), (int)264);
+							DrawF.DrawSimpleTexture(this.TexFL_flag_Japan, (int)(this.lRaceInfoVec.x + 191), 264);
 						}
 						else
 						{
 							if (lRegion == "SGP")
 							{
-								DrawF.DrawSimpleTexture(this.TexFL_flag_Singapore, (int)(this.lRaceInfoVec.x + 191), (int)264);
+								DrawF.DrawSimpleTexture(this.TexFL_flag_Singapore, (int)(this.lRaceInfoVec.x + 191), 264);
 							}
 							else
 							{
 								if (lRegion == "GBR")
 								{
-									DrawF.DrawSimpleTexture(this.TexFL_flag_United_Kingdom, (int)(this.lRaceInfoVec.x + 191), (int)264);
+									DrawF.DrawSimpleTexture(this.TexFL_flag_United_Kingdom, (int)(this.lRaceInfoVec.x + 191), 264);
 								}
 								else
 								{
 									if (lRegion == "USA")
 									{
-										DrawF.DrawSimpleTexture(this.TexFL_flag_United_States, (int)(this.lRaceInfoVec.x + 191), (int)264);
+										DrawF.DrawSimpleTexture(this.TexFL_flag_United_States, (int)(this.lRaceInfoVec.x + 191), 264);
 									}
 									else
 									{
 										if (lRegion == "MAC")
 										{
-											DrawF.DrawSimpleTexture(this.TexFL_flag_Macau, (int)(this.lRaceInfoVec.x + 191), (int)264);
+											DrawF.DrawSimpleTexture(this.TexFL_flag_Macau, (int)(this.lRaceInfoVec.x + 191), 264);
 										}
 									}
 								}
@@ -785,47 +785,47 @@ public class GoMainF : MonoBehaviour
 				}
 			}
 		}
-		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), (int)264);
-		DrawF.DrawText(TxtF.Race_Racecourse, (int)(this.lRaceInfoVec.x + 297), (int)264, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
-		DrawF.DrawText(GoRaceF.gGRA_Racecourse[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 425), (int)265, (int)130, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
-		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), (int)310);
-		DrawF.DrawText(TxtF.Race_Weather, (int)(this.lRaceInfoVec.x + 27), (int)310, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), 264);
+		DrawF.DrawText(TxtF.Race_Racecourse, (int)(this.lRaceInfoVec.x + 297), 264, 126, 42, new Vector3(1, 1, 0), Color.white, Color.white, 4);
+		DrawF.DrawText(GoRaceF.gGRA_Racecourse[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 425), 265, 130, 42, new Vector3(1, 1, 0), Color.white, Color.white, 4);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 27), 310);
+		DrawF.DrawText(TxtF.Race_Weather, (int)(this.lRaceInfoVec.x + 27), 310, 126, 42, new Vector3(1, 1, 0), Color.white, Color.white, 4);
 		// Weather 1-3 share one icon and 4 has its own. Everything else, including 5, falls to the
 		// third icon.
-		switch ((int)GoRaceF.gGRA_Weather[GoMainF.gSelectGoLevel])
+		switch (GoRaceF.gGRA_Weather[GoMainF.gSelectGoLevel])
 		{
 			case 1:
 			case 2:
 			case 3:
 			{
-				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather1, (int)(this.lRaceInfoVec.x + 195), (int)311);
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather1, (int)(this.lRaceInfoVec.x + 195), 311);
 				break;
 			}
 			case 4:
 			{
-				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather2, (int)(this.lRaceInfoVec.x + 195), (int)311);
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather2, (int)(this.lRaceInfoVec.x + 195), 311);
 				break;
 			}
 			default:
 			{
-				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather3, (int)(this.lRaceInfoVec.x + 195), (int)311);
+				DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_weather3, (int)(this.lRaceInfoVec.x + 195), 311);
 				break;
 			}
 		}
-		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), (int)310);
-		DrawF.DrawText(TxtF.Race_Land, (int)(this.lRaceInfoVec.x + 297), (int)311, (int)126, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
-		DrawF.DrawText(TxtF.Weather_Str[(int)GoRaceF.gGRA_Weather[GoMainF.gSelectGoLevel]], (int)(this.lRaceInfoVec.x + 425), (int)310, (int)130, (int)42, new Vector3((float)1, (float)1, (float)0), Color.white, Color.white, (int)4);
-		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_3, (int)(this.lRaceInfoVec.x + 27), (int)356);
-		DrawF.DrawText(TxtF.Pub_RecordTime, (int)(this.lRaceInfoVec.x + 27), (int)356, (int)126, (int)84, new Vector3((float)1, (float)1, (float)0), Color.yellow, Color.white, (int)4);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_2, (int)(this.lRaceInfoVec.x + 297), 310);
+		DrawF.DrawText(TxtF.Race_Land, (int)(this.lRaceInfoVec.x + 297), 311, 126, 42, new Vector3(1, 1, 0), Color.white, Color.white, 4);
+		DrawF.DrawText(TxtF.Weather_Str[GoRaceF.gGRA_Weather[GoMainF.gSelectGoLevel]], (int)(this.lRaceInfoVec.x + 425), 310, 130, 42, new Vector3(1, 1, 0), Color.white, Color.white, 4);
+		DrawF.DrawSimpleTexture(this.TexGOM_race_info_box_bar_3, (int)(this.lRaceInfoVec.x + 27), 356);
+		DrawF.DrawText(TxtF.Pub_RecordTime, (int)(this.lRaceInfoVec.x + 27), 356, 126, 84, new Vector3(1, 1, 0), Color.yellow, Color.white, 4);
 		// A best time and its replay button appear only when a time above 0 is stored. MouseUp
 		// checks the same condition before allowing the replay.
-		if (GoMainF.gGRA_UserRaceTime[(int)GoMainF.gSelectGoLevel] > 0)
+		if (GoMainF.gGRA_UserRaceTime[gSelectGoLevel] > 0)
 		{
-			PubF.DrawGoNumber(RunF.DispRacTime(GoMainF.gGRA_UserRaceTime[(int)GoMainF.gSelectGoLevel], (int)2), (int)(this.lRaceInfoVec.x + 155), (int)357, (int)310, (int)42, (int)4, Color.yellow, false);
-			DrawF.DrawText(GoMainF.gGRA_HOR_Name[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 155), (int)400, (int)310, (int)42, new Vector3(1.1f, 1.1f, (float)0), Color.yellow, Color.white, (int)4);
-			DrawF.DrawButtonDown(PubF.TexPT_btn_replay, (int)(this.lRaceInfoVec.x + 472), (int)372, this.lMDRecordTimeReplay);
+			PubF.DrawGoNumber(RunF.DispRacTime(GoMainF.gGRA_UserRaceTime[gSelectGoLevel], 2), (int)(this.lRaceInfoVec.x + 155), 357, 310, 42, 4, Color.yellow, false);
+			DrawF.DrawText(GoMainF.gGRA_HOR_Name[GoMainF.gSelectGoLevel], (int)(this.lRaceInfoVec.x + 155), 400, 310, 42, new Vector3(1.1f, 1.1f, 0), Color.yellow, Color.white, 4);
+			DrawF.DrawButtonDown(PubF.TexPT_btn_replay, (int)(this.lRaceInfoVec.x + 472), 372, this.lMDRecordTimeReplay);
 		}
-		DrawF.DrawButtonDown(this.TexGOM_race_info_start_btn, (int)(this.lRaceInfoVec.x + 216), (int)454, this.lMDStartRace);
+		DrawF.DrawButtonDown(this.TexGOM_race_info_start_btn, (int)(this.lRaceInfoVec.x + 216), 454, this.lMDStartRace);
 	}
 	/// <summary>
 	/// The box animation steps every 200 ms through frames 1..5. The level-up sound plays once,
@@ -834,37 +834,37 @@ public class GoMainF : MonoBehaviour
 	public virtual void Draw_LevelUp()
 	{
 		DrawF.Draw_Dark_BG();
-		DrawF.DrawSimpleTexture(this.TexLEV_level_up_box_bg, (int)267, (int)110);
-		this.lGoMainBGInterval = (float)(this.lGoMainBGInterval + PubF.gTimeElapsed);
+		DrawF.DrawSimpleTexture(this.TexLEV_level_up_box_bg, 267, 110);
+		this.lGoMainBGInterval = this.lGoMainBGInterval + PubF.gTimeElapsed;
 		if (!(this.lGoMainBGInterval < 200))
 		{
 			this.lGoMainBGInterval -= 200;
 			this.lGoMainLevelUpNo++;
-			if (this.lGoMainLevelUpNo >= ((System.Array)this.TexLEV_level_up_box).Length)
+			if (this.lGoMainLevelUpNo >= TexLEV_level_up_box.Length)
 			{
-				this.lGoMainLevelUpNo = (int)1;
+				this.lGoMainLevelUpNo = 1;
 			}
 		}
-		DrawF.DrawSimpleTexture(this.TexLEV_level_up_box[(int)this.lGoMainLevelUpNo], (int)277, (int)196);
-		this.lLevelUp_LightAngle = (float)(this.lLevelUp_LightAngle + 0.12f * PubF.gTimeElapsed);
+		DrawF.DrawSimpleTexture(this.TexLEV_level_up_box[lGoMainLevelUpNo], 277, 196);
+		this.lLevelUp_LightAngle = this.lLevelUp_LightAngle + 0.12f * PubF.gTimeElapsed;
 		// Once the angle passes 360 one turn is taken off, so the value stays in range.
 		if (!(this.lLevelUp_LightAngle < 360))
 		{
 			this.lLevelUp_LightAngle -= 360;
 		}
-		this.lLevelUp_LightAngle = DrawF.DrawTextureRotate(this.TexLEV_level_up_light, (int)569, (int)299, this.lLevelUp_LightAngle);
-		DrawF.DrawSimpleTexture(this.TexLEV_level_up_spot, (int)340, (int)241);
-		DrawF.DrawSimpleTexture(this.TexLEV_level_up_spot, (int)521, (int)241);
+		this.lLevelUp_LightAngle = DrawF.DrawTextureRotate(this.TexLEV_level_up_light, 569, 299, this.lLevelUp_LightAngle);
+		DrawF.DrawSimpleTexture(this.TexLEV_level_up_spot, 340, 241);
+		DrawF.DrawSimpleTexture(this.TexLEV_level_up_spot, 521, 241);
 		// The previous level is shown only when one exists.
-		if (PubF.gUserGoLevel > (int)1)
+		if (PubF.gUserGoLevel > 1)
 		{
-			PubF.DrawGoRaceNo((int)336, (int)254, PubF.gUserGoLevel - 1, false);
+			PubF.DrawGoRaceNo(336, 254, PubF.gUserGoLevel - 1, false);
 		}
-		PubF.DrawGoRaceNo((int)517, (int)254, PubF.gUserGoLevel, false);
+		PubF.DrawGoRaceNo(517, 254, PubF.gUserGoLevel, false);
 		if (this.lNextLevelSound)
 		{
 			this.lNextLevelSound = false;
-			SoundF.SoundPlay((int)0, this.AudLevelUp, SoundF.gSoundVolume + (float)0.4, false);
+			SoundF.SoundPlay(0, this.AudLevelUp, SoundF.gSoundVolume + (float)0.4, false);
 		}
 	}
 	/// <summary>
@@ -873,15 +873,15 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseUp()
 	{
-		int I = (int)0;
+		int I = 0;
 		this.lPressPos = ControlF.MouseUpEvent();
 		this.isPress = false;
 		if (GoMainF.gGoMainScreen == 0)
 		{
-			if (!this.isPress && this.lStartLevel > (int)10 && ControlF.isMouseUp(this.ButPrevRaceNo, this.lPressPos.x, this.lPressPos.y))
+			if (!this.isPress && this.lStartLevel > 10 && ControlF.isMouseUp(this.ButPrevRaceNo, this.lPressPos.x, this.lPressPos.y))
 			{
 				this.lStartLevel -= 10;
-				SoundF.SoundPlay((int)0, SoundF.AudClick, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 				this.isPress = true;
 			}
 			// Right arrow is active only while another page of ten fits under gGO_TotalLevel,
@@ -889,26 +889,26 @@ public class GoMainF : MonoBehaviour
 			if (!this.isPress && this.lStartLevel < GoRaceF.gGO_TotalLevel - 10 && ControlF.isMouseUp(this.ButNextRaceNo, this.lPressPos.x, this.lPressPos.y))
 			{
 				this.lStartLevel += 10;
-				SoundF.SoundPlay((int)0, SoundF.AudClick, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 				this.isPress = true;
 			}
 			if (!this.isPress && ControlF.isMouseUp(this.ButGoToiHorseGO, this.lPressPos.x, this.lPressPos.y))
 			{
 				Application.OpenURL("https://play.google.com/store/apps/details?id=com.ixrinix.iHorseGO");
-				SoundF.SoundPlay((int)0, SoundF.AudClick, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 				this.isPress = true;
 			}
 			if (!this.isPress)
 			{
-				I = (int)1;
+				I = 1;
 				for (; I < Extensions.get_length(this.ButRaceNo); I++)
 				{
-					if (!this.isPress && (this.lStartLevel + I - 1) <= PubF.gUserGoLevel && ControlF.isMouseUp((this.ButRaceNo[(int)I]), this.lPressPos.x, this.lPressPos.y))
+					if (!this.isPress && (this.lStartLevel + I - 1) <= PubF.gUserGoLevel && ControlF.isMouseUp((this.ButRaceNo[I]), this.lPressPos.x, this.lPressPos.y))
 					{
 						GoMainF.gSelectGoLevel = this.lStartLevel + I - 1;
-						this.lRaceInfoVec = new Vector3((float)0, (float)0, (float)0);
-						GoMainF.gGoMainScreen = (int)1;
-						SoundF.SoundPlay((int)0, SoundF.AudClick, SoundF.gSoundVolume, false);
+						this.lRaceInfoVec = new Vector3(0, 0, 0);
+						GoMainF.gGoMainScreen = 1;
+						SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 						this.isPress = true;
 						break;
 					}
@@ -921,7 +921,7 @@ public class GoMainF : MonoBehaviour
 				LoadingBoxF.gShowLoadingBox = true;
 				LoadingBoxF.gLastLoadingScene = "GoMain";
 				LoadingBoxF.gLoadingScene = "UserInfo";
-				SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				this.isPress = true;
 			}
 			if (!this.isPress && ControlF.isMouseUp(this.ButSetting, this.lPressPos.x, this.lPressPos.y))
@@ -929,7 +929,7 @@ public class GoMainF : MonoBehaviour
 				LoadingBoxF.gShowLoadingBox = true;
 				LoadingBoxF.gLastLoadingScene = "GoMain";
 				LoadingBoxF.gLoadingScene = "Setting";
-				SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				this.isPress = true;
 			}
 		}
@@ -939,8 +939,8 @@ public class GoMainF : MonoBehaviour
 			{
 				if (!this.isPress && (ControlF.isMouseUp(this.ButRaceDetailClose, this.lPressPos.x, this.lPressPos.y) || PubF.PressEscapeKey()))
 				{
-					GoMainF.gGoMainScreen = (int)0;
-					SoundF.SoundPlay((int)0, SoundF.AudClose, SoundF.gSoundVolume, false);
+					GoMainF.gGoMainScreen = 0;
+					SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 					this.isPress = true;
 				}
 				// Race data is loaded by the level's detail number before PrepareStartRace, which
@@ -952,16 +952,16 @@ public class GoMainF : MonoBehaviour
 					GoMainF.gSaveRecordReplayMode = false;
 					RunV.gRacReplayMode = false;
 					GoMainF.PrepareStartRace();
-					SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+					SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 					this.isPress = true;
 				}
-				if (!this.isPress && GoMainF.gGRA_UserRaceTime[(int)GoMainF.gSelectGoLevel] > 0 && ControlF.isMouseUp(this.ButRecordTimeReplay, this.lPressPos.x, this.lPressPos.y))
+				if (!this.isPress && GoMainF.gGRA_UserRaceTime[gSelectGoLevel] > 0 && ControlF.isMouseUp(this.ButRecordTimeReplay, this.lPressPos.x, this.lPressPos.y))
 				{
 					GoRaceF.getGO_RaceDetail(GoRaceF.gGRA_GRD_No[GoMainF.gSelectGoLevel]);
 					GoMainF.gRaceReplayMode = true;
 					GoMainF.gSaveRecordReplayMode = false;
 					this.PrepareRecordTimeDetail();
-					SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+					SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 					this.isPress = true;
 				}
 			}
@@ -975,8 +975,8 @@ public class GoMainF : MonoBehaviour
 					{
 						GoMainF.gSelectGoLevel = PubF.gUserGoLevel;
 						this.GetStartLevel();
-						GoMainF.gGoMainScreen = (int)0;
-						SoundF.SoundPlay((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						GoMainF.gGoMainScreen = 0;
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 						this.isPress = true;
 					}
 				}
@@ -989,18 +989,18 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseDown()
 	{
-		int I = (int)0;
+		int I = 0;
 		this.lPressPos = ControlF.MouseDownEvent();
 		if (GoMainF.gGoMainScreen == 0)
 		{
 			this.lMDUserInfo = ControlF.isMouseDown(this.ButUserInfo, this.lPressPos.x, this.lPressPos.y);
 			this.lMDSetting = ControlF.isMouseDown(this.ButSetting, this.lPressPos.x, this.lPressPos.y);
-			I = (int)1;
+			I = 1;
 			for (; I < Extensions.get_length(this.lMDRaceNo); I++)
 			{
 				if ((this.lStartLevel + I - 1) <= PubF.gUserGoLevel)
 				{
-					(this.lMDRaceNo[(int)I]) = ControlF.isMouseDown((this.ButRaceNo[(int)I]), this.lPressPos.x, this.lPressPos.y);
+					(this.lMDRaceNo[I]) = ControlF.isMouseDown((this.ButRaceNo[I]), this.lPressPos.x, this.lPressPos.y);
 				}
 			}
 			this.lMDPrevRaceNo = ControlF.isMouseDown(this.ButPrevRaceNo, this.lPressPos.x, this.lPressPos.y);
@@ -1031,22 +1031,22 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public static void PrepareStartRace()
 	{
-		GoMainF.gRacMinMinSpeed = (int)0;
-		GoMainF.gRacMinMaxSpeed = (int)0;
-		GoMainF.gRacMaxMinSpeed = (int)0;
-		GoMainF.gRacMaxMaxSpeed = (int)0;
+		GoMainF.gRacMinMinSpeed = 0;
+		GoMainF.gRacMinMaxSpeed = 0;
+		GoMainF.gRacMaxMinSpeed = 0;
+		GoMainF.gRacMaxMaxSpeed = 0;
 		{
 			for (int I = 1; I <= RaceF.gNoofRacingHorse; I++)
 			{
 				if (GoMainF.gRacMinMinSpeed + GoMainF.gRacMinMaxSpeed == 0 || GoMainF.gRacMinMinSpeed + GoMainF.gRacMinMaxSpeed > RaceF.gRAC_HOR_MinSpeed[I] + RaceF.gRAC_HOR_MaxSpeed[I])
 				{
-					GoMainF.gRacMinMinSpeed = (int)RaceF.gRAC_HOR_MinSpeed[I];
-					GoMainF.gRacMinMaxSpeed = (int)RaceF.gRAC_HOR_MaxSpeed[I];
+					GoMainF.gRacMinMinSpeed = RaceF.gRAC_HOR_MinSpeed[I];
+					GoMainF.gRacMinMaxSpeed = RaceF.gRAC_HOR_MaxSpeed[I];
 				}
 				if (GoMainF.gRacMaxMinSpeed + GoMainF.gRacMaxMaxSpeed == 0 || GoMainF.gRacMaxMinSpeed + GoMainF.gRacMaxMaxSpeed < RaceF.gRAC_HOR_MinSpeed[I] + RaceF.gRAC_HOR_MaxSpeed[I])
 				{
-					GoMainF.gRacMaxMinSpeed = (int)RaceF.gRAC_HOR_MinSpeed[I];
-					GoMainF.gRacMaxMaxSpeed = (int)RaceF.gRAC_HOR_MaxSpeed[I];
+					GoMainF.gRacMaxMinSpeed = RaceF.gRAC_HOR_MinSpeed[I];
+					GoMainF.gRacMaxMaxSpeed = RaceF.gRAC_HOR_MaxSpeed[I];
 				}
 			}
 		}
@@ -1056,7 +1056,7 @@ public class GoMainF : MonoBehaviour
 		GoMainF.gRacAddSpeedFlag = (int)PubF.Int((GoMainF.gRacMaxMinSpeed + GoMainF.gRacMaxMaxSpeed - (GoMainF.gRacMinMinSpeed + GoMainF.gRacMinMaxSpeed)) / 10);
 		if (GoMainF.gRacAddSpeedFlag <= 0)
 		{
-			GoMainF.gRacAddSpeedFlag = (int)1;
+			GoMainF.gRacAddSpeedFlag = 1;
 		}
 		GoMainF.RaceCardStart();
 	}
@@ -1069,28 +1069,28 @@ public class GoMainF : MonoBehaviour
 	{
 		if (!GoMainF.gRaceReplayMode)
 		{
-			GoMainF.gGoMainScreen = (int)0;
+			GoMainF.gGoMainScreen = 0;
 		}
 		if (GoMainF.gRaceReplayMode)
 		{
-			int lNo = (int)0;
+			int lNo = 0;
 			if (GoMainF.gSaveRecordReplayMode)
 			{
-				lNo = (int)UserInfoF.gSaveRecord_HOR_No;
+				lNo = UserInfoF.gSaveRecord_HOR_No;
 			}
 			else
 			{
-				lNo = (int)GoMainF.gGRA_HOR_No[(int)GoMainF.gSelectGoLevel];
+				lNo = GoMainF.gGRA_HOR_No[gSelectGoLevel];
 			}
 			// The running method and retry flag are applied to the replay horse before
 			// StartGoRaceRun, so the replay uses the stored settings.
 			GoRaceCardF.ChangeRunningMethod(lNo);
 			GoRaceCardF.RetryAddFlag(lNo, RunV.gRacRetryTime);
-			GoRaceCardF.gGoRaceCardInfo = (int)0;
+			GoRaceCardF.gGoRaceCardInfo = 0;
 		}
 		else
 		{
-			GoRaceCardF.gGoRaceCardInfo = (int)1;
+			GoRaceCardF.gGoRaceCardInfo = 1;
 		}
 		GoRaceCardF.StartGoRaceRun();
 		LoadingBoxF.gLastLoadingScene = "GoMain";
@@ -1103,7 +1103,7 @@ public class GoMainF : MonoBehaviour
 	/// </summary>
 	public virtual void PrepareRecordTimeDetail()
 	{
-		GoMainF.GetGoResult_RaceStr(GoMainF.gGRA_RaceStr[(int)GoMainF.gSelectGoLevel]);
+		GoMainF.GetGoResult_RaceStr(GoMainF.gGRA_RaceStr[gSelectGoLevel]);
 		GoMainF.PrepareStartRace();
 	}
 	/// <summary>
@@ -1140,8 +1140,8 @@ public class GoMainF : MonoBehaviour
 	public static void GetGoResult_RaceStr(string lRaceStr)
 	{
 		UnityScript.Lang.Array aData = PubF.getData2(lRaceStr, "~");
-		int Index = (int)0;
-		int MaxIndex = (int)0;
+		int Index = 0;
+		int MaxIndex = 0;
 		// The stored action list and its counters are reset before parsing, so a replay never
 		// mixes with actions from an earlier race.
 		RunV.gRacStoreAction.Clear();
@@ -1184,7 +1184,7 @@ public class GoMainF : MonoBehaviour
 	public virtual void Back_Process()
 	{
 		this.lConfirmExit = true;
-		MsgBoxF.Start_MsgBox(TxtF.getMsg("Sys_QuitGame"), (int)2);
+		MsgBoxF.Start_MsgBox(TxtF.getMsg("Sys_QuitGame"), 2);
 	}
 	public virtual void Main()
 	{

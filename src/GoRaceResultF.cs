@@ -227,7 +227,7 @@ public class GoRaceResultF:MonoBehaviour{
 				else lTop=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lTop,60*(I-1),PubF.CStr(I),1,null,true,4,60);
 				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lTop=PubF.DrawSimpleDetail(TexBR_bar_w43_red,lTop,60*(I-1),"",0,null,true,4,60);
 				else lTop=PubF.DrawSimpleDetail(TexBR_bar_w43_black,lTop,60*(I-1),"",0,null,true,4,60);
-				GoRaceCardF.Draw_HorseNo(lTop-37,14+(int)(60*(I-1)),lHorNo,true);
+				GoRaceCardF.Draw_HorseNo(lTop-37,14+ 60 * (I - 1), lHorNo,true);
 				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lTop=PubF.DrawSimpleDetail(TexBR_bar_w197_red,lTop,60*(I-1),RaceF.gRAC_HOR_Name[lHorNo],1,null,true,3,60);
 				else lTop=PubF.DrawSimpleDetail(TexBR_bar_w197_black,lTop,60*(I-1),RaceF.gRAC_HOR_Name[lHorNo],1,null,true,3,60);
 				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lTop=PubF.DrawSimpleDetail(TexBR_bar_w197_red,lTop,60*(I-1),RunV.gRacUserName[lHorNo],1,null,true,3,60);

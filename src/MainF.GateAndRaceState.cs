@@ -263,7 +263,7 @@ virtual	public	void	CalHorsePos()
 	lRDiff2=true;
 	if(RunV.gRacMode==1)
 	{
-		k=(int)RunV.gRacStatus;
+		k= RunV.gRacStatus;
 		switch(k)
 		{
 			case 6:
@@ -423,7 +423,7 @@ virtual	public	void	CalHorsePos()
 	}
 	else if(RunV.gRacMode==2)
 	{
-		k=(int)RunV.gRacStatus;
+		k= RunV.gRacStatus;
 		switch(k)
 		{
 			case 8:
@@ -501,7 +501,7 @@ virtual	public	void	CalActualHorPosition(int	lHorse,bool	lCamOnly,float	lHorseHo
 	{
 		// Until 10 units before the race distance, the drawn position trails the run distance by
 		// 215. After that gRacRunActualHor is used instead.
-		if(RunV.gRacRunHor[lHorse]<((float)RunV.gRacDistance-10)*100)
+		if(RunV.gRacRunHor[lHorse]<(RunV.gRacDistance - 10)*100)
 		{
 			lRDiff8=(RunV.gRacRunHor[lHorse]-215);
 		}

@@ -13,11 +13,11 @@ public partial class MainF : MonoBehaviour
         // Reset every frame; the shot choice below sets these again.
         lCCCamStop = false;
         lCCSpecialCam = false;
-        lCCSecond = (float)0;
+        lCCSecond = 0;
         if (lRunViewerFocusHorse == 0)
         {
             lCCHorSortNo = 1;
-            lCCTempHor = (float)0;
+            lCCTempHor = 0;
             horseNo = 1;
             // Only a strictly larger position replaces the leader, so on a tie the lower horse
             // number wins. Because the search starts from 0, horse 1 is kept when no horse has
@@ -51,7 +51,7 @@ public partial class MainF : MonoBehaviour
                 }
                 else
                 {
-                    lCCHorVer = lCCHorVer - (float)200 * RunV.gTimeElapsed * 0.001f;
+                    lCCHorVer = lCCHorVer - 200 * RunV.gTimeElapsed * 0.001f;
                 }
                 if (!(lCCHorVer >= RunV.gRacRunVer[lCCHorSortNo]))
                 {
@@ -66,133 +66,133 @@ public partial class MainF : MonoBehaviour
                 }
                 else
                 {
-                    lCCHorVer = lCCHorVer + (float)200 * RunV.gTimeElapsed * 0.001f;
+                    lCCHorVer = lCCHorVer + 200 * RunV.gTimeElapsed * 0.001f;
                 }
                 if (!(lCCHorVer <= RunV.gRacRunVer[lCCHorSortNo]))
                 {
                     lCCHorVer = RunV.gRacRunVer[lCCHorSortNo];
                 }
             }
-            if (!(lCCHorVer <= (float)1000))
+            if (!(lCCHorVer <= 1000))
             {
-                lCCHorVer = (float)1000;
+                lCCHorVer = 1000;
             }
         }
         else
         {
-            lCCHorVer = (float)0;
+            lCCHorVer = 0;
         }
         // Positions along the course are in hundredths of a race-distance unit, so the line of a
         // 1000 race is at 100000. Race lengths other than these five get no special opening shot.
         float gRacDistance = RunV.gRacDistance;
-        if (gRacDistance == (float)1000)
+        if (gRacDistance == 1000)
         {
             if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[12]))
             {
                 lCCSpecialCam = true;
-                if (!(RunV.gRacRunHor[lCCHorSortNo] >= (float)500))
+                if (!(RunV.gRacRunHor[lCCHorSortNo] >= 500))
                 {
                     // In the special shots that set both target and current values, the camera
                     // cuts straight to the shot instead of easing into it. The else branches set
                     // only targets and a lCCSecond, so those ease in.
-                    lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                    lCCDistance = (float)3500;
-                    lCCCurDistance = (float)3500;
-                    lCCAdj = new Vector3((float)(-990), (float)440, (float)0);
-                    lCCCurAdj = new Vector3((float)(-990), (float)440, (float)0);
-                    lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-                    lCCLookAtCurAdj = new Vector3((float)0, (float)0, (float)0);
-                    lCCViewFrustum = (float)30;
+                    lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                    lCCDistance = 3500;
+                    lCCCurDistance = 3500;
+                    lCCAdj = new Vector3(-990, 440, 0);
+                    lCCCurAdj = new Vector3(-990, 440, 0);
+                    lCCLookAtAdj = new Vector3(0, 0, 0);
+                    lCCLookAtCurAdj = new Vector3(0, 0, 0);
+                    lCCViewFrustum = 30;
                     lCCCurViewFrustum = lCCViewFrustum;
                     lCCStatus = 1;
                 }
                 else
                 {
-                    lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                    lCCDistance = (float)3000;
-                    lCCAdj = new Vector3((float)250, (float)340, (float)(-400));
+                    lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                    lCCDistance = 3000;
+                    lCCAdj = new Vector3(250, 340, -400);
                     lCCStatus = 12;
-                    lCCSecond = (float)2;
-                    lCCViewFrustum = (float)35;
+                    lCCSecond = 2;
+                    lCCViewFrustum = 35;
                 }
             }
         }
-        else if (gRacDistance == (float)1200)
+        else if (gRacDistance == 1200)
         {
             if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[9]))
             {
                 lCCSpecialCam = true;
-                if (!(RunV.gRacRunHor[lCCHorSortNo] >= (float)500))
+                if (!(RunV.gRacRunHor[lCCHorSortNo] >= 500))
                 {
-                    lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                    lCCDistance = (float)2000;
-                    lCCCurDistance = (float)2000;
-                    lCCAdj = new Vector3((float)(-200), (float)540, (float)200);
-                    lCCCurAdj = new Vector3((float)(-200), (float)540, (float)200);
-                    lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-                    lCCLookAtCurAdj = new Vector3((float)0, (float)0, (float)0);
-                    lCCViewFrustum = (float)30;
+                    lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                    lCCDistance = 2000;
+                    lCCCurDistance = 2000;
+                    lCCAdj = new Vector3(-200, 540, 200);
+                    lCCCurAdj = new Vector3(-200, 540, 200);
+                    lCCLookAtAdj = new Vector3(0, 0, 0);
+                    lCCLookAtCurAdj = new Vector3(0, 0, 0);
+                    lCCViewFrustum = 30;
                     lCCCurViewFrustum = lCCViewFrustum;
                     lCCStatus = 1;
                 }
                 else
                 {
-                    lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                    lCCDistance = (float)2500;
-                    lCCAdj = new Vector3((float)700, (float)500, (float)0);
-                    lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-                    lCCSecond = (float)3;
-                    lCCViewFrustum = (float)30;
+                    lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                    lCCDistance = 2500;
+                    lCCAdj = new Vector3(700, 500, 0);
+                    lCCLookAtAdj = new Vector3(0, 0, 0);
+                    lCCSecond = 3;
+                    lCCViewFrustum = 30;
                     lCCStatus = 12;
                 }
             }
         }
-        else if (gRacDistance == (float)1650)
+        else if (gRacDistance == 1650)
         {
-            if (!(RunV.gRacRunHor[lCCHorSortNo] >= (float)10000))
+            if (!(RunV.gRacRunHor[lCCHorSortNo] >= 10000))
             {
                 lCCSpecialCam = true;
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)4000;
-                lCCCurDistance = (float)4000;
-                lCCAdj = new Vector3((float)1000, (float)(-270), (float)0);
-                lCCCurAdj = new Vector3((float)1000, (float)(-270), (float)0);
-                lCCLookAtAdj = new Vector3((float)0, (float)250, (float)0);
-                lCCLookAtCurAdj = new Vector3((float)0, (float)(-200), (float)0);
-                lCCViewFrustum = (float)35;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 4000;
+                lCCCurDistance = 4000;
+                lCCAdj = new Vector3(1000, -270, 0);
+                lCCCurAdj = new Vector3(1000, -270, 0);
+                lCCLookAtAdj = new Vector3(0, 250, 0);
+                lCCLookAtCurAdj = new Vector3(0, -200, 0);
+                lCCViewFrustum = 35;
                 lCCCurViewFrustum = lCCViewFrustum;
                 lCCStatus = 1;
             }
         }
-        else if (gRacDistance == (float)1800)
+        else if (gRacDistance == 1800)
         {
-            if (!(RunV.gRacRunHor[lCCHorSortNo] >= (float)10000))
+            if (!(RunV.gRacRunHor[lCCHorSortNo] >= 10000))
             {
                 lCCSpecialCam = true;
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)3500;
-                lCCCurDistance = (float)3500;
-                lCCAdj = new Vector3((float)1000, (float)(-170), (float)0);
-                lCCCurAdj = new Vector3((float)1000, (float)(-170), (float)0);
-                lCCLookAtAdj = new Vector3((float)0, (float)250, (float)0);
-                lCCLookAtCurAdj = new Vector3((float)0, (float)(-200), (float)0);
-                lCCViewFrustum = (float)35;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 3500;
+                lCCCurDistance = 3500;
+                lCCAdj = new Vector3(1000, -170, 0);
+                lCCCurAdj = new Vector3(1000, -170, 0);
+                lCCLookAtAdj = new Vector3(0, 250, 0);
+                lCCLookAtCurAdj = new Vector3(0, -200, 0);
+                lCCViewFrustum = 35;
                 lCCCurViewFrustum = lCCViewFrustum;
                 lCCStatus = 1;
             }
         }
-        else if (gRacDistance == (float)2200 && !(RunV.gRacRunHor[lCCHorSortNo] >= (float)8000))
+        else if (gRacDistance == 2200 && !(RunV.gRacRunHor[lCCHorSortNo] >= 8000))
         {
             lCCSpecialCam = true;
             // The 2200 opening uses a different anchor point and leaves lCCCurDistance as it is.
             // Only the distance eases in; the offsets cut.
             lCCCamPosVector = new Vector3(-9446.789f, 3331.364f, 27418.98f);
-            lCCDistance = (float)4000;
-            lCCAdj = new Vector3((float)(-700), (float)0, (float)0);
-            lCCCurAdj = new Vector3((float)(-700), (float)0, (float)0);
-            lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-            lCCLookAtCurAdj = new Vector3((float)0, (float)0, (float)0);
-            lCCViewFrustum = (float)30;
+            lCCDistance = 4000;
+            lCCAdj = new Vector3(-700, 0, 0);
+            lCCCurAdj = new Vector3(-700, 0, 0);
+            lCCLookAtAdj = new Vector3(0, 0, 0);
+            lCCLookAtCurAdj = new Vector3(0, 0, 0);
+            lCCViewFrustum = 30;
             lCCCurViewFrustum = lCCViewFrustum;
             lCCStatus = 1;
         }
@@ -204,285 +204,285 @@ public partial class MainF : MonoBehaviour
         {
             if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[2]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[3]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)3000;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 3000;
                 // Sub-shots within a segment are chosen by how far the horse is past the segment
                 // start, e.g. the first 10000 units, the next 10000, then the rest.
-                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[2] + (float)10000))
+                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[2] + 10000))
                 {
-                    lCCAdj = new Vector3((float)250, (float)300, (float)(-800));
+                    lCCAdj = new Vector3(250, 300, -800);
                     // Shot codes are the segment number times ten plus the sub-shot, with
                     // single-shot segments using the bare number. Every distinct shot needs a
                     // distinct code, otherwise the change test below will not start a new ease.
                     lCCStatus = 21;
                 }
-                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[2] + (float)20000))
+                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[2] + 20000))
                 {
-                    lCCAdj = new Vector3((float)250, (float)100, (float)(-900));
+                    lCCAdj = new Vector3(250, 100, -900);
                     lCCStatus = 22;
                 }
                 else
                 {
-                    lCCAdj = new Vector3((float)250, (float)280, (float)(-1200));
+                    lCCAdj = new Vector3(250, 280, -1200);
                     lCCStatus = 23;
                 }
-                lCCSecond = (float)3;
-                lCCViewFrustum = (float)40;
+                lCCSecond = 3;
+                lCCViewFrustum = 40;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[3]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[4]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[3] + (float)15000))
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[3] + 15000))
                 {
-                    lCCDistance = (float)2700;
-                    lCCAdj = new Vector3((float)250, (float)280, (float)(-1700));
-                    lCCSecond = (float)5;
+                    lCCDistance = 2700;
+                    lCCAdj = new Vector3(250, 280, -1700);
+                    lCCSecond = 5;
                     lCCStatus = 31;
                 }
                 else
                 {
-                    lCCDistance = (float)1000;
-                    lCCAdj = new Vector3((float)700, (float)200, (float)(-700));
-                    lCCLookAtAdj = new Vector3((float)0, (float)100, (float)0);
-                    lCCSecond = (float)5;
+                    lCCDistance = 1000;
+                    lCCAdj = new Vector3(700, 200, -700);
+                    lCCLookAtAdj = new Vector3(0, 100, 0);
+                    lCCSecond = 5;
                     lCCStatus = 32;
                 }
-                lCCViewFrustum = (float)40;
+                lCCViewFrustum = 40;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[4]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[5]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[4] + (float)8000))
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[4] + 8000))
                 {
-                    lCCDistance = (float)1500;
-                    lCCAdj = new Vector3((float)500, (float)100, (float)(-200));
-                    lCCLookAtAdj = new Vector3((float)0, (float)100, (float)0);
-                    lCCSecond = (float)2;
+                    lCCDistance = 1500;
+                    lCCAdj = new Vector3(500, 100, -200);
+                    lCCLookAtAdj = new Vector3(0, 100, 0);
+                    lCCSecond = 2;
                     lCCStatus = 41;
-                    lCCViewFrustum = (float)30;
+                    lCCViewFrustum = 30;
                 }
-                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[4] + (float)17000))
+                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[4] + 17000))
                 {
-                    lCCDistance = (float)2000;
-                    lCCAdj = new Vector3((float)400, (float)(-200), (float)100);
-                    lCCLookAtAdj = new Vector3((float)0, (float)400, (float)0);
-                    lCCSecond = (float)5;
+                    lCCDistance = 2000;
+                    lCCAdj = new Vector3(400, -200, 100);
+                    lCCLookAtAdj = new Vector3(0, 400, 0);
+                    lCCSecond = 5;
                     lCCStatus = 42;
-                    lCCViewFrustum = (float)30;
+                    lCCViewFrustum = 30;
                 }
-                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[4] + (float)26000))
+                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[4] + 26000))
                 {
-                    lCCDistance = (float)3000;
-                    lCCAdj = new Vector3((float)500, (float)(-1000), (float)550);
-                    lCCLookAtAdj = new Vector3((float)0, (float)1200, (float)0);
-                    lCCSecond = (float)5;
+                    lCCDistance = 3000;
+                    lCCAdj = new Vector3(500, -1000, 550);
+                    lCCLookAtAdj = new Vector3(0, 1200, 0);
+                    lCCSecond = 5;
                     lCCStatus = 43;
-                    lCCViewFrustum = (float)40;
+                    lCCViewFrustum = 40;
                 }
                 else
                 {
-                    lCCDistance = (float)5000;
-                    lCCAdj = new Vector3((float)0, (float)(-1900), (float)1200);
-                    lCCLookAtAdj = new Vector3((float)0, (float)1900, (float)0);
-                    lCCSecond = (float)3;
+                    lCCDistance = 5000;
+                    lCCAdj = new Vector3(0, -1900, 1200);
+                    lCCLookAtAdj = new Vector3(0, 1900, 0);
+                    lCCSecond = 3;
                     lCCStatus = 44;
-                    lCCViewFrustum = (float)50;
+                    lCCViewFrustum = 50;
                 }
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[5]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[6]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)5000;
-                lCCAdj = new Vector3((float)0, (float)(-1900), (float)1200);
-                lCCLookAtAdj = new Vector3((float)0, (float)1900, (float)0);
-                lCCSecond = (float)2;
-                lCCViewFrustum = (float)50;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 5000;
+                lCCAdj = new Vector3(0, -1900, 1200);
+                lCCLookAtAdj = new Vector3(0, 1900, 0);
+                lCCSecond = 2;
+                lCCViewFrustum = 50;
                 lCCStatus = 5;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[6]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[7]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)4000;
-                lCCAdj = new Vector3((float)0, (float)(-600), (float)1200);
-                lCCLookAtAdj = new Vector3((float)0, (float)400, (float)0);
-                lCCSecond = (float)3;
-                lCCViewFrustum = (float)40;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 4000;
+                lCCAdj = new Vector3(0, -600, 1200);
+                lCCLookAtAdj = new Vector3(0, 400, 0);
+                lCCSecond = 3;
+                lCCViewFrustum = 40;
                 lCCStatus = 6;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[7]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[8]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[7] + (float)6000))
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[7] + 6000))
                 {
-                    lCCDistance = (float)3500;
-                    lCCAdj = new Vector3((float)600, (float)(-200), (float)1200);
-                    lCCLookAtAdj = new Vector3((float)0, (float)100, (float)0);
-                    lCCSecond = (float)3;
-                    lCCViewFrustum = (float)40;
+                    lCCDistance = 3500;
+                    lCCAdj = new Vector3(600, -200, 1200);
+                    lCCLookAtAdj = new Vector3(0, 100, 0);
+                    lCCSecond = 3;
+                    lCCViewFrustum = 40;
                     lCCStatus = 71;
                 }
                 else
                 {
-                    lCCDistance = (float)4000;
-                    lCCAdj = new Vector3((float)2000, (float)100, (float)1200);
-                    lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-                    lCCSecond = (float)5;
-                    lCCViewFrustum = (float)40;
+                    lCCDistance = 4000;
+                    lCCAdj = new Vector3(2000, 100, 1200);
+                    lCCLookAtAdj = new Vector3(0, 0, 0);
+                    lCCSecond = 5;
+                    lCCViewFrustum = 40;
                     lCCStatus = 72;
                 }
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[8]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[9]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)2500;
-                lCCAdj = new Vector3((float)2600, (float)600, (float)1200);
-                lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-                lCCSecond = (float)5;
-                lCCViewFrustum = (float)40;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 2500;
+                lCCAdj = new Vector3(2600, 600, 1200);
+                lCCLookAtAdj = new Vector3(0, 0, 0);
+                lCCSecond = 5;
+                lCCViewFrustum = 40;
                 lCCStatus = 8;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[9]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[10]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)2500;
-                lCCAdj = new Vector3((float)1800, (float)500, (float)0);
-                lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-                lCCSecond = (float)5;
-                lCCViewFrustum = (float)40;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 2500;
+                lCCAdj = new Vector3(1800, 500, 0);
+                lCCLookAtAdj = new Vector3(0, 0, 0);
+                lCCSecond = 5;
+                lCCViewFrustum = 40;
                 lCCStatus = 9;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[10]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[11]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)3000;
-                lCCAdj = new Vector3((float)1200, (float)400, (float)(-600));
-                lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-                lCCSecond = (float)5;
-                lCCViewFrustum = (float)40;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 3000;
+                lCCAdj = new Vector3(1200, 400, -600);
+                lCCLookAtAdj = new Vector3(0, 0, 0);
+                lCCSecond = 5;
+                lCCViewFrustum = 40;
                 lCCStatus = 10;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[11]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[12]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)3000;
-                lCCAdj = new Vector3((float)800, (float)300, (float)(-650));
-                lCCLookAtAdj = new Vector3((float)0, (float)0, (float)0);
-                lCCSecond = (float)5;
-                lCCViewFrustum = (float)40;
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 3000;
+                lCCAdj = new Vector3(800, 300, -650);
+                lCCLookAtAdj = new Vector3(0, 0, 0);
+                lCCSecond = 5;
+                lCCViewFrustum = 40;
                 lCCStatus = 11;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[12]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[13]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                lCCDistance = (float)3000;
-                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[12] + (float)10000))
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                lCCDistance = 3000;
+                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[12] + 10000))
                 {
-                    lCCAdj = new Vector3((float)250, (float)300, (float)(-750));
+                    lCCAdj = new Vector3(250, 300, -750);
                     lCCStatus = 121;
-                    if (RunV.gRacDistance == (float)1000)
+                    if (RunV.gRacDistance == 1000)
                     {
-                        lCCSecond = (float)2;
+                        lCCSecond = 2;
                     }
                     else
                     {
-                        lCCSecond = (float)3;
+                        lCCSecond = 3;
                     }
                 }
-                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[12] + (float)20000))
+                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[12] + 20000))
                 {
-                    lCCAdj = new Vector3((float)250, (float)100, (float)(-900));
+                    lCCAdj = new Vector3(250, 100, -900);
                     lCCStatus = 122;
-                    lCCSecond = (float)3;
+                    lCCSecond = 3;
                 }
                 else
                 {
-                    lCCAdj = new Vector3((float)250, (float)280, (float)(-1100));
+                    lCCAdj = new Vector3(250, 280, -1100);
                     lCCStatus = 123;
-                    lCCSecond = (float)3;
+                    lCCSecond = 3;
                 }
-                lCCViewFrustum = (float)40;
+                lCCViewFrustum = 40;
             }
             else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[13]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[14]))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[13] + (float)15000))
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[13] + 15000))
                 {
-                    lCCDistance = (float)2700;
-                    lCCAdj = new Vector3((float)250, (float)280, (float)(-1700));
-                    lCCSecond = (float)5;
+                    lCCDistance = 2700;
+                    lCCAdj = new Vector3(250, 280, -1700);
+                    lCCSecond = 5;
                     lCCStatus = 131;
                 }
                 else
                 {
-                    lCCDistance = (float)1000;
-                    lCCAdj = new Vector3((float)700, (float)150, (float)(-700));
-                    lCCLookAtAdj = new Vector3((float)0, (float)100, (float)0);
-                    lCCSecond = (float)5;
+                    lCCDistance = 1000;
+                    lCCAdj = new Vector3(700, 150, -700);
+                    lCCLookAtAdj = new Vector3(0, 100, 0);
+                    lCCSecond = 5;
                     lCCStatus = 132;
                 }
-                lCCViewFrustum = (float)40;
+                lCCViewFrustum = 40;
             }
-            else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[14]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRacDistance * (float)100))
+            else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRunHVPartDistance[14]) && !(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRacDistance * 100))
             {
-                lCCCamPosVector = new Vector3(22314.91f, (float)5000, -4684.104f);
-                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[14] + (float)8000))
+                lCCCamPosVector = new Vector3(22314.91f, 5000, -4684.104f);
+                if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[14] + 8000))
                 {
-                    lCCDistance = (float)1500;
-                    lCCAdj = new Vector3((float)700, (float)50, (float)(-200));
-                    lCCLookAtAdj = new Vector3((float)0, (float)50, (float)0);
+                    lCCDistance = 1500;
+                    lCCAdj = new Vector3(700, 50, -200);
+                    lCCLookAtAdj = new Vector3(0, 50, 0);
                     // When lLast400 or lFinishRace is set, this shot gets a lCCSecond of 0 instead
                     // of 4.
                     if (lLast400 || lFinishRace)
                     {
-                        lCCSecond = (float)0;
+                        lCCSecond = 0;
                     }
                     else
                     {
-                        lCCSecond = (float)4;
+                        lCCSecond = 4;
                     }
                     lCCStatus = 141;
-                    lCCViewFrustum = (float)40;
+                    lCCViewFrustum = 40;
                 }
-                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[14] + (float)17000))
+                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[14] + 17000))
                 {
-                    lCCDistance = (float)2000;
-                    lCCAdj = new Vector3((float)700, (float)(-200), (float)0);
-                    lCCLookAtAdj = new Vector3((float)0, (float)250, (float)0);
+                    lCCDistance = 2000;
+                    lCCAdj = new Vector3(700, -200, 0);
+                    lCCLookAtAdj = new Vector3(0, 250, 0);
                     // Race mode 6 or a replay gives this shot a lCCSecond of 0 instead of 5.
                     if (RunV.gRacMode == 6 || lReplayLast200)
                     {
-                        lCCSecond = (float)0;
+                        lCCSecond = 0;
                     }
                     else
                     {
-                        lCCSecond = (float)5;
+                        lCCSecond = 5;
                     }
                     lCCStatus = 142;
-                    lCCViewFrustum = (float)40;
+                    lCCViewFrustum = 40;
                 }
-                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[14] + (float)24000))
+                else if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[14] + 24000))
                 {
-                    lCCDistance = (float)3500;
-                    lCCAdj = new Vector3((float)400, (float)(-1200), (float)400);
-                    lCCLookAtAdj = new Vector3((float)0, (float)1200, (float)0);
-                    lCCSecond = (float)6;
+                    lCCDistance = 3500;
+                    lCCAdj = new Vector3(400, -1200, 400);
+                    lCCLookAtAdj = new Vector3(0, 1200, 0);
+                    lCCSecond = 6;
                     lCCStatus = 143;
-                    lCCViewFrustum = (float)40;
+                    lCCViewFrustum = 40;
                 }
                 else
                 {
-                    lCCDistance = (float)5000;
-                    lCCAdj = new Vector3((float)0, (float)(-2500), (float)0);
-                    lCCLookAtAdj = new Vector3((float)0, (float)2500, (float)0);
-                    lCCSecond = (float)3;
+                    lCCDistance = 5000;
+                    lCCAdj = new Vector3(0, -2500, 0);
+                    lCCLookAtAdj = new Vector3(0, 2500, 0);
+                    lCCSecond = 3;
                     lCCStatus = 144;
-                    lCCViewFrustum = (float)40;
+                    lCCViewFrustum = 40;
                     // Clears the freeze latch so that the next crossing of the line captures a
                     // fresh pose.
                     lTerminationPos = false;
                 }
             }
-            else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRacDistance * (float)100))
+            else if (!(RunV.gRacRunHor[lCCHorSortNo] < RunV.gRacDistance * 100))
             {
                 lCCCamStop = true;
                 // The camera pose is captured only on the first frame past the line, so it freezes
@@ -492,16 +492,16 @@ public partial class MainF : MonoBehaviour
                 if (!lTerminationPos)
                 {
                     lTerminationPos = true;
-                    lCCOldPos.x = RunV.gMainCamPos.x * (float)100;
-                    lCCOldPos.y = RunV.gMainCamPos.y * (float)100;
-                    lCCOldPos.z = RunV.gMainCamPos.z * (float)100;
-                    lCCOldLookAt.x = RunV.gMainCamLookAt.x * (float)100;
-                    lCCOldLookAt.y = RunV.gMainCamLookAt.y * (float)100;
-                    lCCOldLookAt.z = RunV.gMainCamLookAt.z * (float)100;
+                    lCCOldPos.x = RunV.gMainCamPos.x * 100;
+                    lCCOldPos.y = RunV.gMainCamPos.y * 100;
+                    lCCOldPos.z = RunV.gMainCamPos.z * 100;
+                    lCCOldLookAt.x = RunV.gMainCamLookAt.x * 100;
+                    lCCOldLookAt.y = RunV.gMainCamLookAt.y * 100;
+                    lCCOldLookAt.z = RunV.gMainCamLookAt.z * 100;
                 }
-                lCCCurViewFrustum = (float)40;
+                lCCCurViewFrustum = 40;
                 lCCStatus = 15;
-                lCCSecond = (float)0;
+                lCCSecond = 0;
             }
         }
         if (!lCCCamStop)
@@ -530,36 +530,36 @@ public partial class MainF : MonoBehaviour
             lCCLookAtCurAdj.y = RunF.CalNewCur(lCCLookAtAdj.y, lCCLookAtCurAdj.y, lCCLookAtFlagAdj.y, lCCSecond, RunV.gTimeElapsed);
             lCCLookAtCurAdj.z = RunF.CalNewCur(lCCLookAtAdj.z, lCCLookAtCurAdj.z, lCCLookAtFlagAdj.z, lCCSecond, RunV.gTimeElapsed);
             // lCCNewLookAt is read right after this call.
-            CalHVActualHorPosition(lCCHorSortNo, false, (float)0, (float)0, true, RunV.gRacRunHor[lCCHorSortNo], lCCHorVer);
+            CalHVActualHorPosition(lCCHorSortNo, false, 0, 0, true, RunV.gRacRunHor[lCCHorSortNo], lCCHorVer);
             lCCNewPos = PubF.MovePointBetweenVector(lCCCamPosVector, lCCNewLookAt, (long)lCCCurDistance);
             // The shot offset moves both the camera and its look-at point, so it shifts the whole
             // view. The look-at point gets its own extra offset on top. Dividing by 100 turns
             // course units into world units.
-            RunV.gMainCamPos.x = (lCCNewPos.x + lCCCurAdj.x) / (float)100;
-            RunV.gMainCamPos.y = (lCCNewPos.y + lCCCurAdj.y) / (float)100;
-            RunV.gMainCamPos.z = (lCCNewPos.z + lCCCurAdj.z) / (float)100;
-            RunV.gMainCamLookAt.x = (lCCNewLookAt.x + lCCCurAdj.x + lCCLookAtCurAdj.x) / (float)100;
-            RunV.gMainCamLookAt.y = (lCCNewLookAt.y + lCCCurAdj.y + lCCLookAtCurAdj.y) / (float)100;
-            RunV.gMainCamLookAt.z = (lCCNewLookAt.z + lCCCurAdj.z + lCCLookAtCurAdj.z) / (float)100;
+            RunV.gMainCamPos.x = (lCCNewPos.x + lCCCurAdj.x) / 100;
+            RunV.gMainCamPos.y = (lCCNewPos.y + lCCCurAdj.y) / 100;
+            RunV.gMainCamPos.z = (lCCNewPos.z + lCCCurAdj.z) / 100;
+            RunV.gMainCamLookAt.x = (lCCNewLookAt.x + lCCCurAdj.x + lCCLookAtCurAdj.x) / 100;
+            RunV.gMainCamLookAt.y = (lCCNewLookAt.y + lCCCurAdj.y + lCCLookAtCurAdj.y) / 100;
+            RunV.gMainCamLookAt.z = (lCCNewLookAt.z + lCCCurAdj.z + lCCLookAtCurAdj.z) / 100;
             Camera.main.transform.position = RunV.gMainCamPos;
             Camera.main.transform.LookAt(RunV.gMainCamLookAt);
             // The stored view value is twice the field of view; 40 gives 20.
-            Camera.main.fieldOfView = lCCCurViewFrustum / (float)2;
+            Camera.main.fieldOfView = lCCCurViewFrustum / 2;
             // Stored in course units so the frozen branch can divide by 100 the same way.
             lCCOldPos = lCCNewPos;
             lCCOldLookAt = lCCNewLookAt;
         }
         else
         {
-            RunV.gMainCamPos.x = lCCOldPos.x / (float)100;
-            RunV.gMainCamPos.y = lCCOldPos.y / (float)100;
-            RunV.gMainCamPos.z = lCCOldPos.z / (float)100;
-            RunV.gMainCamLookAt.x = lCCOldLookAt.x / (float)100;
-            RunV.gMainCamLookAt.y = lCCOldLookAt.y / (float)100;
-            RunV.gMainCamLookAt.z = lCCOldLookAt.z / (float)100;
+            RunV.gMainCamPos.x = lCCOldPos.x / 100;
+            RunV.gMainCamPos.y = lCCOldPos.y / 100;
+            RunV.gMainCamPos.z = lCCOldPos.z / 100;
+            RunV.gMainCamLookAt.x = lCCOldLookAt.x / 100;
+            RunV.gMainCamLookAt.y = lCCOldLookAt.y / 100;
+            RunV.gMainCamLookAt.z = lCCOldLookAt.z / 100;
             Camera.main.transform.position = RunV.gMainCamPos;
             Camera.main.transform.LookAt(RunV.gMainCamLookAt);
-            Camera.main.fieldOfView = lCCCurViewFrustum / (float)2;
+            Camera.main.fieldOfView = lCCCurViewFrustum / 2;
         }
     }
 
@@ -579,9 +579,9 @@ public partial class MainF : MonoBehaviour
         lGateDelateOK = false;
         RunV.gGateOpen = false;
         lGateHide = false;
-        lGateColor = (float)0;
-        lRunReplyInterval = (float)45;
-        lRunInterval = (float)0;
+        lGateColor = 0;
+        lRunReplyInterval = 45;
+        lRunInterval = 0;
         RunV.gRacCountDown = 5;
         horseNo = 1;
         // Horses are numbered from 1, so per-horse arrays are read at indices 1 to
@@ -613,20 +613,20 @@ public partial class MainF : MonoBehaviour
         {
             for (horseNo = 1; horseNo <= RaceF.gNoofRacingHorse; horseNo++)
             {
-                RunV.gRacRunHor[horseNo] = (float)RuntimeServices.UnboxSingle(RunV.gRacReplayHorArr[(int)RunV.gRacReplayHorCount]);
+                RunV.gRacRunHor[horseNo] = RuntimeServices.UnboxSingle(RunV.gRacReplayHorArr[(int)RunV.gRacReplayHorCount]);
                 RunV.gRacReplayHorCount++;
-                RunV.gRacRunVer[horseNo] = (float)RuntimeServices.UnboxSingle(RunV.gRacReplayVerArr[(int)RunV.gRacReplayVerCount]);
+                RunV.gRacRunVer[horseNo] = RuntimeServices.UnboxSingle(RunV.gRacReplayVerArr[(int)RunV.gRacReplayVerCount]);
                 RunV.gRacReplayVerCount++;
                 RunV.gRacRunImageNo[horseNo] = RuntimeServices.UnboxInt32(RunV.gRacReplayImageNoArr[(int)RunV.gRacReplayImageNoCount]);
                 RunV.gRacReplayImageNoCount++;
-                RunV.gRacRunCurSpeed[horseNo] = (float)RuntimeServices.UnboxSingle(RunV.gRacReplayCurSpeedArr[(int)RunV.gRacReplayCurSpeedCount]);
+                RunV.gRacRunCurSpeed[horseNo] = RuntimeServices.UnboxSingle(RunV.gRacReplayCurSpeedArr[(int)RunV.gRacReplayCurSpeedCount]);
                 RunV.gRacReplayCurSpeedCount++;
             }
             // Recomputed after each loaded frame so it matches the replayed positions.
             RunV.gRacRunTheFastestHorseNo = RunF.FindTheFastestHorseNo();
             // The replay ends once the horse stored in slot 3 of gRacRunSortHor is 20 distance
             // units past the line. For a 1000 race that is (1000 + 20) * 100 = 102000.
-            if (!(RunV.gRacRunHor[RunV.gRacRunSortHor[3]] < (RunV.gRacDistance + (float)20) * (float)100))
+            if (!(RunV.gRacRunHor[RunV.gRacRunSortHor[3]] < (RunV.gRacDistance + 20) * 100))
             {
                 FinishRacing();
             }

@@ -9,7 +9,7 @@ public partial class MainF : MonoBehaviour
 		// Draws only while the race is running (status 8) and the last-placed horse,
 		// RunSortHor[gNoofRacingHorse], has not reached the finish. Distances are in hundredths of
 		// a race unit, so gRacDistance * 100 is the finish line.
-		if (RunV.gRacStatus == 8 && !((float)RunV.gRacRunHor[RunV.gRacRunSortHor[RaceF.gNoofRacingHorse]] >= RunV.gRacDistance * 100f))
+		if (RunV.gRacStatus == 8 && !(RunV.gRacRunHor[RunV.gRacRunSortHor[RaceF.gNoofRacingHorse]] >= RunV.gRacDistance * 100f))
 		{
 			int i = 0;
 			int num = 0;
@@ -22,11 +22,11 @@ public partial class MainF : MonoBehaviour
 			// pinned at 6600 so the start fills the map. Within 20 units of the finish it is
 			// frozen at distance+10 and num2 flags the end window.
 			num3 = (int)RunV.gRacRunHor[RunV.gRacRunSortHor[1]];
-			if ((float)num3 < 6600f)
+			if (num3 < 6600f)
 			{
 				num3 = 6600;
 			}
-			else if ((float)num3 >= (RunV.gRacDistance - 20f) * 100f)
+			else if (num3 >= (RunV.gRacDistance - 20f) * 100f)
 			{
 				num3 = (int)((RunV.gRacDistance + 10f) * 100f);
 				num2 = 1;
@@ -35,9 +35,9 @@ public partial class MainF : MonoBehaviour
 			num = 0;
 			// One tick line every 20 units from the finish back to the start. num4 is the distance
 			// of the tick from the start.
-			while ((float)num <= RunV.gRacDistance)
+			while (num <= RunV.gRacDistance)
 			{
-				num4 = RunV.gRacDistance - (float)num;
+				num4 = RunV.gRacDistance - num;
 				if (!(num4 < 0f))
 				{
 					if (num2 == 1)
@@ -46,11 +46,11 @@ public partial class MainF : MonoBehaviour
 						// Example for a 1200 race near the end: num3 = 121000, offset 111400. A
 						// tick at num4 = 0 gives num5 = (0 - 111400) * 2 = -222800. That maps to x
 						// = 958 + 11140, which falls outside the map and is skipped.
-						num5 = (num4 * 100f - (float)(num3 - 9600)) * 2f;
+						num5 = (num4 * 100f - (num3 - 9600)) * 2f;
 					}
 					else
 					{
-						num5 = (num4 * 100f - (float)(num3 - 6600)) * 2f;
+						num5 = (num4 * 100f - (num3 - 6600)) * 2f;
 					}
 					// Track position becomes a screen x by dividing by 20 and measuring back from
 					// the right edge at 958. The map runs right to left toward the start. The
@@ -119,11 +119,11 @@ public partial class MainF : MonoBehaviour
 				{
 					if (num2 == 1)
 					{
-						num5 = (num4 * 100f - (float)(num3 - 9600)) * 2f;
+						num5 = (num4 * 100f - (num3 - 9600)) * 2f;
 					}
 					else
 					{
-						num5 = (num4 * 100f - (float)(num3 - 6600)) * 2f;
+						num5 = (num4 * 100f - (num3 - 6600)) * 2f;
 					}
 					// Same mapping as the ticks, but anchored at 944 with a left limit of 12,
 					// presumably to fit the wider marker images.
@@ -151,10 +151,10 @@ public partial class MainF : MonoBehaviour
 				}
 				// Horse tags use the same x mapping, with the right edge reduced by the tag's own
 				// width plus 4 so that a horse at the window origin stays fully visible.
-				float num8 = (float)(960 - GoRaceCardF.TexMM_tag[num].width - 4) - (float)PubF.Int(num5 / 20f);
-				if (num8 > (float)(960 - GoRaceCardF.TexMM_tag[num].width - 4))
+				float num8 = 960 - GoRaceCardF.TexMM_tag[num].width - 4 - (float)PubF.Int(num5 / 20f);
+				if (num8 > 960 - GoRaceCardF.TexMM_tag[num].width - 4)
 				{
-					num8 = (float)(960 - GoRaceCardF.TexMM_tag[num].width - 4);
+					num8 = 960 - GoRaceCardF.TexMM_tag[num].width - 4;
 				}
 				float num9;
 				// The vertical lane position comes from gRacRunVer. On the Shatin 1000 course it
@@ -237,29 +237,29 @@ public partial class MainF : MonoBehaviour
 			{
 				if (RunV.gRacRunWind[RunV.gRacUserControlHorse] <= 2)
 				{
-					DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_tag[RunV.gRacUserControlHorse], (int)(20f + (float)i), num10);
+					DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_tag[RunV.gRacUserControlHorse], (int)(20f + i), num10);
 					if (RunV.gRacUserID[RunV.gRacUserControlHorse] == PubF.gUserID)
 					{
-						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_Mine, (int)(20f + (float)i), num10);
+						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_Mine, (int)(20f + i), num10);
 					}
 					else
 					{
-						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_OtherP, (int)(20f + (float)i), num10);
+						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_OtherP, (int)(20f + i), num10);
 					}
 				}
 				if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 2)
 				{
-					DrawF.DrawSimpleTexture(TexMM_OnFireA[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + (float)i - 112f), num10 - 16);
+					DrawF.DrawSimpleTexture(TexMM_OnFireA[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + i - 112f), num10 - 16);
 				}
 				else if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 3)
 				{
-					DrawF.DrawSimpleTexture(TexMM_OnFireB[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + (float)i - 112f), num10 - 16);
+					DrawF.DrawSimpleTexture(TexMM_OnFireB[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + i - 112f), num10 - 16);
 				}
 				else if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 4)
 				{
-					DrawF.DrawSimpleTexture(TexMM_OnFireC[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + (float)i - 112f), num10 - 16);
+					DrawF.DrawSimpleTexture(TexMM_OnFireC[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + i - 112f), num10 - 16);
 				}
-				DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_No[RunV.gRacUserControlHorse], (int)(20f + (float)i), num10);
+				DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_No[RunV.gRacUserControlHorse], (int)(20f + i), num10);
 				// j picks the 3D speed effect for the controlled-camera view: 1 turns on the blue
 				// wind and 2 the red fire. It is only set on display level 2.
 				if (PubF.gDisplayLevel == 2 && RunV.gRacControlView)
@@ -321,7 +321,7 @@ public partial class MainF : MonoBehaviour
 		// Shows the bottom strip of the first eight places only in mode 1, outside the controlled
 		// view, after the leader has moved and before the leader reaches gRacLastDistance[1]. The
 		// loop assumes at least eight sorted entries.
-		if (RunV.gRacStatus == 8 && !RunV.gRacControlView && RunV.gRacMode == 1 && RunV.gRacRunHor[RunV.gRacRunSortHor[1]] > 0 && (float)RunV.gRacRunHor[RunV.gRacRunSortHor[1]] < RunV.gRacLastDistance[1])
+		if (RunV.gRacStatus == 8 && !RunV.gRacControlView && RunV.gRacMode == 1 && RunV.gRacRunHor[RunV.gRacRunSortHor[1]] > 0 && RunV.gRacRunHor[RunV.gRacRunSortHor[1]] < RunV.gRacLastDistance[1])
 		{
 			int i = 1;
 			while (i <= 8)
@@ -393,29 +393,29 @@ public partial class MainF : MonoBehaviour
 				// Split rows stay visible only until the horse finishes. Each row appears once its
 				// split time is non-zero. Rows 4, 5 and 6 need races longer than 1200, 1600 and
 				// 2000. Rows are 27 px apart starting at y 105.
-				if ((float)RunV.gRacRunHor[RunV.gRacUserControlHorse] < RunV.gRacDistance * 100f)
+				if (RunV.gRacRunHor[RunV.gRacUserControlHorse] < RunV.gRacDistance * 100f)
 				{
-					if ((long)RunV.gRacRunTime1[RunV.gRacUserControlHorse] > 0)
+					if (RunV.gRacRunTime1[RunV.gRacUserControlHorse] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacRunTimeStr1, 745, 105, 200, 100, 5, Color.white, false);
 					}
-					if ((long)RunV.gRacRunTime2[RunV.gRacUserControlHorse] > 0)
+					if (RunV.gRacRunTime2[RunV.gRacUserControlHorse] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacRunTimeStr2, 745, 132, 200, 100, 5, Color.white, false);
 					}
-					if ((long)RunV.gRacRunTime3[RunV.gRacUserControlHorse] > 0)
+					if (RunV.gRacRunTime3[RunV.gRacUserControlHorse] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacRunTimeStr3, 745, 159, 200, 100, 5, Color.white, false);
 					}
-					if ((float)RunV.gRacDistance > 1200f && (long)RunV.gRacRunTime4[RunV.gRacUserControlHorse] > 0)
+					if (RunV.gRacDistance > 1200f && RunV.gRacRunTime4[RunV.gRacUserControlHorse] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacRunTimeStr4, 745, 186, 200, 100, 5, Color.white, false);
 					}
-					if ((float)RunV.gRacDistance > 1600f && (long)RunV.gRacRunTime5[RunV.gRacUserControlHorse] > 0)
+					if (RunV.gRacDistance > 1600f && RunV.gRacRunTime5[RunV.gRacUserControlHorse] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacRunTimeStr5, 745, 213, 200, 100, 5, Color.white, false);
 					}
-					if ((float)RunV.gRacDistance > 2000f && (long)RunV.gRacRunTime6[RunV.gRacUserControlHorse] > 0)
+					if (RunV.gRacDistance > 2000f && RunV.gRacRunTime6[RunV.gRacUserControlHorse] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacRunTimeStr6, 745, 240, 200, 100, 5, Color.white, false);
 					}
@@ -427,29 +427,29 @@ public partial class MainF : MonoBehaviour
 				PubF.DrawGoNumber(lTotalTimeStr, 745, 70, 200, 100, 5, Color.yellow, false);
 				// In the general view the splits follow the leader and use the race-wide split
 				// arrays.
-				if ((float)RunV.gRacRunHor[RunV.gRacRunSortHor[1]] < RunV.gRacDistance * 100f)
+				if (RunV.gRacRunHor[RunV.gRacRunSortHor[1]] < RunV.gRacDistance * 100f)
 				{
-					if ((long)RunV.gRacTime[1] > 0)
+					if (RunV.gRacTime[1] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacTimeStr[1], 745, 105, 200, 100, 5, Color.white, false);
 					}
-					if ((long)RunV.gRacTime[2] > 0)
+					if (RunV.gRacTime[2] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacTimeStr[2], 745, 132, 200, 100, 5, Color.white, false);
 					}
-					if ((long)RunV.gRacTime[3] > 0)
+					if (RunV.gRacTime[3] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacTimeStr[3], 745, 159, 200, 100, 5, Color.white, false);
 					}
-					if ((float)RunV.gRacDistance > 1200f && (long)RunV.gRacTime[4] > 0)
+					if (RunV.gRacDistance > 1200f && RunV.gRacTime[4] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacTimeStr[4], 745, 186, 200, 100, 5, Color.white, false);
 					}
-					if ((float)RunV.gRacDistance > 1600f && (long)RunV.gRacTime[5] > 0)
+					if (RunV.gRacDistance > 1600f && RunV.gRacTime[5] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacTimeStr[5], 745, 213, 200, 100, 5, Color.white, false);
 					}
-					if ((float)RunV.gRacDistance > 2000f && (long)RunV.gRacTime[6] > 0)
+					if (RunV.gRacDistance > 2000f && RunV.gRacTime[6] > 0)
 					{
 						PubF.DrawGoNumber(RunV.gRacTimeStr[6], 745, 240, 200, 100, 5, Color.white, false);
 					}

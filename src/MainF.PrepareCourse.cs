@@ -14,7 +14,7 @@ public partial class MainF : MonoBehaviour
     {
         GameObject lObj;
         int i;
-        lObj = (GameObject)null;
+        lObj = null;
         i = 0;
         lObj = GameObject.Find("PlayGround_HK_SaiTin_OutsideGround/OutSideGround01");
         // The source is renamed before any sharing so that GameObject.Find in
@@ -33,10 +33,10 @@ public partial class MainF : MonoBehaviour
             // The "0" prefix pads the number. i = 5 gives "05" and the name "OutSideGround05"; i =
             // 10 gives "010", which PubF.Right(…, 2) has to cut back to "10". The loop covers
             // OutSideGround05 to OutSideGround10.
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("OutSideGround", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("OutSideGround", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
             i++;
         }
-        lObj = (GameObject)null;
+        lObj = null;
         lObj = GameObject.Find("PlayGround_HK_SaiTin_OutsideGround/OutSideGround03");
         lObj.name = "OutSideGround03_Source";
         if (PubF.gDisplayLevel == 1)
@@ -47,15 +47,15 @@ public partial class MainF : MonoBehaviour
             lObj.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
         }
         // Only OutSideGround04 takes this second source's two-slot materials.
-        SharedMaterialSameName(lObj, "OutSideGround04", (GameObject)null);
-        lObj = (GameObject)null;
+        SharedMaterialSameName(lObj, "OutSideGround04", null);
+        lObj = null;
     }
 
     public virtual void Prepare_Lugger()
     {
         GameObject lObj;
         int i;
-        lObj = (GameObject)null;
+        lObj = null;
         i = 0;
         ObjLugger_W_Race1000 = GameObject.Find("PlayGround_HK_SaiTin_Track/Lugger_W_Race1000");
         ObjLugger_W_Race1800 = GameObject.Find("PlayGround_HK_SaiTin_Track/Lugger_W_Race1800");
@@ -71,26 +71,26 @@ public partial class MainF : MonoBehaviour
         else
             ObjLugger_W_Race1800.GetComponent<Renderer>().enabled = false;
         // The markers stay in the scene; after this method these fields are null.
-        ObjLugger_W_Race1000 = (GameObject)null;
-        ObjLugger_W_Race1800 = (GameObject)null;
+        ObjLugger_W_Race1000 = null;
+        ObjLugger_W_Race1800 = null;
         lObj = GameObject.Find("PlayGround_HK_SaiTin_Track/Lugger_W_RA01");
         lObj.name = "Lugger_W_RA01_Source";
         if (PubF.gDisplayLevel == 1)
         {
             lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
         }
-        SharedMaterialSameName(lObj, "Lugger_W_RACorner", (GameObject)null);
+        SharedMaterialSameName(lObj, "Lugger_W_RACorner", null);
         // Passing the source's former name still works. The source is now "Lugger_W_RA01_Source",
         // so only other objects still named "Lugger_W_RA01" are matched.
-        SharedMaterialSameName(lObj, "Lugger_W_RA01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_W_RB01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_W_RC01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_W_RD01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_W_S01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_W_Sand_01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_WinPoint_Grass", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_WinPoint_Sand", (GameObject)null);
-        lObj = (GameObject)null;
+        SharedMaterialSameName(lObj, "Lugger_W_RA01", null);
+        SharedMaterialSameName(lObj, "Lugger_W_RB01", null);
+        SharedMaterialSameName(lObj, "Lugger_W_RC01", null);
+        SharedMaterialSameName(lObj, "Lugger_W_RD01", null);
+        SharedMaterialSameName(lObj, "Lugger_W_S01", null);
+        SharedMaterialSameName(lObj, "Lugger_W_Sand_01", null);
+        SharedMaterialSameName(lObj, "Lugger_WinPoint_Grass", null);
+        SharedMaterialSameName(lObj, "Lugger_WinPoint_Sand", null);
+        lObj = null;
         lObj = GameObject.Find("PlayGround_HK_SaiTin_Track/Track_Grass01");
         lObj.name = "Track_Grass01_Source";
         if (PubF.gDisplayLevel == 1)
@@ -101,10 +101,10 @@ public partial class MainF : MonoBehaviour
         i = 2;
         while (i <= 38)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Track_Grass", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Track_Grass", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
             i++;
         }
-        lObj = (GameObject)null;
+        lObj = null;
         lObj = GameObject.Find("PlayGround_HK_SaiTin_Track/Track_Grass_Rotat01");
         lObj.name = "Track_Grass_Rotat01_Source";
         if (PubF.gDisplayLevel == 1)
@@ -115,10 +115,10 @@ public partial class MainF : MonoBehaviour
         i = 2;
         while (i <= 14)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Track_Grass_Rotat", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Track_Grass_Rotat", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
             i++;
         }
-        lObj = (GameObject)null;
+        lObj = null;
         lObj = GameObject.Find("PlayGround_HK_SaiTin_Track/Track_Grass_Cross01");
         lObj.name = "Track_Grass_Cross01_Source";
         if (PubF.gDisplayLevel == 1)
@@ -129,8 +129,8 @@ public partial class MainF : MonoBehaviour
             // blending. This source needs three material slots.
             lObj.GetComponent<Renderer>().materials[2].shader = Shader.Find("Unlit/Transparent");
         }
-        SharedMaterialSameName(lObj, "Track_Grass_Cross02", (GameObject)null);
-        lObj = (GameObject)null;
+        SharedMaterialSameName(lObj, "Track_Grass_Cross02", null);
+        lObj = null;
         lObj = GameObject.Find("PlayGround_HK_SaiTin_Track/Track_Land01");
         lObj.name = "Track_Land01_Source";
         if (PubF.gDisplayLevel == 1)
@@ -143,10 +143,10 @@ public partial class MainF : MonoBehaviour
         i = 1;
         while (i <= 14)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Track_Land", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Track_Land", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
             i++;
         }
-        lObj = (GameObject)null;
+        lObj = null;
         lObj = GameObject.Find("PlayGround_HK_SaiTin_Track/Track_Land_Rotat01");
         lObj.name = "Track_Land_Rotat01_Source";
         if (PubF.gDisplayLevel == 1)
@@ -157,10 +157,10 @@ public partial class MainF : MonoBehaviour
         i = 2;
         while (i <= 20)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Track_Land_Rotat", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Track_Land_Rotat", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
             i++;
         }
-        lObj = (GameObject)null;
+        lObj = null;
     }
 
     /// <summary>
@@ -171,31 +171,31 @@ public partial class MainF : MonoBehaviour
     {
         GameObject lObj;
         int i;
-        lObj = (GameObject)null;
+        lObj = null;
         i = 0;
         lObj = GameObject.Find("Lugger_Corner_A");
         lObj.name = "Lugger_Corner_A_Source";
-        SharedMaterialSameName(lObj, "Lugger_Corner_B", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_Corner_C", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnA_01a", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnA_01b", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnA_02a", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnA_02b", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnB01", (GameObject)null);
+        SharedMaterialSameName(lObj, "Lugger_Corner_B", null);
+        SharedMaterialSameName(lObj, "Lugger_Corner_C", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnA_01a", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnA_01b", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnA_02a", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnA_02b", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnB01", null);
         // The repeated name matches nothing, because the call before it already renamed every
         // "Lugger_TurnB01" to "Lugger_TurnB01_SM1" and up.
-        SharedMaterialSameName(lObj, "Lugger_TurnB01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnB_02", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnC01a", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnC01b", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnD01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnE01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnF01a", (GameObject)null);
-        SharedMaterialSameName(lObj, "Lugger_TurnF02a", (GameObject)null);
+        SharedMaterialSameName(lObj, "Lugger_TurnB01", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnB_02", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnC01a", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnC01b", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnD01", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnE01", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnF01a", null);
+        SharedMaterialSameName(lObj, "Lugger_TurnF02a", null);
         i = 1;
         while (i <= 8)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Lugger_W_Hill", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Lugger_W_Hill", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), null);
             i++;
         }
         i = 0;
@@ -204,33 +204,33 @@ public partial class MainF : MonoBehaviour
             // i = 0 gives "Lugger_W_S00". Numbers 08 to 12 fall between this loop and the next and
             // are not shared. If Prepare_Lugger ran first, the "Lugger_W_S01" objects were renamed
             // there, are not found here, and keep Lugger_W_RA01's materials.
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Lugger_W_S", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Lugger_W_S", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), null);
             i++;
         }
         i = 13;
         while (i <= 18)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Lugger_W_S", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Lugger_W_S", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), null);
             i++;
         }
-        SharedMaterialSameName(lObj, "Lugger_W_Special01", (GameObject)null);
-        SharedMaterialSameName(lObj, "Temp_TurnF01b", (GameObject)null);
-        SharedMaterialSameName(lObj, "Temp_TurnF02b", (GameObject)null);
-        lObj = (GameObject)null;
+        SharedMaterialSameName(lObj, "Lugger_W_Special01", null);
+        SharedMaterialSameName(lObj, "Temp_TurnF01b", null);
+        SharedMaterialSameName(lObj, "Temp_TurnF02b", null);
+        lObj = null;
     }
 
     public virtual void Prepare_Tree_HV()
     {
         GameObject lObj;
         int i;
-        lObj = (GameObject)null;
+        lObj = null;
         i = 0;
         lObj = GameObject.Find("HVBGTree_03");
         lObj.name = "HVBGTree_03_Source";
         i = 4;
         while (i <= 9)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("HVBGTree_", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("HVBGTree_", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), null);
             i++;
         }
         i = 1;
@@ -238,11 +238,11 @@ public partial class MainF : MonoBehaviour
         {
             // The loop stops at 71, so every name stays two digits, from "HVBGTreeA_01" to
             // "HVBGTreeA_71".
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("HVBGTreeA_", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("HVBGTreeA_", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), null);
             i++;
         }
-        SharedMaterialSameName(lObj, "Object13", (GameObject)null);
-        lObj = (GameObject)null;
+        SharedMaterialSameName(lObj, "Object13", null);
+        lObj = null;
         lObj = GameObject.Find("HVBGTreeB_01");
         // This source is renamed without the "01", unlike the others. "HVBGTreeB_02" to
         // "HVBGTreeB_05" are not shared here, because the loop starts at 06.
@@ -250,27 +250,27 @@ public partial class MainF : MonoBehaviour
         i = 6;
         while (i <= 10)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("HVBGTreeB_", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("HVBGTreeB_", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), null);
             i++;
         }
-        lObj = (GameObject)null;
+        lObj = null;
     }
 
     public virtual void Prepare_Lamp_HV()
     {
         GameObject lObj;
         int i;
-        lObj = (GameObject)null;
+        lObj = null;
         i = 0;
         lObj = GameObject.Find("lightpole_01");
         lObj.name = "lightpole_01_Source";
         i = 2;
         while (i <= 17)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("lightpole_", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("lightpole_", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), null);
             i++;
         }
-        lObj = (GameObject)null;
+        lObj = null;
     }
 
     public virtual void Prepare_Land_HV()
@@ -278,7 +278,7 @@ public partial class MainF : MonoBehaviour
         GameObject lObj;
         int i;
         int j;
-        lObj = (GameObject)null;
+        lObj = null;
         i = 0;
         j = 0;
         lObj = GameObject.Find("GrassTrack01");
@@ -286,10 +286,10 @@ public partial class MainF : MonoBehaviour
         i = 2;
         while (i <= 18)
         {
-            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("GrassTrack", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), (GameObject)null);
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("GrassTrack", PubF.Right(RuntimeServices.op_Addition("0", i.ToString()), 2)), null);
             i++;
         }
-        lObj = (GameObject)null;
+        lObj = null;
     }
 
     public virtual void Prepare_HVGate()
@@ -315,7 +315,7 @@ public partial class MainF : MonoBehaviour
                 // keep their own materials. When nothing matches, the loop stops at once and
                 // nothing changes.
                 lObj = GameObject.Find(lName);
-                if ((UnityEngine.Object)lObj == (UnityEngine.Object)null)
+                if (lObj == null)
                 {
                     break;
                 }
@@ -330,7 +330,7 @@ public partial class MainF : MonoBehaviour
                 lObj.GetComponent<Renderer>().sharedMaterials = lSourceObj.GetComponent<Renderer>().materials;
                 k++;
             }
-            lObj = (GameObject)null;
+            lObj = null;
         }
         else
         {

@@ -148,12 +148,12 @@ public class MsgBoxF : MonoBehaviour
 			{
 				MsgBoxF.gMessageRestart = false;
 				MsgBoxF.gMessageResult = 0;
-				MsgBoxF.gMessageBoxVec = new Vector3((float)-500, (float)-500, (float)0);
-				MsgBoxF.ButClose = new Rect((float)0, (float)0, (float)0, (float)0);
-				MsgBoxF.ButYes = new Rect((float)0, (float)0, (float)0, (float)0);
-				MsgBoxF.ButNo = new Rect((float)0, (float)0, (float)0, (float)0);
-				MsgBoxF.ButGo = new Rect((float)0, (float)0, (float)0, (float)0);
-				MsgBoxF.ButCoin = new Rect((float)0, (float)0, (float)0, (float)0);
+				MsgBoxF.gMessageBoxVec = new Vector3(-500, -500, 0);
+				MsgBoxF.ButClose = new Rect(0, 0, 0, 0);
+				MsgBoxF.ButYes = new Rect(0, 0, 0, 0);
+				MsgBoxF.ButNo = new Rect(0, 0, 0, 0);
+				MsgBoxF.ButGo = new Rect(0, 0, 0, 0);
+				MsgBoxF.ButCoin = new Rect(0, 0, 0, 0);
 				MsgBoxF.ButClose = PubF.ARect(775, 18, 80, 80);
 				MsgBoxF.ButGirltouchHead = PubF.ARect(800, 215, 110, 125);
 				MsgBoxF.ButGirltouchBody = PubF.ARect(750, 370, 210, 180);
@@ -188,8 +188,8 @@ public class MsgBoxF : MonoBehaviour
 			// Display level 1 places the box at its resting spot at once, skipping the slide.
 			if (PubF.gDisplayLevel == 1)
 			{
-				MsgBoxF.gMessageBoxVec.x = (float)45;
-				MsgBoxF.gMessageBoxVec.y = (float)55;
+				MsgBoxF.gMessageBoxVec.x = 45;
+				MsgBoxF.gMessageBoxVec.y = 55;
 			}
 			DrawF.Draw_Dark_BG();
 			if (MsgBoxF.gMessageMode == 2)
@@ -202,16 +202,16 @@ public class MsgBoxF : MonoBehaviour
 			}
 			// The character picture follows the box while it moves, 650 to the right and 285 above
 			// its bottom edge.
-			MsgBoxF.Draw_People(1, (int)(MsgBoxF.gMessageBoxVec.x + (float)650), (int)(MsgBoxF.gMessageBoxVec.y + (float)PubF.TexBX_box1.height - (float)285));
-			if (MsgBoxF.gMessageBoxVec.x == (float)45 && MsgBoxF.gMessageBoxVec.y == (float)55)
+			MsgBoxF.Draw_People(1, (int)(MsgBoxF.gMessageBoxVec.x + 650), (int)(MsgBoxF.gMessageBoxVec.y + PubF.TexBX_box1.height - 285));
+			if (MsgBoxF.gMessageBoxVec.x == 45 && MsgBoxF.gMessageBoxVec.y == 55)
 			{
-				DrawF.DrawText(TxtF.MSG_Title, 45, 55, 784, 50, new Vector3((float)1, (float)1, (float)0), GUI.color, GUI.color, 4);
+				DrawF.DrawText(TxtF.MSG_Title, 45, 55, 784, 50, new Vector3(1, 1, 0), GUI.color, GUI.color, 4);
 				// The scroll view is laid out in unscaled coordinates, so GUI.matrix scales it to
 				// screen size and is reset to identity right after EndScrollView.
-				GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), (float)1));
+				GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
 				// Content height is 34 per line; for example 9 lines give 306, which fits in the
 				// 355 high view without scrolling.
-				MsgBoxF.gMessageScrollPos = GUI.BeginScrollView(new Rect(MsgBoxF.gMessageBoxVec.x + (float)30, MsgBoxF.gMessageBoxVec.y + (float)60, (float)686, (float)355), MsgBoxF.gMessageScrollPos, new Rect((float)0, (float)0, (float)500, (float)(UnityScript.Lang.Extensions.get_length(MsgBoxF.gMessageArr) * 34)), false, false);
+				MsgBoxF.gMessageScrollPos = GUI.BeginScrollView(new Rect(MsgBoxF.gMessageBoxVec.x + 30, MsgBoxF.gMessageBoxVec.y + 60, 686, 355), MsgBoxF.gMessageScrollPos, new Rect(0, 0, 500, UnityScript.Lang.Extensions.get_length(MsgBoxF.gMessageArr) * 34), false, false);
 				num = 0;
 				while (num < MsgBoxF.gMessageArr.Length)
 				{
@@ -335,7 +335,7 @@ public class MsgBoxF : MonoBehaviour
 					num++;
 				}
 				GUI.EndScrollView();
-				GUI.matrix = Matrix4x4.Scale(new Vector3((float)1, (float)1, (float)1));
+				GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
 				if (MsgBoxF.gMessageMode == 2)
 				{
 					DrawF.DrawButtonDown(PubF.TexPT_btn_yes, 500, 485, MsgBoxF.gMDYes);
@@ -368,19 +368,19 @@ public class MsgBoxF : MonoBehaviour
 	{
 		if (lPeople == 1)
 		{
-			GUI.DrawTexture(new Rect(PubF.ALeft(lLeft), PubF.ATop(lTop), PubF.AHeight(280), PubF.AHeight(280)), PubF.TexPO_Girl, ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(PubF.ALeft(lLeft), PubF.ATop(lTop), PubF.AHeight(280), PubF.AHeight(280)), PubF.TexPO_Girl, ScaleMode.StretchToFill, true, 0);
 		}
 		else
 		{
 			if (lPeople == 2)
 			{
-				GUI.DrawTexture(new Rect(PubF.ALeft(lLeft), PubF.ATop(lTop), PubF.AHeight(280), PubF.AHeight(280)), PubF.TexPO_Jockey, ScaleMode.StretchToFill, true, (float)0);
+				GUI.DrawTexture(new Rect(PubF.ALeft(lLeft), PubF.ATop(lTop), PubF.AHeight(280), PubF.AHeight(280)), PubF.TexPO_Jockey, ScaleMode.StretchToFill, true, 0);
 			}
 			else
 			{
 				if (lPeople == 3)
 				{
-					GUI.DrawTexture(new Rect(PubF.ALeft(lLeft), PubF.ATop(lTop), PubF.AHeight(280), PubF.AHeight(280)), PubF.TexPO_Trainer, ScaleMode.StretchToFill, true, (float)0);
+					GUI.DrawTexture(new Rect(PubF.ALeft(lLeft), PubF.ATop(lTop), PubF.AHeight(280), PubF.AHeight(280)), PubF.TexPO_Trainer, ScaleMode.StretchToFill, true, 0);
 				}
 			}
 		}

@@ -324,21 +324,21 @@ public class RunF : MonoBehaviour {
 			if (((int) ((PubF.Int((object) (PubF.Rnd()*5))))) == 3) {
 				Ls_TopSpeed = RuntimeServices.op_Addition("30",PubF.CStr(Ln_TopSpeed));
 			} else {
-				Ln_Per1 = (int) (Ln_Per1 - ((int) ((PubF.Int((object) (PubF.Rnd()*2))))));
-				Ln_Per3 = (int) (Ln_Per3 - ((int) ((PubF.Int((object) (PubF.Rnd()*2))))));
+				Ln_Per1 = Ln_Per1 - ((int)((PubF.Int((object)(PubF.Rnd() * 2)))));
+				Ln_Per3 = Ln_Per3 - ((int)((PubF.Int((object)(PubF.Rnd() * 2)))));
 				Ls_TopSpeed = RuntimeServices.op_Addition(PubF.CStr((((int) ((PubF.Int((object) (PubF.Rnd()*3))))) + 28)),PubF.CStr((Ln_TopSpeed - ((int) ((PubF.Int((object) (PubF.Rnd()*31))))))));
 			}
 			
 		} else if (Ln_Class == 7) {
-			Ln_Per1 = (int) (Ln_Per1 - (((int) ((PubF.Int((object) (PubF.Rnd()*4)))))));
-			Ln_Per3 = (int) (Ln_Per3 - (((int) ((PubF.Int((object) (PubF.Rnd()*4)))))));
+			Ln_Per1 = Ln_Per1 - (((int)((PubF.Int((object)(PubF.Rnd() * 4))))));
+			Ln_Per3 = Ln_Per3 - (((int)((PubF.Int((object)(PubF.Rnd() * 4))))));
 			Ls_TopSpeed = RuntimeServices.op_Addition(PubF.CStr((((int) ((PubF.Int((object) (PubF.Rnd()*5))))) + 26)),PubF.CStr((Ln_TopSpeed - (((int) ((PubF.Int((object) (PubF.Rnd()*51)))))))));
 			
 		} else {
 			// Lower classes lose up to 5 on Per1 and Per3, and take a lower prefix (24 to 30) and
 			// larger flag drops (up to 70).
-			Ln_Per1 = (int) (Ln_Per1 - (((int) ((PubF.Int((object) (PubF.Rnd()*6)))))));
-			Ln_Per3 = (int) (Ln_Per3 - (((int) ((PubF.Int((object) (PubF.Rnd()*6)))))));
+			Ln_Per1 = Ln_Per1 - (((int)((PubF.Int((object)(PubF.Rnd() * 6))))));
+			Ln_Per3 = Ln_Per3 - (((int)((PubF.Int((object)(PubF.Rnd() * 6))))));
 			Ls_TopSpeed = RuntimeServices.op_Addition(PubF.CStr((((int) ((PubF.Int((object) (PubF.Rnd()*7))))) + 24)),PubF.CStr((Ln_TopSpeed - (((int) ((PubF.Int((object) (PubF.Rnd()*71)))))))));
 			
 		}
@@ -863,23 +863,23 @@ public class RunF : MonoBehaviour {
 				//第一個 Pacing
 				//********************
 				if (Ln_AdjPacing == 0 && !(RunV.gRacRunCurSpeed[lHorseNo] < RunV.gRacHORRunningMethodPer1[lHorseNo] - 30) && !(RunV.gRacRunCurSpeed[lHorseNo] > RunV.gRacHORRunningMethodPer1[lHorseNo] + 15)) {
-					Ln_Hor = (int) (SortHorseHOR((int) lHorseNo));
+					Ln_Hor = SortHorseHOR(lHorseNo);
 					if (Ln_Hor < RunV.gRacHORRunningMethodP1[lHorseNo]) {
 						RunV.gRacHORRunningMethodCurPer1[lHorseNo] = RunV.gRacHORRunningMethodCurPer1[lHorseNo] - 2;
 					} else if (Ln_Hor > RunV.gRacHORRunningMethodP4[lHorseNo]) {
 						RunV.gRacHORRunningMethodCurPer1[lHorseNo] = RunV.gRacHORRunningMethodCurPer1[lHorseNo] + 2;
 					}
 					
-					AdjustHorseSpeed((int) (1), (int) (lHorseNo), (int) (-25), (int) (10));
+					AdjustHorseSpeed(1, lHorseNo, -25, 10);
 				}
 				
 				// Stop is tried before Push, so slowing down takes priority when both could apply.
 				if (RunV.gRacUserAction[lHorseNo] == string.Empty) {
-					RunV.gRacUserAction[lHorseNo] = ComputerStopHorse((int) (lHorseNo), (int) ((RunV.gRacHORRunningMethodCurPer1[lHorseNo]) + Ln_AdjPacing));
+					RunV.gRacUserAction[lHorseNo] = ComputerStopHorse(lHorseNo, (int) ((RunV.gRacHORRunningMethodCurPer1[lHorseNo]) + Ln_AdjPacing));
 				}
 				
 				if (RunV.gRacUserAction[lHorseNo] == string.Empty) {
-					RunV.gRacUserAction[lHorseNo] = ComputerPushHorse((int) (lHorseNo), (int) ((RunV.gRacHORRunningMethodCurPer1[lHorseNo]) + Ln_AdjPacing));
+					RunV.gRacUserAction[lHorseNo] = ComputerPushHorse(lHorseNo, (int) ((RunV.gRacHORRunningMethodCurPer1[lHorseNo]) + Ln_AdjPacing));
 				}
 				
 			}
@@ -890,7 +890,7 @@ public class RunF : MonoBehaviour {
 				//第二個 Pacing
 				//********************
 				if (Ln_AdjPacing == 0 && !(RunV.gRacRunCurSpeed[lHorseNo] < RunV.gRacHORRunningMethodPer2[lHorseNo] - 30) && !(RunV.gRacRunCurSpeed[lHorseNo] > RunV.gRacHORRunningMethodPer2[lHorseNo] + 15)) {
-					Ln_Hor = (int) (SortHorseHOR((int) lHorseNo));
+					Ln_Hor = SortHorseHOR(lHorseNo);
 					// From RunDistance[1] to 200 m beyond it, away from the inner rail (Ver at
 					// least 200), the horse tries once to settle into its running position.
 					// FindGoodPosFirst400 fixes the direction of that move: 2 slows it, 1 speeds
@@ -908,13 +908,13 @@ public class RunF : MonoBehaviour {
 							RunV.gRacRunFindGoodPosFirst400[lHorseNo] = 1;
 						}
 						
-						AdjustHorseSpeed((int) (2), (int) (lHorseNo), (int) (-29), (int) (14));
+						AdjustHorseSpeed(2, lHorseNo, -29, 14);
 					} else {
 						// A horse leading with both sides clear by 100 eases back 2 and gets a
 						// tighter band of -28 to +10.
-						if (Ln_Hor == 1 && CheckLeftHorse((int) (lHorseNo), (int) (100)) >= 100 && CheckRightHorse((int) (lHorseNo), (int) (100)) >= 100) {
+						if (Ln_Hor == 1 && CheckLeftHorse(lHorseNo, 100) >= 100 && CheckRightHorse(lHorseNo, 100) >= 100) {
 							RunV.gRacHORRunningMethodCurPer2[lHorseNo] = RunV.gRacHORRunningMethodCurPer2[lHorseNo] - 2;
-							AdjustHorseSpeed((int) (2), (int) (lHorseNo), (int) (-28), (int) (10));
+							AdjustHorseSpeed(2, lHorseNo, -28, 10);
 						} else {
 							if (Ln_Hor < RunV.gRacHORRunningMethodP1[lHorseNo]) {
 								RunV.gRacHORRunningMethodCurPer2[lHorseNo] = RunV.gRacHORRunningMethodCurPer2[lHorseNo] - 2;
@@ -922,7 +922,7 @@ public class RunF : MonoBehaviour {
 								RunV.gRacHORRunningMethodCurPer2[lHorseNo] = RunV.gRacHORRunningMethodCurPer2[lHorseNo] + 2;
 							}
 							
-							AdjustHorseSpeed((int) (2), (int) (lHorseNo), (int) (-20), (int) (5));
+							AdjustHorseSpeed(2, lHorseNo, -20, 5);
 						}
 						
 					}
@@ -930,11 +930,11 @@ public class RunF : MonoBehaviour {
 				}
 				
 				if (RunV.gRacUserAction[lHorseNo] == string.Empty) {
-					RunV.gRacUserAction[lHorseNo] = ComputerStopHorse((int) (lHorseNo), (int) ((RunV.gRacHORRunningMethodCurPer2[lHorseNo]) + Ln_AdjPacing));
+					RunV.gRacUserAction[lHorseNo] = ComputerStopHorse(lHorseNo, (int) ((RunV.gRacHORRunningMethodCurPer2[lHorseNo]) + Ln_AdjPacing));
 				}
 				
 				if (RunV.gRacUserAction[lHorseNo] == string.Empty) {
-					RunV.gRacUserAction[lHorseNo] = ComputerPushHorse((int) (lHorseNo), (int) ((RunV.gRacHORRunningMethodCurPer2[lHorseNo]) + Ln_AdjPacing));
+					RunV.gRacUserAction[lHorseNo] = ComputerPushHorse(lHorseNo, (int) ((RunV.gRacHORRunningMethodCurPer2[lHorseNo]) + Ln_AdjPacing));
 				}
 				
 			}
@@ -945,10 +945,10 @@ public class RunF : MonoBehaviour {
 					//********************
 					//第三個 Pacing
 					//********************
-					Ln_Hor = (int) (SortHorseHOR((int) lHorseNo));
-					if (Ln_Hor == 1 && CheckLeftHorse((int) (lHorseNo), (int) (100)) >= 100 && CheckRightHorse((int) (lHorseNo), (int) (100)) >= 100) {
+					Ln_Hor = SortHorseHOR(lHorseNo);
+					if (Ln_Hor == 1 && CheckLeftHorse(lHorseNo, 100) >= 100 && CheckRightHorse(lHorseNo, 100) >= 100) {
 						RunV.gRacHORRunningMethodCurPer3[lHorseNo] = RunV.gRacHORRunningMethodCurPer3[lHorseNo] - 2;
-						AdjustHorseSpeed((int) (3), (int) (lHorseNo), (int) (-28), (int) (10));
+						AdjustHorseSpeed(3, lHorseNo, -28, 10);
 					} else {
 						if (Ln_Hor < RunV.gRacHORRunningMethodP1[lHorseNo]) {
 							RunV.gRacHORRunningMethodCurPer3[lHorseNo] = RunV.gRacHORRunningMethodCurPer3[lHorseNo] - 2;
@@ -956,39 +956,39 @@ public class RunF : MonoBehaviour {
 							RunV.gRacHORRunningMethodCurPer3[lHorseNo] = RunV.gRacHORRunningMethodCurPer3[lHorseNo] + 2;
 						}
 						
-						AdjustHorseSpeed((int) (3), (int) (lHorseNo), (int) (-25), (int) (10));
+						AdjustHorseSpeed(3, lHorseNo, -25, 10);
 					}
 					
 				}
 				
 				if (RunV.gRacUserAction[lHorseNo] == string.Empty) {
-					RunV.gRacUserAction[lHorseNo] = ComputerStopHorse((int) (lHorseNo), (int) ((RunV.gRacHORRunningMethodCurPer3[lHorseNo]) + Ln_AdjPacing));
+					RunV.gRacUserAction[lHorseNo] = ComputerStopHorse(lHorseNo, (int) ((RunV.gRacHORRunningMethodCurPer3[lHorseNo]) + Ln_AdjPacing));
 				}
 				
 				if (RunV.gRacUserAction[lHorseNo] == string.Empty) {
-					RunV.gRacUserAction[lHorseNo] = ComputerPushHorse((int) (lHorseNo), (int) ((RunV.gRacHORRunningMethodCurPer3[lHorseNo]) + Ln_AdjPacing));
+					RunV.gRacUserAction[lHorseNo] = ComputerPushHorse(lHorseNo, (int) ((RunV.gRacHORRunningMethodCurPer3[lHorseNo]) + Ln_AdjPacing));
 				}
 				
 			}
 			
 		} else if (!(RunV.gRacRunHor[lHorseNo] > RunV.gRacDistance*100) && lFullControl == false) {
-			RunV.gRacUserAction[lHorseNo] = ComputerClickHorse((int) (lHorseNo));
+			RunV.gRacUserAction[lHorseNo] = ComputerClickHorse(lHorseNo);
 		}
 		
 		// CheckShatin1000 covers land 1 at 1000 m. Lane steering is skipped for that race.
 		if (CheckShatin1000() == false && RunV.gRacUserAction[lHorseNo] == string.Empty) {
 			if (RunV.gRacRunHor[lHorseNo] >= RunV.gRacFirstDistance[1] && RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[1]) {
-				RunV.gRacUserAction[lHorseNo] = ComputerRightHorse((int) (lHorseNo), (bool) (lisRound), (bool) (true));
+				RunV.gRacUserAction[lHorseNo] = ComputerRightHorse(lHorseNo, lisRound, true);
 			} else if (RunV.gRacRunHor[lHorseNo] >= RunV.gRacRunDistance[1] && RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[4]) {
 				if (RunV.gRacRunHor[lHorseNo] >= RunV.gRacControlLFStart) {
 					if (lFullControl == false) {
 						//檢查有無馬正衝埋
-						if (CheckFrontHaveHorse((int) (lHorseNo)) && RunV.gRacRunSelectTrack[lHorseNo] == 1) {
-							RunV.gRacUserAction[lHorseNo] = ComputerRightHorse((int) (lHorseNo), (bool) (lisRound), (bool) (true));
-						} else if (CheckFrontHaveHorse((int) (lHorseNo)) && RunV.gRacRunSelectTrack[lHorseNo] == 2) {
-							RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse((int) (lHorseNo), (bool) (lisRound), (bool) (true));
-						} else if ((CheckFrontHorse((int) (lHorseNo), (int) (500), (int) (0)) < 500) || (CheckFrontHorse((int) (lHorseNo), (int) (1000), (int) (0)) < 1000)) {
-							RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse((int) (lHorseNo), (bool) (lisRound), (bool) (true));
+						if (CheckFrontHaveHorse(lHorseNo) && RunV.gRacRunSelectTrack[lHorseNo] == 1) {
+							RunV.gRacUserAction[lHorseNo] = ComputerRightHorse(lHorseNo, lisRound, true);
+						} else if (CheckFrontHaveHorse(lHorseNo) && RunV.gRacRunSelectTrack[lHorseNo] == 2) {
+							RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse(lHorseNo, lisRound, true);
+						} else if ((CheckFrontHorse(lHorseNo, 500, 0) < 500) || (CheckFrontHorse(lHorseNo, 1000, 0) < 1000)) {
+							RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse(lHorseNo, lisRound, true);
 						}
 						
 					}
@@ -997,7 +997,7 @@ public class RunF : MonoBehaviour {
 					//安全距離
 					Ln_Temp = (int) (PubF.Int((object) ((RunV.gRacRunCurSpeed[lHorseNo]/(RunV.gRacRunCount/2)))));
 					
-					Ln_CheckDistance = (int) (CheckFrontHorse((int) (lHorseNo), (int) (Ln_Temp + 1), (int) (0)));
+					Ln_CheckDistance = (int) (CheckFrontHorse(lHorseNo, Ln_Temp + 1, 0));
 					// A shorter result than Ln_Temp+1 means a horse is in range ahead.
 					// CheckFrontHorse_HorseNo is read next, so no other CheckFrontHorse call may
 					// come between.
@@ -1023,11 +1023,11 @@ public class RunF : MonoBehaviour {
 							// This checks the left lane twice: first for this horse, then for the
 							// neighbour found there. Leaning left is only ruled out when that
 							// neighbour is itself blocked on its left, so it cannot give way.
-							CheckLeftHorse((int) (lHorseNo), (int) (Ln_AllowSpeed));
+							CheckLeftHorse(lHorseNo, Ln_AllowSpeed);
 							if (CheckLeftHorse_HorseNo > 0) {
 								// This call overwrites CheckLeftHorse_HorseNo with the neighbour's
 								// own left neighbour.
-								CheckLeftHorse((int) (CheckLeftHorse_HorseNo), (int) (Ln_AllowSpeed));
+								CheckLeftHorse(CheckLeftHorse_HorseNo, Ln_AllowSpeed);
 								if (CheckLeftHorse_HorseNo > 0) {
 									Lb_ExistLeft = false;
 								}
@@ -1035,12 +1035,12 @@ public class RunF : MonoBehaviour {
 							}
 							
 							if (Lb_ExistLeft) {
-								RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse((int) (lHorseNo), (bool) (lisRound), (bool) (false));
+								RunV.gRacUserAction[lHorseNo] = ComputerLeftHorse(lHorseNo, lisRound, false);
 							} else {
 								// Moving right is chosen only when the right lane is fully free
 								// and nothing lies ahead within Ln_Temp in the shifted lane.
-								if (CheckRightHorse((int) (lHorseNo), (int) (Ln_AllowSpeed2)) == Ln_AllowSpeed2 && CheckFrontHorse((int) (lHorseNo), (int) (Ln_Temp), (int) ((Ln_AllowSpeed2*-1))) == Ln_Temp) {
-									RunV.gRacUserAction[lHorseNo] = ComputerRightHorse((int) (lHorseNo), (bool) (lisRound), (bool) (false));
+								if (CheckRightHorse(lHorseNo, Ln_AllowSpeed2) == Ln_AllowSpeed2 && CheckFrontHorse(lHorseNo, Ln_Temp, (Ln_AllowSpeed2 * -1)) == Ln_Temp) {
+									RunV.gRacUserAction[lHorseNo] = ComputerRightHorse(lHorseNo, lisRound, false);
 								}
 								
 							}
@@ -1058,8 +1058,8 @@ public class RunF : MonoBehaviour {
 							// The horse drifts right only when it is not too slow, the lane one
 							// height to the right is clear ahead, and at least one unit of right
 							// move is free.
-							if (CheckHorseTooSlow((int) (lHorseNo), (int) (30)) == false && CheckFrontHorse((int) (lHorseNo), (int) (Ln_Temp), (int) ((RunV.gRunHorseActualHeight*-1))) == Ln_Temp && CheckRightHorse((int) (lHorseNo), (int) (10)) > 0) {
-								RunV.gRacUserAction[lHorseNo] = ComputerRightHorse((int) (lHorseNo), (bool) (lisRound), (bool) (false));
+							if (CheckHorseTooSlow(lHorseNo, 30) == false && CheckFrontHorse(lHorseNo, Ln_Temp, (int) ((RunV.gRunHorseActualHeight*-1))) == Ln_Temp && CheckRightHorse(lHorseNo, 10) > 0) {
+								RunV.gRacUserAction[lHorseNo] = ComputerRightHorse(lHorseNo, lisRound, false);
 							}
 							
 						}
@@ -1242,37 +1242,28 @@ public class RunF : MonoBehaviour {
 	public static string ComputerLeftHorse(int lHorseNo, bool lisRound, bool lRestrict) {
 		string Bt_Act;
 		Bt_Act = string.Empty;
-		if (lRestrict && CheckLeftHorse((int) (lHorseNo), (int) (10)) >= 2) {
+		if (lRestrict && CheckLeftHorse(lHorseNo, 10) >= 2) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
 				Bt_Act = "2";
 			} else {
 				Bt_Act = "22";
 			}
 			
-		} else if (lisRound && CheckLeftHorse((int) (lHorseNo), (int) (100)) >= 100) {
+		} else if (lisRound && CheckLeftHorse(lHorseNo, 100) >= 100) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
 				Bt_Act = "2";
 			} else {
 				Bt_Act = "22";
 			}
 			
-		} else if (lisRound == false && CheckLeftHorse((int) (lHorseNo), (int) (80)) >= 80) {
+		} else if (lisRound == false && CheckLeftHorse(lHorseNo, 80) >= 80) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
 				Bt_Act = "2";
 			} else {
 				Bt_Act = "22";
 			}
 			
-		} else if (lisRound && CheckLeftHorse((int) (lHorseNo), (int) (80)) >= 80) {
-			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
-				Bt_Act = string.Empty;
-			} else if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "2") {
-				Bt_Act = "2";
-			} else {
-				Bt_Act = "22";
-			}
-			
-		} else if (lisRound == false && CheckLeftHorse((int) (lHorseNo), (int) (60)) >= 60) {
+		} else if (lisRound && CheckLeftHorse(lHorseNo, 80) >= 80) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
 				Bt_Act = string.Empty;
 			} else if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "2") {
@@ -1281,14 +1272,23 @@ public class RunF : MonoBehaviour {
 				Bt_Act = "22";
 			}
 			
-		} else if (lisRound && CheckLeftHorse((int) (lHorseNo), (int) (60)) >= 60) {
+		} else if (lisRound == false && CheckLeftHorse(lHorseNo, 60) >= 60) {
+			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "22") {
+				Bt_Act = string.Empty;
+			} else if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "2") {
+				Bt_Act = "2";
+			} else {
+				Bt_Act = "22";
+			}
+			
+		} else if (lisRound && CheckLeftHorse(lHorseNo, 60) >= 60) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "2") {
 				Bt_Act = string.Empty;
 			} else {
 				Bt_Act = "2";
 			}
 			
-		} else if (lisRound == false && CheckLeftHorse((int) (lHorseNo), (int) (40)) >= 40) {
+		} else if (lisRound == false && CheckLeftHorse(lHorseNo, 40) >= 40) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "2") {
 				Bt_Act = string.Empty;
 			} else {
@@ -1306,37 +1306,28 @@ public class RunF : MonoBehaviour {
 	public static string ComputerRightHorse(int lHorseNo, bool lisRound, bool lRestrict) {
 		string Bt_Act;
 		Bt_Act = string.Empty;
-		if (lRestrict && CheckRightHorse((int) (lHorseNo), (int) (10)) >= 2) {
+		if (lRestrict && CheckRightHorse(lHorseNo, 10) >= 2) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = "3";
 			} else {
 				Bt_Act = "33";
 			}
 			
-		} else if (lisRound == false && CheckRightHorse((int) (lHorseNo), (int) (100)) >= 100) {
+		} else if (lisRound == false && CheckRightHorse(lHorseNo, 100) >= 100) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = "3";
 			} else {
 				Bt_Act = "33";
 			}
 			
-		} else if (lisRound && CheckRightHorse((int) (lHorseNo), (int) (80)) >= 80) {
+		} else if (lisRound && CheckRightHorse(lHorseNo, 80) >= 80) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = "3";
 			} else {
 				Bt_Act = "33";
 			}
 			
-		} else if (lisRound == false && CheckRightHorse((int) (lHorseNo), (int) (80)) >= 80) {
-			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
-				Bt_Act = string.Empty;
-			} else if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "3") {
-				Bt_Act = "3";
-			} else {
-				Bt_Act = "33";
-			}
-			
-		} else if (lisRound && CheckRightHorse((int) (lHorseNo), (int) (60)) >= 60) {
+		} else if (lisRound == false && CheckRightHorse(lHorseNo, 80) >= 80) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
 				Bt_Act = string.Empty;
 			} else if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "3") {
@@ -1345,14 +1336,23 @@ public class RunF : MonoBehaviour {
 				Bt_Act = "33";
 			}
 			
-		} else if (lisRound == false && CheckRightHorse((int) (lHorseNo), (int) (60)) >= 60) {
+		} else if (lisRound && CheckRightHorse(lHorseNo, 60) >= 60) {
+			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 2) == "33") {
+				Bt_Act = string.Empty;
+			} else if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "3") {
+				Bt_Act = "3";
+			} else {
+				Bt_Act = "33";
+			}
+			
+		} else if (lisRound == false && CheckRightHorse(lHorseNo, 60) >= 60) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "3") {
 				Bt_Act = string.Empty;
 			} else {
 				Bt_Act = "3";
 			}
 			
-		} else if (lisRound && CheckRightHorse((int) (lHorseNo), (int) (40)) >= 40) {
+		} else if (lisRound && CheckRightHorse(lHorseNo, 40) >= 40) {
 			if (PubF.Right(RunV.gRacUserActionPrev[lHorseNo], 1) == "3") {
 				Bt_Act = string.Empty;
 			} else {
@@ -1378,11 +1378,11 @@ public class RunF : MonoBehaviour {
 		Ln_Temp = 0;
 		Bt_Click = "6";
 		
-		if (CheckRightHorse((int) (lHorseNo), (int) (10)) >= 10) {
+		if (CheckRightHorse(lHorseNo, 10) >= 10) {
 			//大直路優化
 			Bt_Click = "6";
 			Ln_Temp = 1;
-		} else if (CheckLeftHorse((int) (lHorseNo), (int) (10)) >= 10) {
+		} else if (CheckLeftHorse(lHorseNo, 10) >= 10) {
 			Bt_Click = "5";
 			Ln_Temp = 2;
 		}
@@ -1392,11 +1392,11 @@ public class RunF : MonoBehaviour {
 		Ls_SpeedUpTemp = RuntimeServices.op_Addition(RunV.gRacUserActionPrev[lHorseNo],Bt_Click);
 		
 		if (PubF.Right(Ls_SpeedUpTemp, 3) == "555" || PubF.Right(Ls_SpeedUpTemp, 3) == "666") {
-			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (3), (bool) (true));
+			Ln_SpecFlag = HorseClick_AddSpeed(lHorseNo, Ln_Temp, 3, true);
 		} else if (PubF.Right(Ls_SpeedUpTemp, 2) == "55" || PubF.Right(Ls_SpeedUpTemp, 2) == "66") {
-			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (2), (bool) (true));
+			Ln_SpecFlag = HorseClick_AddSpeed(lHorseNo, Ln_Temp, 2, true);
 		} else {
-			Ln_SpecFlag = HorseClick_AddSpeed((int) (lHorseNo), (int) (Ln_Temp), (int) (1), (bool) (true));
+			Ln_SpecFlag = HorseClick_AddSpeed(lHorseNo, Ln_Temp, 1, true);
 		}
 		
 		// Before 50 m past RunDistance[4], a horse more than 30 below its current maximum presses
@@ -1759,7 +1759,7 @@ public class RunF : MonoBehaviour {
 			
 		}
 		else if (Ln_Land == 2) {
-			Ln_WhichRound = CheckisRound((float) (RunV.gRacRunHor[lHorseNo]));
+			Ln_WhichRound = CheckisRound(RunV.gRacRunHor[lHorseNo]);
 			if (Ln_WhichRound > 0) {
 				Lb_RoundCal = true;
 			}
@@ -1885,10 +1885,10 @@ public class RunF : MonoBehaviour {
 		float Lf_StoreFlag;
 		Lf_StoreFlag = 0;
 //Slip out
-		Ln_WhichRound = CheckisRound((float) (RunV.gRacRunHor[lHorseNo]));
+		Ln_WhichRound = CheckisRound(RunV.gRacRunHor[lHorseNo]);
 		if (Ln_WhichRound == 6) {
 			//WZ
-			if (CheckLeftHorse((int) (lHorseNo), (int) (5)) == 5) {
+			if (CheckLeftHorse(lHorseNo, 5) == 5) {
 				Lf_StoreFlag = PubF.Int((object) ((100 - RunV.gRacHORTurnRound[lHorseNo])/10f));
 				if (!(RunV.gRacRunCurSpeed[lHorseNo] <= RunV.gRacHORRunningMethodPer3[lHorseNo] + 30)) {
 					RunV.gRacRunRemindLeft[lHorseNo] = RunV.gRacRunRemindLeft[lHorseNo] + 20 + Lf_StoreFlag;
@@ -1903,7 +1903,7 @@ public class RunF : MonoBehaviour {
 			}
 			
 		} else if (Ln_WhichRound > 0) {
-			if (CheckLeftHorse((int) (lHorseNo), (int) (5)) == 5) {
+			if (CheckLeftHorse(lHorseNo, 5) == 5) {
 				// The /10 here may be integer division, unlike /10f at 1747. The result depends on
 				// the type of gRacHORTurnRound.
 				Lf_StoreFlag = PubF.Int((object) ((100 - RunV.gRacHORTurnRound[lHorseNo])/10));
@@ -1962,7 +1962,7 @@ public class RunF : MonoBehaviour {
 			if (!(Ln_CheckSpeed <= RunV.gRacHORRunningMethodPer1[lHorseNo])) {
 				Ln_Power = (int) (Ln_CheckSpeed - RunV.gRacHORRunningMethodPer1[lHorseNo]);
 				Ln_Power = Ln_Power*10;
-				ReduceTopPower((int) (lHorseNo), (int) (Ln_Power));
+				ReduceTopPower(lHorseNo, Ln_Power);
 			}
 			
 		} else if ((RunV.gRacRunHor[lHorseNo] >= RunV.gRacRunDistance[1] && RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[3])) {
@@ -1970,7 +1970,7 @@ public class RunF : MonoBehaviour {
 			if (!(Ln_CheckSpeed <= RunV.gRacHORRunningMethodPer2[lHorseNo])) {
 				Ln_Power = (int) (Ln_CheckSpeed - RunV.gRacHORRunningMethodPer2[lHorseNo]);
 				Ln_Power = Ln_Power*10;
-				ReduceTopPower((int) (lHorseNo), (int) (Ln_Power));
+				ReduceTopPower(lHorseNo, Ln_Power);
 			}
 			
 			if (!(RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[1] + 5000)) {
@@ -1988,15 +1988,15 @@ public class RunF : MonoBehaviour {
 			if (!(Ln_CheckSpeed <= RunV.gRacHORRunningMethodPer3[lHorseNo])) {
 				Ln_Power = (int) (Ln_CheckSpeed - RunV.gRacHORRunningMethodPer3[lHorseNo]);
 				Ln_Power = Ln_Power*20;
-				ReduceTopPower((int) (lHorseNo), (int) (Ln_Power));
+				ReduceTopPower(lHorseNo, Ln_Power);
 			} else if (!(Ln_CheckSpeed <= RunV.gRacHORRunningMethodPer3[lHorseNo] - 10)) {
 				Ln_Power = (int) (Ln_CheckSpeed - (RunV.gRacHORRunningMethodPer3[lHorseNo] - 10));
 				Ln_Power = Ln_Power*10;
-				ReduceTopPower((int) (lHorseNo), (int) (Ln_Power));
+				ReduceTopPower(lHorseNo, Ln_Power);
 			} else if (!(Ln_CheckSpeed <= RunV.gRacHORRunningMethodPer3[lHorseNo] - 20)) {
 				Ln_Power = (int) (Ln_CheckSpeed - (RunV.gRacHORRunningMethodPer3[lHorseNo] - 20));
 				Ln_Power = Ln_Power*5;
-				ReduceTopPower((int) (lHorseNo), (int) (Ln_Power));
+				ReduceTopPower(lHorseNo, Ln_Power);
 			}
 			
 			if (!(RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[3] + 5000)) {
@@ -2019,13 +2019,13 @@ public class RunF : MonoBehaviour {
 				}
 				
 				Ln_Power = Ln_Power*3;
-				ReduceTopPower((int) (lHorseNo), (int) (Ln_Power));
+				ReduceTopPower(lHorseNo, Ln_Power);
 			}
 			
 			// In the final run, the maximum speed is rebuilt every tick from MaxSpeed minus the
 			// average-speed reduction plus the weather penalty.
 			RunV.gRacRunCurMaxSpeed[lHorseNo] = (int) (RunV.gRacHORMaxSpeed[lHorseNo] - RunV.gRacRunAvgSpeedReduce[lHorseNo]);
-			RunV.gRacRunCurMaxSpeed[lHorseNo] = RunV.gRacRunCurMaxSpeed[lHorseNo] + getLandDifferent((int) (lHorseNo));
+			RunV.gRacRunCurMaxSpeed[lHorseNo] = RunV.gRacRunCurMaxSpeed[lHorseNo] + getLandDifferent(lHorseNo);
 			
 			// Top power below 32000 lowers the maximum in proportion to the speed range. Example:
 			// power 16000 with a range of 200 removes 100. The maximum is floored at MinSpeed-100.
@@ -2310,7 +2310,7 @@ public class RunF : MonoBehaviour {
 		
 		// The blocker is copied straight from the static fields, before the CheckLeft and
 		// CheckRight calls below overwrite them.
-		Ln_MoveSpeed = (int) CheckFrontHorse((int) (lHorseNo), (int) lMove, (int) (0));
+		Ln_MoveSpeed = (int) CheckFrontHorse(lHorseNo, (int) lMove, 0);
 		Ln_HorseNO = CheckFrontHorse_HorseNo;
 		Ln_NoofHorse = CheckFrontHorse_NoofHorse;
 		
@@ -2338,31 +2338,31 @@ public class RunF : MonoBehaviour {
 				//決定讓路方向
 				if (Ln_RemindSpder == 0) {
 					if (RunV.gRacRunVer[lHorseNo] < RunV.gRacRunVer[Ln_HorseNO] && RunV.gRacRunVer[lHorseNo] - Lf_AdjLeft < 1) {
-						if (CheckLeftHorse((int) (Ln_HorseNO), (int) (Lf_AdjLeft)) == Lf_AdjLeft) {
+						if (CheckLeftHorse(Ln_HorseNO, (int) (Lf_AdjLeft)) == Lf_AdjLeft) {
 							Ln_RemindSpder = 3;
-						} else if (CheckLeftHorse((int) (lHorseNo), (int) (Lf_AdjVer)) == Lf_AdjVer) {
+						} else if (CheckLeftHorse(lHorseNo, (int) (Lf_AdjVer)) == Lf_AdjVer) {
 							Ln_RemindSpder = 1;
 						}
 						
 					} else if (RunV.gRacRunVer[lHorseNo] < RunV.gRacRunVer[Ln_HorseNO]) {
-						if (CheckLeftHorse((int) (Ln_HorseNO), (int) (Lf_AdjLeft)) == Lf_AdjLeft) {
+						if (CheckLeftHorse(Ln_HorseNO, (int) (Lf_AdjLeft)) == Lf_AdjLeft) {
 							Ln_RemindSpder = 3;
-						} else if (CheckRightHorse((int) (lHorseNo), (int) (Lf_AdjLeft)) == Lf_AdjLeft && CheckFrontHorse((int) (lHorseNo), (int) (500), (int) ((Lf_AdjLeft*-1))) == 500) {
+						} else if (CheckRightHorse(lHorseNo, (int) (Lf_AdjLeft)) == Lf_AdjLeft && CheckFrontHorse(lHorseNo, 500, (int) ((Lf_AdjLeft*-1))) == 500) {
 							Ln_RemindSpder = 2;
-						} else if (CheckRightHorse((int) (Ln_HorseNO), (int) (Lf_AdjVer)) == Lf_AdjVer) {
+						} else if (CheckRightHorse(Ln_HorseNO, (int) (Lf_AdjVer)) == Lf_AdjVer) {
 							Ln_RemindSpder = 4;
-						} else if (CheckLeftHorse((int) (lHorseNo), (int) (Lf_AdjVer)) == Lf_AdjVer && CheckFrontHorse((int) (lHorseNo), (int) (500), (int) (Lf_AdjVer)) == 500) {
+						} else if (CheckLeftHorse(lHorseNo, (int) (Lf_AdjVer)) == Lf_AdjVer && CheckFrontHorse(lHorseNo, 500, (int) (Lf_AdjVer)) == 500) {
 							Ln_RemindSpder = 1;
 						}
 						
 					} else {
-						if (CheckRightHorse((int) (Ln_HorseNO), (int) (Lf_AdjVer)) == Lf_AdjVer) {
+						if (CheckRightHorse(Ln_HorseNO, (int) (Lf_AdjVer)) == Lf_AdjVer) {
 							Ln_RemindSpder = 4;
-						} else if (CheckLeftHorse((int) (lHorseNo), (int) (Lf_AdjVer)) == Lf_AdjVer && CheckFrontHorse((int) (lHorseNo), (int) (500), (int) (Lf_AdjVer)) == 500) {
+						} else if (CheckLeftHorse(lHorseNo, (int) (Lf_AdjVer)) == Lf_AdjVer && CheckFrontHorse(lHorseNo, 500, (int) (Lf_AdjVer)) == 500) {
 							Ln_RemindSpder = 1;
-						} else if (CheckLeftHorse((int) (Ln_HorseNO), (int) (Lf_AdjLeft)) == Lf_AdjLeft) {
+						} else if (CheckLeftHorse(Ln_HorseNO, (int) (Lf_AdjLeft)) == Lf_AdjLeft) {
 							Ln_RemindSpder = 3;
-						} else if (CheckRightHorse((int) (lHorseNo), (int) (Lf_AdjLeft)) == Lf_AdjLeft && CheckFrontHorse((int) (lHorseNo), (int) (500), (int) ((Lf_AdjLeft*-1))) == 500) {
+						} else if (CheckRightHorse(lHorseNo, (int) (Lf_AdjLeft)) == Lf_AdjLeft && CheckFrontHorse(lHorseNo, 500, (int) ((Lf_AdjLeft*-1))) == 500) {
 							Ln_RemindSpder = 2;
 						}
 						
@@ -2424,21 +2424,21 @@ public class RunF : MonoBehaviour {
 				if (RunV.gRacRunHor[lHorseNo] >= RunV.gRacRunDistance[1] && RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[1] + 5000) {
 					//0-500m
 					//判斷需不需要跑得慢啲
-					if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (30))) {
+					if (CheckHorseTooSlow(Ln_HorseNO, 30)) {
 						Lf_RemindLeft2 = 85;
 					}
 					
 				} else if (!(RunV.gRacRunHor[Ln_HorseNO] >= RunV.gRacRunDistance[3] && RunV.gRacRunHor[Ln_HorseNO] <= RunV.gRacRunDistance[3] + 1000)) {
-					if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (130))) {
+					if (CheckHorseTooSlow(Ln_HorseNO, 130)) {
 						// A blocker far below pace (130 under) is moved to Ver 800, set back 2 m
 						// and drained by 500. The check skips the first 10 m of segment 3.
 						RunV.gRacRunVer[Ln_HorseNO] = 800;
 						RunV.gRacRunHor[Ln_HorseNO] = RunV.gRacRunHor[Ln_HorseNO] - 200;
-						ReduceTopPower((int) (Ln_HorseNO), (int) (500));
-					} else if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (30))) {
+						ReduceTopPower(Ln_HorseNO, 500);
+					} else if (CheckHorseTooSlow(Ln_HorseNO, 30)) {
 						Lf_RemindLeft2 = 85;
 						if (!(RunV.gRacRunHor[Ln_HorseNO] >= RunV.gRacRunDistance[3] && RunV.gRacRunHor[Ln_HorseNO] <= RunV.gRacRunDistance[3] + 5000)) {
-							ReduceTopPower((int) (Ln_HorseNO), (int) (200));
+							ReduceTopPower(Ln_HorseNO, 200);
 						}
 						
 					}
@@ -2447,10 +2447,10 @@ public class RunF : MonoBehaviour {
 				
 			} else if (RunV.gRacRunHor[lHorseNo] >= RunV.gRacControlLFStart && RunV.gRacRunHor[lHorseNo] <= RunV.gRacControlLFEnd - 5000) {
 				//LP
-				if (CheckHorseTooSlow((int) (Ln_HorseNO), (int) (50))) {
+				if (CheckHorseTooSlow(Ln_HorseNO, 50)) {
 					RunV.gRacRunVer[Ln_HorseNO] = 1800;
 					RunV.gRacRunHor[Ln_HorseNO] = RunV.gRacRunHor[Ln_HorseNO] - 300;
-					ReduceTopPower((int) (Ln_HorseNO), (int) (500));
+					ReduceTopPower(Ln_HorseNO, 500);
 				}
 			}
 			
@@ -2459,7 +2459,7 @@ public class RunF : MonoBehaviour {
 				// of the total, and the rest waits in RemindLeftNext for later ticks.
 				Lf_Temp = Lf_RemindLeft/RunV.gRacRunCount*RunV.gRacRunRemindCount[lHorseNo];
 				RunV.gRacRunRemindLeft[lHorseNo] = RunV.gRacRunRemindLeft[lHorseNo] + Lf_Temp;
-				BalanceLeftRight((int) (lHorseNo));
+				BalanceLeftRight(lHorseNo);
 				if (!(RunV.gRacRunRemindLeftNext[lHorseNo] >= Lf_RemindLeft - Lf_Temp)) {
 					RunV.gRacRunRemindLeftNext[lHorseNo] = Lf_RemindLeft - Lf_Temp;
 				}
@@ -2468,7 +2468,7 @@ public class RunF : MonoBehaviour {
 			} else if (!(Lf_RemindRight <= 0)) {
 				Lf_Temp = Lf_RemindRight/RunV.gRacRunCount*RunV.gRacRunRemindCount[lHorseNo];
 				RunV.gRacRunRemindRight[lHorseNo] = RunV.gRacRunRemindRight[lHorseNo] + Lf_Temp;
-				BalanceLeftRight((int) (lHorseNo));
+				BalanceLeftRight(lHorseNo);
 				if (!(RunV.gRacRunRemindRightNext[lHorseNo] >= Lf_RemindRight - Lf_Temp)) {
 					RunV.gRacRunRemindRightNext[lHorseNo] = Lf_RemindRight - Lf_Temp;
 				}
@@ -2479,7 +2479,7 @@ public class RunF : MonoBehaviour {
 			if (!(Lf_RemindLeft2 <= 0)) {
 				Lf_Temp = Lf_RemindLeft2/RunV.gRacRunCount*RunV.gRacRunRemindCount[Ln_HorseNO];
 				RunV.gRacRunRemindLeft[Ln_HorseNO] = RunV.gRacRunRemindLeft[Ln_HorseNO] + Lf_Temp;
-				BalanceLeftRight((int) (Ln_HorseNO));
+				BalanceLeftRight(Ln_HorseNO);
 				if (!(RunV.gRacRunRemindLeftNext[Ln_HorseNO] >= Lf_RemindLeft2 - Lf_Temp)) {
 					RunV.gRacRunRemindLeftNext[Ln_HorseNO] = Lf_RemindLeft2 - Lf_Temp;
 				}
@@ -2488,7 +2488,7 @@ public class RunF : MonoBehaviour {
 			} else if (!(Lf_Remind <= 0)) {
 				Lf_Temp = Lf_Remind/RunV.gRacRunCount*RunV.gRacRunRemindCount[Ln_HorseNO];
 				RunV.gRacRunRemindRight[Ln_HorseNO] = RunV.gRacRunRemindRight[Ln_HorseNO] + Lf_Temp;
-				BalanceLeftRight((int) (Ln_HorseNO));
+				BalanceLeftRight(Ln_HorseNO);
 				if (!(RunV.gRacRunRemindRightNext[Ln_HorseNO] >= Lf_Remind - Lf_Temp)) {
 					RunV.gRacRunRemindRightNext[Ln_HorseNO] = Lf_Remind - Lf_Temp;
 				}
@@ -2635,7 +2635,7 @@ public class RunF : MonoBehaviour {
 		int Ln_HorseNo;
 		Ln_HorseNo = 0;
 		float Lf_Remind = 0;
-		Lf_MoveSpeed = CheckRightHorse((int) (lHorseNo), (int) (lMove));
+		Lf_MoveSpeed = CheckRightHorse(lHorseNo, lMove);
 		Ln_HorseNo = CheckRightHorse_HorseNo;
 		// Blocked only by the course edge: the partial move is made only when lReducePower is set.
 		if (Ln_HorseNo == 0) {
@@ -2651,7 +2651,7 @@ public class RunF : MonoBehaviour {
 			}
 			
 		} else {
-			if (!CheckHorseTooSlow((int) (lHorseNo), (int) (30))) {
+			if (!CheckHorseTooSlow(lHorseNo, 30)) {
 				RunV.gRacRunVer[lHorseNo] = RunV.gRacRunVer[lHorseNo] - Lf_MoveSpeed;
 				if (RunV.gRacHORWeight[lHorseNo] - RunV.gRacHORWeight[Ln_HorseNo] <= -100) {
 					Lf_Remind = PubF.Int((object) ((lMove*0.8f)));
@@ -2671,7 +2671,7 @@ public class RunF : MonoBehaviour {
 				if (RunV.gRacRunRemindLeft[Ln_HorseNo] == 0 && RunV.gRacRunHor[Ln_HorseNo] > RunV.gRacControlLFStart) {
 					Lf_TempSpeed = Lf_Remind/RunV.gRacRunCount*RunV.gRacRunRemindCount[Ln_HorseNo];
 					RunV.gRacRunRemindRight[Ln_HorseNo] = RunV.gRacRunRemindRight[Ln_HorseNo] + Lf_TempSpeed;
-					BalanceLeftRight((int) (Ln_HorseNo));
+					BalanceLeftRight(Ln_HorseNo);
 					if (!(RunV.gRacRunRemindRightNext[Ln_HorseNo] >= Lf_Remind - Lf_TempSpeed)) {
 						RunV.gRacRunRemindRightNext[Ln_HorseNo] = Lf_Remind - Lf_TempSpeed;
 					}
@@ -2811,7 +2811,7 @@ public class RunF : MonoBehaviour {
 		Ln_HorseNo = 0;
 		float Lf_Remind = 0;
 		
-		Lf_MoveSpeed = CheckLeftHorse((int) (lHorseNo), (int) lMove);
+		Lf_MoveSpeed = CheckLeftHorse(lHorseNo, lMove);
 		
 		Ln_HorseNo = CheckLeftHorse_HorseNo;
 		if (Ln_HorseNo == 0) {
@@ -2821,7 +2821,7 @@ public class RunF : MonoBehaviour {
 				if (lReducePower) {
 					RunV.gRacRunNoofLeftBoom[lHorseNo] = RunV.gRacRunNoofLeftBoom[lHorseNo] + 3;
 					RunV.gRacRunVer[lHorseNo] = RunV.gRacRunVer[lHorseNo] + Lf_MoveSpeed;
-					ReduceTopPower((int) (lHorseNo), (int) (50));
+					ReduceTopPower(lHorseNo, 50);
 				}
 				
 				RunV.gRacRunCamLeftBoom[lHorseNo] = 2;
@@ -2865,7 +2865,7 @@ public class RunF : MonoBehaviour {
 			if (RunV.gRacRunHor[Ln_HorseNo] > RunV.gRacControlLFStart) {
 				Lf_TempSpeed = Lf_Remind/RunV.gRacRunCount*RunV.gRacRunRemindCount[Ln_HorseNo];
 				RunV.gRacRunRemindLeft[Ln_HorseNo] = RunV.gRacRunRemindLeft[Ln_HorseNo] + Lf_TempSpeed;
-				BalanceLeftRight((int) (Ln_HorseNo));
+				BalanceLeftRight(Ln_HorseNo);
 				if (!(RunV.gRacRunRemindLeftNext[Ln_HorseNo] >= Lf_Remind - Lf_TempSpeed)) {
 					RunV.gRacRunRemindLeftNext[Ln_HorseNo] = Lf_Remind - Lf_TempSpeed;
 				}
@@ -2874,7 +2874,7 @@ public class RunF : MonoBehaviour {
 				Lf_TempSpeed = Lf_Remind/RunV.gRacRunCount*RunV.gRacRunRemindCount[Ln_HorseNo];
 				RunV.gRacRunRemindLeft[Ln_HorseNo] = RunV.gRacRunRemindLeft[Ln_HorseNo] + Lf_TempSpeed;
 				RunV.gRacRunRemindRight[Ln_HorseNo] = 0;
-				BalanceLeftRight((int) (Ln_HorseNo));
+				BalanceLeftRight(Ln_HorseNo);
 				if (!(RunV.gRacRunRemindLeftNext[Ln_HorseNo] >= Lf_Remind - Lf_TempSpeed)) {
 					RunV.gRacRunRemindLeftNext[Ln_HorseNo] = Lf_Remind - Lf_TempSpeed;
 					RunV.gRacRunRemindRightNext[Ln_HorseNo] = 0;
@@ -2962,7 +2962,7 @@ public class RunF : MonoBehaviour {
 		int Ln_AddSpeed;
 		Ln_AddSpeed = 0;
 		
-		Ln_AddSpeed = (int) (HorseClick_AddSpeed((int) (lHorseNo), (int) (lLR), (int) (lBigPower), (bool) (false)));
+		Ln_AddSpeed = HorseClick_AddSpeed(lHorseNo, lLR, lBigPower, false);
 		
 		RunV.gRacRunClickFlag[lHorseNo] = Ln_AddSpeed;
 		AddSpeed(lHorseNo, Ln_AddSpeed, RunV.gRacRunCurMaxSpeed[lHorseNo] + Ln_AddSpeed);
@@ -3099,7 +3099,7 @@ public class RunF : MonoBehaviour {
 					RunV.gRacRunRemindLeftNext[lHorseNo] = RunV.gRacRunRemindLeftNext[lHorseNo] + Ln_ClickLevelFlag;
 				}
 				
-				if (CheckLeftHorse((int) (lHorseNo), (int) (Ln_ClickLevelFlag)) < Ln_ClickLevelFlag) {
+				if (CheckLeftHorse(lHorseNo, Ln_ClickLevelFlag) < Ln_ClickLevelFlag) {
 					// A blocked pull side costs a quarter of the gain. Example: 20 becomes 15.
 					Ln_AddSpeed = (int) (PubF.Int((object) ((Ln_AddSpeed*3/4))));
 				}
@@ -3112,7 +3112,7 @@ public class RunF : MonoBehaviour {
 					RunV.gRacRunRemindRightNext[lHorseNo] = RunV.gRacRunRemindRightNext[lHorseNo] + Ln_ClickLevelFlag;
 				}
 				
-				if (CheckRightHorse((int) (lHorseNo), (int) (Ln_ClickLevelFlag)) < Ln_ClickLevelFlag) {
+				if (CheckRightHorse(lHorseNo, Ln_ClickLevelFlag) < Ln_ClickLevelFlag) {
 					Ln_AddSpeed = (int) (PubF.Int((object) ((Ln_AddSpeed*3/4))));
 				}
 				
@@ -3159,7 +3159,7 @@ public class RunF : MonoBehaviour {
 		Ln_Pos = 1;
 		for (int Ln_Index = 1; Ln_Index <= RaceF.gNoofRacingHorse; Ln_Index++) {
 			Ln_Count = Ln_Index;
-			if (SortHorseHOR((int) Ln_Count) == lNo) {
+			if (SortHorseHOR(Ln_Count) == lNo) {
 				Ln_Pos = Ln_Count;
 				break;
 			}
@@ -3310,7 +3310,7 @@ public class RunF : MonoBehaviour {
 		RunV.gRacHORThird[lHorseNo] = 0;
 		RunV.gRacHORFourth[lHorseNo] = 0;
 		RunV.gRacHORLost[lHorseNo] = 0;
-		RunV.gRacHORWT[lHorseNo] = CalHorseWT((int) (lHorseNo));
+		RunV.gRacHORWT[lHorseNo] = CalHorseWT(lHorseNo);
 		RunV.gRacHORFatherID[lHorseNo] = 0;
 		RunV.gRacHORFather[lHorseNo] = string.Empty;
 		RunV.gRacHORMotherID[lHorseNo] = 0;

@@ -51,8 +51,8 @@ public static int gSaveRecord_WorldRecord= 0;
 	public bool lConfirmSaveDataNotMatch= false;
 	public bool lConfirmSaveDataDelete= false;
 	public Vector2 lSaveDataScrollPos= Vector2.zero ;
-	public Rect lSaveDataScrollArea = new Rect((float) 0,(float) 0,(float) 748,(float) 370);
-	public Rect lSaveDataScrollDispArea = new Rect((float) 60,(float) 157,(float) 768,(float) 370);
+	public Rect lSaveDataScrollArea = new Rect(0, 0, 748, 370);
+	public Rect lSaveDataScrollDispArea = new Rect(60, 157, 768, 370);
 	public UnityScript.Lang.Array lSaveRecord_Key= new UnityScript.Lang.Array();
 	public UnityScript.Lang.Array lSaveRecord_gSelectGoLevel= new UnityScript.Lang.Array();
 	public UnityScript.Lang.Array lSaveRecord_gRacUserControlHorse= new UnityScript.Lang.Array();
@@ -80,23 +80,23 @@ public static int gSaveRecord_WorldRecord= 0;
 		Input.multiTouchEnabled= false;
 		ButBack = PubF.ARect( PubF.gLButton1);
 		ButSaveRecord = PubF.ARect( PubF.gLButton2);
-		ButSaveRecordClose = PubF.ARect( (int) (775),(int)(18),(int)(80),(int)(80));
+		ButSaveRecordClose = PubF.ARect(775, 18, 80, 80);
 	}
 	public virtual void LoadPrivateTexture() {
-		TexPT_BG = (Texture2D)Resources.Load( "PT_bg1") as Texture2D;
-		TexUR_use_data_bar = (Texture2D)Resources.Load( "UR_use_data_bar") as Texture2D;
-		TexBR_heading_w86 = (Texture2D)Resources.Load( "BR_heading_w86") as Texture2D;
-		TexBR_heading_w197 = (Texture2D)Resources.Load( "BR_heading_w197") as Texture2D;
-		TexBR_heading_w297 = (Texture2D)Resources.Load( "BR_heading_w297") as Texture2D;
-		TexBR_bar_w86_black = (Texture2D)Resources.Load( "BR_bar_w86_black") as Texture2D;
-		TexBR_bar_w197_black = (Texture2D)Resources.Load( "BR_bar_w197_black") as Texture2D;
-		TexBR_bar_w297_black = (Texture2D)Resources.Load( "BR_bar_w297_black") as Texture2D;
-		TexCLA_race_spot_GI = (Texture2D)Resources.Load( "CLA_race_spot_GI") as Texture2D;
-		TexCLA_race_spot_GI_int = (Texture2D)Resources.Load( "CLA_race_spot_GI_int") as Texture2D;
-		TexCLA_race_spot_GII = (Texture2D)Resources.Load( "CLA_race_spot_GII") as Texture2D;
-		TexCLA_race_spot_GII_int = (Texture2D)Resources.Load( "CLA_race_spot_GII_int") as Texture2D;
-		TexCLA_race_spot_GIII = (Texture2D)Resources.Load( "CLA_race_spot_GIII") as Texture2D;
-		TexCLA_race_spot_GIII_int = (Texture2D)Resources.Load( "CLA_race_spot_GIII_int") as Texture2D;
+		TexPT_BG = (Texture2D)Resources.Load( "PT_bg1");
+		TexUR_use_data_bar = (Texture2D)Resources.Load( "UR_use_data_bar");
+		TexBR_heading_w86 = (Texture2D)Resources.Load( "BR_heading_w86");
+		TexBR_heading_w197 = (Texture2D)Resources.Load( "BR_heading_w197");
+		TexBR_heading_w297 = (Texture2D)Resources.Load( "BR_heading_w297");
+		TexBR_bar_w86_black = (Texture2D)Resources.Load( "BR_bar_w86_black");
+		TexBR_bar_w197_black = (Texture2D)Resources.Load( "BR_bar_w197_black");
+		TexBR_bar_w297_black = (Texture2D)Resources.Load( "BR_bar_w297_black");
+		TexCLA_race_spot_GI = (Texture2D)Resources.Load( "CLA_race_spot_GI");
+		TexCLA_race_spot_GI_int = (Texture2D)Resources.Load( "CLA_race_spot_GI_int");
+		TexCLA_race_spot_GII = (Texture2D)Resources.Load( "CLA_race_spot_GII");
+		TexCLA_race_spot_GII_int = (Texture2D)Resources.Load( "CLA_race_spot_GII_int");
+		TexCLA_race_spot_GIII = (Texture2D)Resources.Load( "CLA_race_spot_GIII");
+		TexCLA_race_spot_GIII_int = (Texture2D)Resources.Load( "CLA_race_spot_GIII_int");
 	}
 	public virtual void Update() {
 		ControlF.gMouseMove = true;
@@ -143,97 +143,97 @@ public static int gSaveRecord_WorldRecord= 0;
 		}
 	}
 	public virtual void Draw_BG() {
-		DrawF.DrawSimpleTexture( TexPT_BG, (int) (0),(int)(0)) ;
-		PubF.Draw_TopBar( (int) (4), false,(int)(0),(int)(0),(int)(0)) ;
-		DrawF.DrawSimpleTexture( PubF.TexPT_bar_bottom, (int) (0),(int)(572)) ;
+		DrawF.DrawSimpleTexture( TexPT_BG, 0, 0) ;
+		PubF.Draw_TopBar(4, false, 0, 0, 0) ;
+		DrawF.DrawSimpleTexture( PubF.TexPT_bar_bottom, 0, 572) ;
 	}
 	public virtual void Draw_Main() {
 		DrawF.DrawButtonDown( PubF.TexPT_backButton2, (int) (PubF.gLButton1.xMin),(int)(PubF.gLButton1.yMin), lMDBack) ;
 		DrawF.DrawButtonDown( PubF.TexPT_btn_replay, (int) (PubF.gLButton2.xMin),(int)(PubF.gLButton2.yMin), lMDSaveRecord) ;
 	}
 	public virtual void Draw_UserInfo() {
-		int  xx= (int) (24);
-		int  yy= (int) (57);
-		DrawF.DrawSimpleTexture( TexUR_use_data_bar, (int) (xx),(int)(yy)) ;
-		DrawF.DrawText( TxtF.User_Name,(int) (xx + 12),(int)(yy+0),(int)(120),(int)(50),new Vector3(0.9f,0.9f,(float)(0)),UnityEngine.Color.white,PubF.gDefaultColor,(int)(3));
-		DrawF.DrawText( PubF.gUserName,(int) (xx + 151),(int)(yy+0),(int)(229),(int)(50),new Vector3(0.9f,0.9f,(float)(0)),UnityEngine.Color.white,PubF.gDefaultColor,(int)(3));
+		int  xx= 24;
+		int  yy= 57;
+		DrawF.DrawSimpleTexture( TexUR_use_data_bar, xx, yy) ;
+		DrawF.DrawText( TxtF.User_Name, xx + 12, yy + 0, 120, 50, new Vector3(0.9f,0.9f, 0),UnityEngine.Color.white,PubF.gDefaultColor, 3);
+		DrawF.DrawText( PubF.gUserName, xx + 151, yy + 0, 229, 50, new Vector3(0.9f,0.9f, 0),UnityEngine.Color.white,PubF.gDefaultColor, 3);
 		yy += 50;
-		DrawF.DrawSimpleTexture( TexUR_use_data_bar, (int) (xx),(int)(yy)) ;
-		DrawF.DrawText( TxtF.User_NoofStar,(int) (xx + 12),(int)(yy+0),(int)(120),(int)(50),new Vector3(0.9f,0.9f,(float)(0)),UnityEngine.Color.white,PubF.gDefaultColor,(int)(3));
-		DrawF.DrawText( PubF.CStr( PubF.gUserNoofStar) + TxtF.User_PCS,(int) (xx + 151),(int)(yy+0),(int)(229),(int)(50),new Vector3(0.9f,0.9f,(float)(0)),UnityEngine.Color.white,PubF.gDefaultColor,(int)(3));
+		DrawF.DrawSimpleTexture( TexUR_use_data_bar, xx, yy) ;
+		DrawF.DrawText( TxtF.User_NoofStar, xx + 12, yy + 0, 120, 50, new Vector3(0.9f,0.9f, 0),UnityEngine.Color.white,PubF.gDefaultColor, 3);
+		DrawF.DrawText( PubF.CStr( PubF.gUserNoofStar) + TxtF.User_PCS, xx + 151, yy + 0, 229, 50, new Vector3(0.9f,0.9f, 0),UnityEngine.Color.white,PubF.gDefaultColor, 3);
 	}
 	public virtual void Draw_SaveData() {
 		int  row= 0;
-		int  xx= (int) (60);
+		int  xx= 60;
 		int  gCount= 0;
 		DrawF.Draw_Box( 1, TxtF.SaveData_Title) ;
-		xx = PubF.DrawSimpleHeader( TexBR_heading_w86, (int) (xx),(int)(110),"Level",null) ;
-		xx = PubF.DrawSimpleHeader( TexBR_heading_w297, (int) (xx),(int)(110), TxtF.Race_RaceName,null) ;
-		xx = PubF.DrawSimpleHeader( TexBR_heading_w197, (int) (xx),(int)(110), TxtF.SaveData_ClassAndDistance,null) ;
-		xx = PubF.DrawSimpleHeader( TexBR_heading_w86, (int) (xx),(int)(110),"",null) ;
-		xx = PubF.DrawSimpleHeader( TexBR_heading_w86, (int) (xx),(int)(110),"",null) ;
+		xx = PubF.DrawSimpleHeader( TexBR_heading_w86, xx, 110, "Level",null) ;
+		xx = PubF.DrawSimpleHeader( TexBR_heading_w297, xx, 110, TxtF.Race_RaceName,null) ;
+		xx = PubF.DrawSimpleHeader( TexBR_heading_w197, xx, 110, TxtF.SaveData_ClassAndDistance,null) ;
+		xx = PubF.DrawSimpleHeader( TexBR_heading_w86, xx, 110, "",null) ;
+		xx = PubF.DrawSimpleHeader( TexBR_heading_w86, xx, 110, "",null) ;
 		// Each row is 60 high and row 0 is the placeholder. For example, 5 entries means 4 records
 		// and a content height of 240.
-		lSaveDataScrollArea.height = (float) (((lSaveRecord_gSelectGoLevel.length - 1) * 60));
+		lSaveDataScrollArea.height = ((lSaveRecord_gSelectGoLevel.length - 1) * 60);
 		// Scales the fixed layout to the current screen. It is reset to identity after
 		// EndScrollView so later drawing is unscaled.
-		UnityEngine.GUI.matrix = Matrix4x4.Scale( new Vector3(PubF.ALeft( 1), PubF.ATop( 1),(float)(1))) ;
+		UnityEngine.GUI.matrix = Matrix4x4.Scale( new Vector3(PubF.ALeft( 1), PubF.ATop( 1), 1)) ;
 		lSaveDataScrollPos = UnityEngine.GUI.BeginScrollView( lSaveDataScrollDispArea, lSaveDataScrollPos, lSaveDataScrollArea, false, false) ;
 		row = 1;
 		for ( ; row < lSaveRecord_gSelectGoLevel.length; row++) {
 			// Rects are reset to zero every frame, so a row culled below cannot be clicked through
 			// a stale position.
-			ButSaveDataReplay[row] =  PubF.ARect( (int) (0),(int)(0),(int)(0),(int)(0));
-			ButSaveDataDelete[row] =  PubF.ARect( (int) (0),(int)(0),(int)(0),(int)(0));
+			ButSaveDataReplay[row] =  PubF.ARect(0, 0, 0, 0);
+			ButSaveDataDelete[row] =  PubF.ARect(0, 0, 0, 0);
 			// Row r covers y from (r-1)*60 to r*60. It is drawn unless it lies fully above or
 			// fully below the visible 370-high area.
 			if ((lSaveDataScrollPos.y > (row * 60)) || (lSaveDataScrollPos.y + lSaveDataScrollDispArea.height < ((row - 1) * 60))) {
 			} else {
 				xx = 0;
 				// gCount is the race level. It indexes every GoRaceF table for this row.
-				gCount = ((int)RuntimeServices.UnboxInt32( lSaveRecord_gSelectGoLevel[row]));
-				DrawF.DrawSimpleTexture( TexBR_bar_w86_black, (int) (xx),(int)((row - 1) * 60),TexBR_bar_w86_black.width,(int)(60),true) ;
-				PubF.DrawGoNumber( PubF.CStr( gCount),(int) (xx + 0),(int)((row - 1) * 60),(int)(TexBR_bar_w86_black.width),(int)(60),(int)(4),UnityEngine.Color.white,true);
+				gCount = RuntimeServices.UnboxInt32(lSaveRecord_gSelectGoLevel[row]);
+				DrawF.DrawSimpleTexture( TexBR_bar_w86_black, xx, (row - 1) * 60, TexBR_bar_w86_black.width, 60, true) ;
+				PubF.DrawGoNumber( PubF.CStr( gCount), xx + 0, (row - 1) * 60, TexBR_bar_w86_black.width, 60, 4, UnityEngine.Color.white,true);
 				xx += TexBR_bar_w86_black.width;
-				DrawF.DrawSimpleTexture( TexBR_bar_w297_black, (int) (xx),(int)((row - 1) * 60),TexBR_bar_w297_black.width,(int)(60),true) ;
-				DrawF.DrawTextScroll( GoRaceF.gGRA_Desc[gCount],(int) (xx + 8),(int)((row - 1) * 60),(int)(TexBR_bar_w297_black.width - 8),(int)(60),(int)(0),(int)(23),UnityEngine.Color.yellow,PubF.gDefaultColor,(int)(3),true);
+				DrawF.DrawSimpleTexture( TexBR_bar_w297_black, xx, (row - 1) * 60, TexBR_bar_w297_black.width, 60, true) ;
+				DrawF.DrawTextScroll( GoRaceF.gGRA_Desc[gCount], xx + 8, (row - 1) * 60, TexBR_bar_w297_black.width - 8, 60, 0, 23, UnityEngine.Color.yellow,PubF.gDefaultColor, 3, true);
 				xx += TexBR_bar_w297_black.width;
-				DrawF.DrawSimpleTexture( TexBR_bar_w197_black, (int) (xx),(int)((row - 1) * 60),TexBR_bar_w197_black.width,(int)(60),true) ;
+				DrawF.DrawSimpleTexture( TexBR_bar_w197_black, xx, (row - 1) * 60, TexBR_bar_w197_black.width, 60, true) ;
 				// Classes 8, 7 and 6 map to the GI, GII and GIII badges. INT equal to 1 picks the
 				// "_int" texture set. Any other class draws no badge.
 				if (GoRaceF.gGRA_INT[gCount] == 1) {
 					if (GoRaceF.gGRA_Class[gCount] == 8) {
-						DrawF.DrawSimpleTexture( TexCLA_race_spot_GI_int, (int) (xx + 10),(int)((row - 1) * 60 + 10),true) ;
+						DrawF.DrawSimpleTexture( TexCLA_race_spot_GI_int, xx + 10, (row - 1) * 60 + 10, true) ;
 					} else if (GoRaceF.gGRA_Class[gCount] == 7) {
-						DrawF.DrawSimpleTexture( TexCLA_race_spot_GII_int, (int) (xx + 10),(int)((row - 1) * 60 + 10),true) ;
+						DrawF.DrawSimpleTexture( TexCLA_race_spot_GII_int, xx + 10, (row - 1) * 60 + 10, true) ;
 					} else if (GoRaceF.gGRA_Class[gCount] == 6) {
-						DrawF.DrawSimpleTexture( TexCLA_race_spot_GIII_int, (int) (xx + 10),(int)((row - 1) * 60 + 10),true) ;
+						DrawF.DrawSimpleTexture( TexCLA_race_spot_GIII_int, xx + 10, (row - 1) * 60 + 10, true) ;
 					}
 				} else if (GoRaceF.gGRA_Class[gCount] == 8) {
-					DrawF.DrawSimpleTexture( TexCLA_race_spot_GI, (int) (xx + 10),(int)((row - 1) * 60 + 10),true) ;
+					DrawF.DrawSimpleTexture( TexCLA_race_spot_GI, xx + 10, (row - 1) * 60 + 10, true) ;
 				} else if (GoRaceF.gGRA_Class[gCount] == 7) {
-					DrawF.DrawSimpleTexture( TexCLA_race_spot_GII, (int) (xx + 10),(int)((row - 1) * 60 + 10),true) ;
+					DrawF.DrawSimpleTexture( TexCLA_race_spot_GII, xx + 10, (row - 1) * 60 + 10, true) ;
 				} else if (GoRaceF.gGRA_Class[gCount] == 6) {
-					DrawF.DrawSimpleTexture( TexCLA_race_spot_GIII, (int) (xx + 10),(int)((row - 1) * 60 + 10),true) ;
+					DrawF.DrawSimpleTexture( TexCLA_race_spot_GIII, xx + 10, (row - 1) * 60 + 10, true) ;
 				}
-				PubF.DrawGoNumber( PubF.CStr( GoRaceF.gGRA_Distance[gCount]) + "m",(int) (xx + 60),(int)((row - 1) * 60 + 10),(int)(40),(int)(42),(int)(3),UnityEngine.Color.white,true);
+				PubF.DrawGoNumber( PubF.CStr( GoRaceF.gGRA_Distance[gCount]) + "m", xx + 60, (row - 1) * 60 + 10, 40, 42, 3, UnityEngine.Color.white,true);
 				xx += TexBR_bar_w197_black.width;
-				DrawF.DrawSimpleTexture( TexBR_bar_w86_black, (int) (xx),(int)((row - 1) * 60),TexBR_bar_w86_black.width,(int)(60),true) ;
-				DrawF.DrawButtonDown( PubF.TexPT_btn_replay,(int) (xx + 4),(int)(3+ (60 * (row - 1))), RuntimeServices.UnboxBoolean( lMDSaveDataReplay[row]),true);
+				DrawF.DrawSimpleTexture( TexBR_bar_w86_black, xx, (row - 1) * 60, TexBR_bar_w86_black.width, 60, true) ;
+				DrawF.DrawButtonDown( PubF.TexPT_btn_replay, xx + 4, 3 + (60 * (row - 1)), RuntimeServices.UnboxBoolean( lMDSaveDataReplay[row]),true);
 				// The hit rect is in screen space, but drawing is inside the scroll view. 64 is
 				// the view x (60) plus the 4 button inset, and 160 is the view y (157) plus 3. The
 				// scroll offset is subtracted. For example, row 2 with scroll 0 gives y 220 before
 				// scaling.
 				ButSaveDataReplay[row] =  new UnityEngine.Rect( PubF.ALeft( 64 + xx),PubF.ATop( (160 + (60 * (row - 1))) - lSaveDataScrollPos.y),PubF.AWidth( 78),PubF.AHeight( 53)) ;
 				xx += TexBR_bar_w86_black.width;
-				DrawF.DrawSimpleTexture( TexBR_bar_w86_black, (int) (xx),(int)((row - 1) * 60),TexBR_bar_w86_black.width,(int)(60),true) ;
-				DrawF.DrawButtonDown( PubF.TexPT_btn_no,(int) (xx + 4),(int)(3+ (60 * (row - 1))), RuntimeServices.UnboxBoolean( lMDSaveDataDelete[row]),true);
+				DrawF.DrawSimpleTexture( TexBR_bar_w86_black, xx, (row - 1) * 60, TexBR_bar_w86_black.width, 60, true) ;
+				DrawF.DrawButtonDown( PubF.TexPT_btn_no, xx + 4, 3 + (60 * (row - 1)), RuntimeServices.UnboxBoolean( lMDSaveDataDelete[row]),true);
 				ButSaveDataDelete[row] =  new UnityEngine.Rect( PubF.ALeft(64 + xx),PubF.ATop((160 + (60 * (row - 1))) - lSaveDataScrollPos.y),PubF.AWidth(78),PubF.AHeight(53));
 				xx += TexBR_bar_w86_black.width;
 			}
 		}
 		UnityEngine.GUI.EndScrollView() ;
-		UnityEngine.GUI.matrix = Matrix4x4.Scale( new Vector3((float) (1),(float)(1),(float)(1))) ;
+		UnityEngine.GUI.matrix = Matrix4x4.Scale( new Vector3(1, 1, 1)) ;
 	}
 	public virtual void MouseUp() {
 		int  row= 0;
@@ -282,7 +282,7 @@ public static int gSaveRecord_WorldRecord= 0;
 								// The record stores the race's update time as of when it was
 								// saved. If the race has changed since then, the player must
 								// confirm before replaying.
-								if (!RuntimeServices.EqualityOperator( lSaveRecord_gRacUpdateDateTime[row], GoRaceF.gGRA_UpdateDateTime[((int)RuntimeServices.UnboxInt32( lSaveRecord_gSelectGoLevel[row]))])) {
+								if (!RuntimeServices.EqualityOperator( lSaveRecord_gRacUpdateDateTime[row], GoRaceF.gGRA_UpdateDateTime[RuntimeServices.UnboxInt32(lSaveRecord_gSelectGoLevel[row])])) {
 									lConfirmSaveDataNotMatch = true;
 									MsgBoxF.Start_MsgBox( TxtF.getMsg("SaveData_UpdateTimeNotMatch"),2);
 								} else {
@@ -368,8 +368,8 @@ public static int gSaveRecord_WorldRecord= 0;
 		lSaveRecord_gRacUpdateDateTime.Push( string.Empty) ;
 		// The button and pressed-state lists get the same placeholder here, but the Clear calls
 		// above do not cover them.
-		ButSaveDataReplay.Push( new Rect((float) 0,(float) 0,(float) 0,(float) 0)) ;
-		ButSaveDataDelete.Push( new Rect((float) 0,(float) 0,(float) 0,(float) 0)) ;
+		ButSaveDataReplay.Push( new Rect(0, 0, 0, 0)) ;
+		ButSaveDataDelete.Push( new Rect(0, 0, 0, 0)) ;
 		lMDSaveDataReplay.Push( false) ;
 		lMDSaveDataDelete.Push( false) ;
 		i = ((int) (track));
@@ -395,8 +395,8 @@ public static int gSaveRecord_WorldRecord= 0;
 				j += 1;
 				lSaveRecord_gRacUpdateDateTime.Push( PubF.ArrayStr( fields, j,false)) ;
 				j += 1;
-				ButSaveDataReplay.Push( new Rect((float) 0,(float) 0,(float) 0,(float) 0)) ;
-				ButSaveDataDelete.Push( new Rect((float) 0,(float) 0,(float) 0,(float) 0)) ;
+				ButSaveDataReplay.Push( new Rect(0, 0, 0, 0)) ;
+				ButSaveDataDelete.Push( new Rect(0, 0, 0, 0)) ;
 				lMDSaveDataReplay.Push( false) ;
 				lMDSaveDataDelete.Push( false) ;
 				UnityEngine.Debug.Log( (( PubF.CStr( i) ) + ( "=" )) + ( lSaveRecord_GoResult_RaceStr[lSaveRecord_GoResult_RaceStr.length - 1])) ;
@@ -408,10 +408,10 @@ public static int gSaveRecord_WorldRecord= 0;
 	/// lCount must be a row of 1 or more.
 	/// </summary>
 	public virtual void Prepare_SaveRecordStartRace(int  lCount) {
-		GoMainF.gSelectGoLevel = ((int)RuntimeServices.UnboxInt32( lSaveRecord_gSelectGoLevel[lCount]));
-		gSaveRecord_HOR_No = ((int)RuntimeServices.UnboxInt32( lSaveRecord_gRacUserControlHorse[lCount]));
-		gSaveRecord_UserRaceTime = ((int)RuntimeServices.UnboxInt32( lSaveRecord_UserRaceTime[lCount]));
-		gSaveRecord_WorldRecord = ((int)RuntimeServices.UnboxInt32( lSaveRecord_WorldRecord[lCount]));
+		GoMainF.gSelectGoLevel = RuntimeServices.UnboxInt32(lSaveRecord_gSelectGoLevel[lCount]);
+		gSaveRecord_HOR_No = RuntimeServices.UnboxInt32(lSaveRecord_gRacUserControlHorse[lCount]);
+		gSaveRecord_UserRaceTime = RuntimeServices.UnboxInt32(lSaveRecord_UserRaceTime[lCount]);
+		gSaveRecord_WorldRecord = RuntimeServices.UnboxInt32(lSaveRecord_WorldRecord[lCount]);
 		// Loads race details for the level set on the line above, so that assignment must come
 		// first.
 		GoRaceF.getGO_RaceDetail( GoRaceF.gGRA_GRD_No[GoMainF.gSelectGoLevel]) ;
