@@ -84,8 +84,7 @@ public partial class MainF : MonoBehaviour
         }
         // Positions along the course are in hundredths of a race-distance unit, so the line of a
         // 1000 race is at 100000. Race lengths other than these five get no special opening shot.
-        float gRacDistance = RunV.gRacDistance;
-        if (gRacDistance == 1000)
+        if (RunV.gRacDistance == 1000)
         {
             if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[12]))
             {
@@ -117,7 +116,7 @@ public partial class MainF : MonoBehaviour
                 }
             }
         }
-        else if (gRacDistance == 1200)
+        else if (RunV.gRacDistance == 1200)
         {
             if (!(RunV.gRacRunHor[lCCHorSortNo] > RunV.gRunHVPartDistance[9]))
             {
@@ -147,7 +146,7 @@ public partial class MainF : MonoBehaviour
                 }
             }
         }
-        else if (gRacDistance == 1650)
+        else if (RunV.gRacDistance == 1650)
         {
             if (!(RunV.gRacRunHor[lCCHorSortNo] >= 10000))
             {
@@ -164,7 +163,7 @@ public partial class MainF : MonoBehaviour
                 lCCStatus = 1;
             }
         }
-        else if (gRacDistance == 1800)
+        else if (RunV.gRacDistance == 1800)
         {
             if (!(RunV.gRacRunHor[lCCHorSortNo] >= 10000))
             {
@@ -181,7 +180,7 @@ public partial class MainF : MonoBehaviour
                 lCCStatus = 1;
             }
         }
-        else if (gRacDistance == 2200 && !(RunV.gRacRunHor[lCCHorSortNo] >= 8000))
+        else if (RunV.gRacDistance == 2200 && !(RunV.gRacRunHor[lCCHorSortNo] >= 8000))
         {
             lCCSpecialCam = true;
             // The 2200 opening uses a different anchor point and leaves lCCCurDistance as it is.

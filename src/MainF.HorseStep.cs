@@ -11,10 +11,10 @@ public partial class MainF : MonoBehaviour {
 	/// </summary>
 	public virtual void getHorsePosition( int lHorseNo){
 		
-		int a 					= 0;
-		int b 					= 0;
+		int lFrontMove 					= 0;
+		int lSideMove 					= 0;
 							
-		int g 					= 0;
+		int lSpeedLimit 					= 0;
 
 		GateHide();
 		
@@ -108,19 +108,19 @@ public partial class MainF : MonoBehaviour {
 							// the next step to escalate.
 							lTempAction 	= RunV.gRacUserActionPrev[lHorseNo] + RunV.gRacUserAction[lHorseNo];
 							if (lWinAction == false) {
-									// The speed ceiling g grows through the race: max - 100 before
+									// The speed ceiling lSpeedLimit grows through the race: max - 100 before
 									// gRacRunDistance[4], max - 50 between, and the full max once
 									// past gRacRunDistance[1].
 									if (RunV.gRacRunHor[lHorseNo] < RunV.gRacRunDistance[4]) {				
-										g 	= RunV.gRacRunCurMaxSpeed[lHorseNo] - 100;
+										lSpeedLimit 	= RunV.gRacRunCurMaxSpeed[lHorseNo] - 100;
 									} else if (RunV.gRacRunHor[lHorseNo] > RunV.gRacRunDistance[1]) {
-										g	= RunV.gRacRunCurMaxSpeed[lHorseNo];
+										lSpeedLimit	= RunV.gRacRunCurMaxSpeed[lHorseNo];
 									} else {
-										g   = RunV.gRacRunCurMaxSpeed[lHorseNo] - 50;
+										lSpeedLimit   = RunV.gRacRunCurMaxSpeed[lHorseNo] - 50;
 									}										
 									if (PubF.Right(lTempAction,3) == "111"){					
 										RunV.gRacRunImageNo[lHorseNo] = 3;										
-										RunF.AddSpeed(lHorseNo,30,g);
+										RunF.AddSpeed(lHorseNo,30,lSpeedLimit);
 										RunF.ReduceTopPower(lHorseNo,30);
 										RunV.gRacUserActionPrev[lHorseNo] 	= "111";						
 									} else if (PubF.Right(lTempAction,2) == "11") {
@@ -129,12 +129,12 @@ public partial class MainF : MonoBehaviour {
 										} else {
 											RunV.gRacRunImageNo[lHorseNo] = 2;
 										}									
-										RunF.AddSpeed(lHorseNo,15,g);
+										RunF.AddSpeed(lHorseNo,15,lSpeedLimit);
 										RunF.ReduceTopPower(lHorseNo,15);
 										RunV.gRacUserActionPrev[lHorseNo] 	= "11";	
 									} else {
 										RunV.gRacRunImageNo[lHorseNo] 		= 2;
-										RunF.AddSpeed(lHorseNo,3,g);
+										RunF.AddSpeed(lHorseNo,3,lSpeedLimit);
 										RunF.ReduceTopPower(lHorseNo,5);
 										RunV.gRacUserActionPrev[lHorseNo] 	= "1";		
 									}								
@@ -145,49 +145,49 @@ public partial class MainF : MonoBehaviour {
 							// Left
 							RunV.gRacRunRemindLeftUserControl[lHorseNo] = true;
 							lTempAction 	= RunV.gRacUserActionPrev[lHorseNo] + RunV.gRacUserAction[lHorseNo];
-							// Left step size b (80/100/120 by combo) is largest past
+							// Left step size lSideMove (80/100/120 by combo) is largest past
 							// gRacRoundDistance[4] and smallest on a straight; on a bend
 							// (lisRound) it is in between.
 							if (PubF.Right(lTempAction,3) == "222"){
 								RunV.gRacRunImageNo[lHorseNo] = 6;										
 								if(RunV.gRacRunHor[lHorseNo] > RunV.gRacRoundDistance[4]) {
-									b= 120;
+									lSideMove= 120;
 								} else if(lisRound){
-									b = 100;
+									lSideMove = 100;
 								} else {
-									b = 80;
+									lSideMove = 80;
 								}		
 								
 							   	RunV.gRacUserActionPrev[lHorseNo] 	= "222";
 							} else if (PubF.Right(lTempAction,2) == "22") {									
 								RunV.gRacRunImageNo[lHorseNo] = 6;																		
 								if(RunV.gRacRunHor[lHorseNo] > RunV.gRacRoundDistance[4]) {
-									b= 100;
+									lSideMove= 100;
 								} else if(lisRound) {
-									b = 80;
+									lSideMove = 80;
 								} else {
-									b = 60;
+									lSideMove = 60;
 								}		
 								
 							   	RunV.gRacUserActionPrev[lHorseNo] 	= "22";
 							} else {
 								RunV.gRacRunImageNo[lHorseNo] = 5;										
 								if(RunV.gRacRunHor[lHorseNo] > RunV.gRacRoundDistance[4]) {
-									b= 80;
+									lSideMove= 80;
 								} else if(lisRound) {
-									b = 60;
+									lSideMove = 60;
 								} else {
-									b = 40;
+									lSideMove = 40;
 								}		
 								
 							   	RunV.gRacUserActionPrev[lHorseNo] 	= "2";	
 							}										
-							RunV.gRacRunRemindLeft[lHorseNo] = RunV.gRacRunRemindLeft[lHorseNo] + b;
+							RunV.gRacRunRemindLeft[lHorseNo] = RunV.gRacRunRemindLeft[lHorseNo] + lSideMove;
 							// The collision level is the part of the step CheckLeftHorse does not
 							// leave free, mapped to 0, 2, 4, 6 or 8. Edges 20, 40 and 60 fall into
 							// the lower band because the earlier branch is tested first; below 10
 							// the level is 0.
-							RunV.gRacRunLeftBoom[lHorseNo] = b - RunF.CheckLeftHorse(lHorseNo,b); 
+							RunV.gRacRunLeftBoom[lHorseNo] = lSideMove - RunF.CheckLeftHorse(lHorseNo,lSideMove); 
 				
 							if (RunV.gRacRunLeftBoom[lHorseNo] >= 10 && RunV.gRacRunLeftBoom[lHorseNo] <= 20) {
 								RunV.gRacRunLeftBoom[lHorseNo] 	= 2;
@@ -219,36 +219,36 @@ public partial class MainF : MonoBehaviour {
 								// gRacRoundDistance[3], and on a bend a right step is smaller than
 								// on a straight.
 								if(RunV.gRacRunHor[lHorseNo] < RunV.gRacRoundDistance[3]) {
-									b= 120;
+									lSideMove= 120;
 								} else if(lisRound) {
-									b = 80;
+									lSideMove = 80;
 								} else {
-									b = 100;
+									lSideMove = 100;
 								}		
 							   	RunV.gRacUserActionPrev[lHorseNo] 	= "333";
 							} else if (PubF.Right(lTempAction,2) == "33") {									
 								RunV.gRacRunImageNo[lHorseNo] = 8;																		
 								if (RunV.gRacRunHor[lHorseNo] < RunV.gRacRoundDistance[3]) {
-									b= 100;
+									lSideMove= 100;
 								} else if(lisRound){
-									b = 60;
+									lSideMove = 60;
 								} else {
-									b = 80;
+									lSideMove = 80;
 								}		
 							   	RunV.gRacUserActionPrev[lHorseNo] 	= "33";
 							} else {
 								RunV.gRacRunImageNo[lHorseNo] = 7;										
 								if (RunV.gRacRunHor[lHorseNo] < RunV.gRacRoundDistance[3]) {
-									b= 80;
+									lSideMove= 80;
 								} else if(lisRound){
-									b = 40;
+									lSideMove = 40;
 								} else {
-									b = 60;
+									lSideMove = 60;
 								}		
 							   	RunV.gRacUserActionPrev[lHorseNo] 	= "3";	
 							}										
-							RunV.gRacRunRemindRight[lHorseNo] = RunV.gRacRunRemindRight[lHorseNo] + b;
-							RunV.gRacRunRightBoom[lHorseNo] = b - RunF.CheckRightHorse(lHorseNo,b);
+							RunV.gRacRunRemindRight[lHorseNo] = RunV.gRacRunRemindRight[lHorseNo] + lSideMove;
+							RunV.gRacRunRightBoom[lHorseNo] = lSideMove - RunF.CheckRightHorse(lHorseNo,lSideMove);
 							if (RunV.gRacRunRightBoom[lHorseNo] >= 10 && RunV.gRacRunRightBoom[lHorseNo] <= 20) {
 								RunV.gRacRunRightBoom[lHorseNo] 	= 2;
 							} else if (RunV.gRacRunRightBoom[lHorseNo] >= 20 && RunV.gRacRunRightBoom[lHorseNo] <= 40) {
@@ -617,46 +617,46 @@ public partial class MainF : MonoBehaviour {
 		// Each frame moves the horse by the even share, plus one extra unit while any remainder is
 		// left, so over a full cycle the frames add up to the speed stored at the start of the
 		// cycle.
-		a 			= RunV.gRacRunRemindSpeedFlag[lHorseNo];
+		lFrontMove 			= RunV.gRacRunRemindSpeedFlag[lHorseNo];
 		if (RunV.gRacRunRemindSpeedMod[lHorseNo] > 0) {
-			a = a + 1;
+			lFrontMove = lFrontMove + 1;
 			RunV.gRacRunRemindSpeedMod[lHorseNo] = RunV.gRacRunRemindSpeedMod[lHorseNo] - 1;
 		}		
-		RunV.gRacRunRemindSpeed[lHorseNo] 		= RunV.gRacRunRemindSpeed[lHorseNo] - a;
-		if (a > 0) {
-			RunF.HorseFrontMove(lHorseNo,a);      	
+		RunV.gRacRunRemindSpeed[lHorseNo] 		= RunV.gRacRunRemindSpeed[lHorseNo] - lFrontMove;
+		if (lFrontMove > 0) {
+			RunF.HorseFrontMove(lHorseNo,lFrontMove);      	
 		}
 		// Left drift takes precedence; right drift is only paid out once the left amount is used
 		// up, so a horse never moves both ways in one frame.
 		if (RunV.gRacRunRemindLeft[lHorseNo] > 0) {
-			b 		= (int) RunV.gRacRunRemindLeftFlag[lHorseNo];
+			lSideMove 		= (int) RunV.gRacRunRemindLeftFlag[lHorseNo];
 			if (RunV.gRacRunRemindLeftMod[lHorseNo] > 0) {
-				b = b + 1;
+				lSideMove = lSideMove + 1;
 				RunV.gRacRunRemindLeftMod[lHorseNo] = RunV.gRacRunRemindLeftMod[lHorseNo] - 1;
 			}			
-			RunV.gRacRunRemindLeft[lHorseNo] 		= RunV.gRacRunRemindLeft[lHorseNo] - b ;
-			if (b > 0 ) {				
+			RunV.gRacRunRemindLeft[lHorseNo] 		= RunV.gRacRunRemindLeft[lHorseNo] - lSideMove ;
+			if (lSideMove > 0 ) {				
 				// The rider-control flag is passed only on the frame where the step was just
 				// computed (count still equals gRacRunCount before the decrement below); the later
 				// slices of the same drift are passed as not user-controlled.
 				if (RunV.gRacRunRemindCount[lHorseNo] == RunV.gRacRunCount){
-					RunF.HorseLeftMove(lHorseNo,b,RunV.gRacRunRemindLeftUserControl[lHorseNo]);
+					RunF.HorseLeftMove(lHorseNo,lSideMove,RunV.gRacRunRemindLeftUserControl[lHorseNo]);
 				}else {
-					RunF.HorseLeftMove(lHorseNo,b,false);
+					RunF.HorseLeftMove(lHorseNo,lSideMove,false);
 				}
 			}
 		} else if (RunV.gRacRunRemindRight[lHorseNo] > 0) {
-			b 		= (int) RunV.gRacRunRemindRightFlag[lHorseNo];
+			lSideMove 		= (int) RunV.gRacRunRemindRightFlag[lHorseNo];
 			if (RunV.gRacRunRemindRightMod[lHorseNo] > 0) {
-				b = b + 1;
+				lSideMove = lSideMove + 1;
 				RunV.gRacRunRemindRightMod[lHorseNo] = RunV.gRacRunRemindRightMod[lHorseNo] - 1;
 			}			
-			RunV.gRacRunRemindRight[lHorseNo] 	= RunV.gRacRunRemindRight[lHorseNo] - b;
-			if (b > 0 ) {				
+			RunV.gRacRunRemindRight[lHorseNo] 	= RunV.gRacRunRemindRight[lHorseNo] - lSideMove;
+			if (lSideMove > 0 ) {				
 				if (RunV.gRacRunRemindCount[lHorseNo] == RunV.gRacRunCount){
-					RunF.HorseRightMove(lHorseNo,b,RunV.gRacRunRemindRightUserControl[lHorseNo]);
+					RunF.HorseRightMove(lHorseNo,lSideMove,RunV.gRacRunRemindRightUserControl[lHorseNo]);
 				}else {
-					RunF.HorseRightMove(lHorseNo,b,false);
+					RunF.HorseRightMove(lHorseNo,lSideMove,false);
 				}
 			}
 		}

@@ -5,231 +5,231 @@ public partial class MainF : MonoBehaviour
 {
 	public virtual void Draw_MiniMap()
 	{
-		int j = 0;
+		int lSpeedEffect = 0;
 		// Draws only while the race is running (status 8) and the last-placed horse,
 		// RunSortHor[gNoofRacingHorse], has not reached the finish. Distances are in hundredths of
 		// a race unit, so gRacDistance * 100 is the finish line.
 		if (RunV.gRacStatus == 8 && !(RunV.gRacRunHor[RunV.gRacRunSortHor[RaceF.gNoofRacingHorse]] >= RunV.gRacDistance * 100f))
 		{
-			int i = 0;
-			int num = 0;
-			int num2 = 0;
-			int num3 = 0;
-			int num10 = 0;
-			float num4 = 0f;
-			float num5 = 0f;
-			// num3 is the leader's position and anchors the minimap window. Before 6600 it stays
+			int lUserTagX = 0;
+			int lNo = 0;
+			int lEndWindow = 0;
+			int lLeaderPos = 0;
+			int lUserTagY = 0;
+			float lMarkDistance = 0f;
+			float lOffset = 0f;
+			// lLeaderPos is the leader's position and anchors the minimap window. Before 6600 it stays
 			// pinned at 6600 so the start fills the map. Within 20 units of the finish it is
-			// frozen at distance+10 and num2 flags the end window.
-			num3 = (int)RunV.gRacRunHor[RunV.gRacRunSortHor[1]];
-			if (num3 < 6600f)
+			// frozen at distance+10 and lEndWindow flags the end window.
+			lLeaderPos = (int)RunV.gRacRunHor[RunV.gRacRunSortHor[1]];
+			if (lLeaderPos < 6600f)
 			{
-				num3 = 6600;
+				lLeaderPos = 6600;
 			}
-			else if (num3 >= (RunV.gRacDistance - 20f) * 100f)
+			else if (lLeaderPos >= (RunV.gRacDistance - 20f) * 100f)
 			{
-				num3 = (int)((RunV.gRacDistance + 10f) * 100f);
-				num2 = 1;
+				lLeaderPos = (int)((RunV.gRacDistance + 10f) * 100f);
+				lEndWindow = 1;
 			}
 			DrawF.DrawSimpleTexture(TexMM_BG, 0, 0);
-			num = 0;
-			// One tick line every 20 units from the finish back to the start. num4 is the distance
+			lNo = 0;
+			// One tick line every 20 units from the finish back to the start. lMarkDistance is the distance
 			// of the tick from the start.
-			while (num <= RunV.gRacDistance)
+			while (lNo <= RunV.gRacDistance)
 			{
-				num4 = RunV.gRacDistance - num;
-				if (!(num4 < 0f))
+				lMarkDistance = RunV.gRacDistance - lNo;
+				if (!(lMarkDistance < 0f))
 				{
-					if (num2 == 1)
+					if (lEndWindow == 1)
 					{
-						// In the end window the offset is num3 - 9600, otherwise num3 - 6600.
-						// Example for a 1200 race near the end: num3 = 121000, offset 111400. A
-						// tick at num4 = 0 gives num5 = (0 - 111400) * 2 = -222800. That maps to x
+						// In the end window the offset is lLeaderPos - 9600, otherwise lLeaderPos - 6600.
+						// Example for a 1200 race near the end: lLeaderPos = 121000, offset 111400. A
+						// tick at lMarkDistance = 0 gives lOffset = (0 - 111400) * 2 = -222800. That maps to x
 						// = 958 + 11140, which falls outside the map and is skipped.
-						num5 = (num4 * 100f - (num3 - 9600)) * 2f;
+						lOffset = (lMarkDistance * 100f - (lLeaderPos - 9600)) * 2f;
 					}
 					else
 					{
-						num5 = (num4 * 100f - (num3 - 6600)) * 2f;
+						lOffset = (lMarkDistance * 100f - (lLeaderPos - 6600)) * 2f;
 					}
 					// Track position becomes a screen x by dividing by 20 and measuring back from
 					// the right edge at 958. The map runs right to left toward the start. The
 					// lower clamp and the 20..958 check keep ticks inside the background.
-					float num6 = 958f - (float)PubF.Int(num5 / 20f);
-					if (num6 > 958f)
+					float lTickX = 958f - (float)PubF.Int(lOffset / 20f);
+					if (lTickX > 958f)
 					{
-						num6 = 958f;
+						lTickX = 958f;
 					}
-					if (!(num6 < 20f) && !(num6 >= 958f))
+					if (!(lTickX < 20f) && !(lTickX >= 958f))
 					{
-						DrawF.DrawSimpleTexture(TexMM_Line, (int)num6, 13);
+						DrawF.DrawSimpleTexture(TexMM_Line, (int)lTickX, 13);
 					}
 				}
-				num += 20;
+				lNo += 20;
 			}
 			// Marker textures are indexed from 1. Index 1 is 100 from the finish and index k>=2 is
-			// (k-1)*200 from it, up to 2400. Markers beyond the race length give a negative num4
-			// and are skipped. An index above 13 keeps the previous num4 and would redraw at that
+			// (k-1)*200 from it, up to 2400. Markers beyond the race length give a negative lMarkDistance
+			// and are skipped. An index above 13 keeps the previous lMarkDistance and would redraw at that
 			// spot.
-			for (num = 1; num < TexMM_Distance.Length; num++)
+			for (lNo = 1; lNo < TexMM_Distance.Length; lNo++)
 			{
-				switch (num)
+				switch (lNo)
 				{
 				case 1:
-					num4 = RunV.gRacDistance - 100f;
+					lMarkDistance = RunV.gRacDistance - 100f;
 					break;
 				case 2:
-					num4 = RunV.gRacDistance - 200f;
+					lMarkDistance = RunV.gRacDistance - 200f;
 					break;
 				case 3:
-					num4 = RunV.gRacDistance - 400f;
+					lMarkDistance = RunV.gRacDistance - 400f;
 					break;
 				case 4:
-					num4 = RunV.gRacDistance - 600f;
+					lMarkDistance = RunV.gRacDistance - 600f;
 					break;
 				case 5:
-					num4 = RunV.gRacDistance - 800f;
+					lMarkDistance = RunV.gRacDistance - 800f;
 					break;
 				case 6:
-					num4 = RunV.gRacDistance - 1000f;
+					lMarkDistance = RunV.gRacDistance - 1000f;
 					break;
 				case 7:
-					num4 = RunV.gRacDistance - 1200f;
+					lMarkDistance = RunV.gRacDistance - 1200f;
 					break;
 				case 8:
-					num4 = RunV.gRacDistance - 1400f;
+					lMarkDistance = RunV.gRacDistance - 1400f;
 					break;
 				case 9:
-					num4 = RunV.gRacDistance - 1600f;
+					lMarkDistance = RunV.gRacDistance - 1600f;
 					break;
 				case 10:
-					num4 = RunV.gRacDistance - 1800f;
+					lMarkDistance = RunV.gRacDistance - 1800f;
 					break;
 				case 11:
-					num4 = RunV.gRacDistance - 2000f;
+					lMarkDistance = RunV.gRacDistance - 2000f;
 					break;
 				case 12:
-					num4 = RunV.gRacDistance - 2200f;
+					lMarkDistance = RunV.gRacDistance - 2200f;
 					break;
 				case 13:
-					num4 = RunV.gRacDistance - 2400f;
+					lMarkDistance = RunV.gRacDistance - 2400f;
 					break;
 				}
-				if (!(num4 < 0f))
+				if (!(lMarkDistance < 0f))
 				{
-					if (num2 == 1)
+					if (lEndWindow == 1)
 					{
-						num5 = (num4 * 100f - (num3 - 9600)) * 2f;
+						lOffset = (lMarkDistance * 100f - (lLeaderPos - 9600)) * 2f;
 					}
 					else
 					{
-						num5 = (num4 * 100f - (num3 - 6600)) * 2f;
+						lOffset = (lMarkDistance * 100f - (lLeaderPos - 6600)) * 2f;
 					}
 					// Same mapping as the ticks, but anchored at 944 with a left limit of 12,
 					// presumably to fit the wider marker images.
-					float num7 = 944f - (float)PubF.Int(num5 / 20f);
-					if (num7 > 944f)
+					float lMarkX = 944f - (float)PubF.Int(lOffset / 20f);
+					if (lMarkX > 944f)
 					{
-						num7 = 944f;
+						lMarkX = 944f;
 					}
-					if (!(num7 < 12f) && !(num7 >= 944f))
+					if (!(lMarkX < 12f) && !(lMarkX >= 944f))
 					{
-						DrawF.DrawSimpleTexture(TexMM_Distance[num], (int)num7, 20);
+						DrawF.DrawSimpleTexture(TexMM_Distance[lNo], (int)lMarkX, 20);
 					}
 				}
 			}
-			num = 1;
-			while (num <= RaceF.gNoofRacingHorse)
+			lNo = 1;
+			while (lNo <= RaceF.gNoofRacingHorse)
 			{
-				if (num2 == 1)
+				if (lEndWindow == 1)
 				{
-					num5 = (float)(RunV.gRacRunHor[num] - (num3 - 9600)) * 2f;
+					lOffset = (float)(RunV.gRacRunHor[lNo] - (lLeaderPos - 9600)) * 2f;
 				}
 				else
 				{
-					num5 = (float)(RunV.gRacRunHor[num] - (num3 - 6600)) * 2f;
+					lOffset = (float)(RunV.gRacRunHor[lNo] - (lLeaderPos - 6600)) * 2f;
 				}
 				// Horse tags use the same x mapping, with the right edge reduced by the tag's own
 				// width plus 4 so that a horse at the window origin stays fully visible.
-				float num8 = 960 - GoRaceCardF.TexMM_tag[num].width - 4 - (float)PubF.Int(num5 / 20f);
-				if (num8 > 960 - GoRaceCardF.TexMM_tag[num].width - 4)
+				float lTagX = 960 - GoRaceCardF.TexMM_tag[lNo].width - 4 - (float)PubF.Int(lOffset / 20f);
+				if (lTagX > 960 - GoRaceCardF.TexMM_tag[lNo].width - 4)
 				{
-					num8 = 960 - GoRaceCardF.TexMM_tag[num].width - 4;
+					lTagX = 960 - GoRaceCardF.TexMM_tag[lNo].width - 4;
 				}
-				float num9;
+				float lTagY;
 				// The vertical lane position comes from gRacRunVer. On the Shatin 1000 course it
 				// is scaled by 39; elsewhere it is scaled by 16, offset by 9 and capped at 64 so
 				// the tag stays within the map strip.
 				if (RunF.CheckShatin1000())
 				{
-					num9 = (float)PubF.Int(RunV.gRacRunVer[num] / 39) - 5f;
+					lTagY = (float)PubF.Int(RunV.gRacRunVer[lNo] / 39) - 5f;
 				}
 				else
 				{
-					num9 = (float)PubF.Int(RunV.gRacRunVer[num] / 16) + 9f;
-					if (num9 > 64f)
+					lTagY = (float)PubF.Int(RunV.gRacRunVer[lNo] / 16) + 9f;
+					if (lTagY > 64f)
 					{
-						num9 = 64f;
+						lTagY = 64f;
 					}
 				}
-				num9 -= 2f;
+				lTagY -= 2f;
 				// Wind level 2 or more animates the flame effect. The frame advances once every 60
 				// units of elapsed time and cycles through frames 1..8. Frame 0 is never used, so
 				// the counter starts at 1 on first use. These frames must exist in the OnFire
 				// arrays, which are loaded from index 1.
-				if (RunV.gRacRunWind[num] >= 2)
+				if (RunV.gRacRunWind[lNo] >= 2)
 				{
-					if (lMinimapOnFireNo[num] == 0)
+					if (lMinimapOnFireNo[lNo] == 0)
 					{
-						lMinimapOnFireNo[num] = 1;
+						lMinimapOnFireNo[lNo] = 1;
 					}
-					lMinimapOnFireInterval[num] += RunV.gTimeElapsed;
-					if (!(lMinimapOnFireInterval[num] <= 60f))
+					lMinimapOnFireInterval[lNo] += RunV.gTimeElapsed;
+					if (!(lMinimapOnFireInterval[lNo] <= 60f))
 					{
-						lMinimapOnFireInterval[num] %= 60f;
-						lMinimapOnFireNo[num]++;
-						if (lMinimapOnFireNo[num] > 8)
+						lMinimapOnFireInterval[lNo] %= 60f;
+						lMinimapOnFireNo[lNo]++;
+						if (lMinimapOnFireNo[lNo] > 8)
 						{
-							lMinimapOnFireNo[num] = 1;
+							lMinimapOnFireNo[lNo] = 1;
 						}
 					}
 				}
 				// The user's horse is only recorded here and drawn after the loop, so it sits on
 				// top of every other tag.
-				if (num == RunV.gRacUserControlHorse)
+				if (lNo == RunV.gRacUserControlHorse)
 				{
-					i = (int)num8;
-					num10 = (int)num9;
+					lUserTagX = (int)lTagX;
+					lUserTagY = (int)lTagY;
 				}
-				else if (!(num8 <= 0f))
+				else if (!(lTagX <= 0f))
 				{
 					// At levels 3 and 4 the colored tag ball is left out and only the flame image
 					// and the number are drawn. The flame is shifted 112 left and 16 up so it
 					// trails behind the tag.
-					if (RunV.gRacRunWind[num] <= 2)
+					if (RunV.gRacRunWind[lNo] <= 2)
 					{
-						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_tag[num], (int)(20f + num8), (int)num9);
+						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_tag[lNo], (int)(20f + lTagX), (int)lTagY);
 					}
-					if (RunV.gRacRunWind[num] == 2)
+					if (RunV.gRacRunWind[lNo] == 2)
 					{
-						DrawF.DrawSimpleTexture(TexMM_OnFireA[lMinimapOnFireNo[num]], (int)(20f + num8 - 112f), (int)(num9 - 16f));
+						DrawF.DrawSimpleTexture(TexMM_OnFireA[lMinimapOnFireNo[lNo]], (int)(20f + lTagX - 112f), (int)(lTagY - 16f));
 					}
-					else if (RunV.gRacRunWind[num] == 3)
+					else if (RunV.gRacRunWind[lNo] == 3)
 					{
-						DrawF.DrawSimpleTexture(TexMM_OnFireB[lMinimapOnFireNo[num]], (int)(20f + num8 - 112f), (int)(num9 - 16f));
+						DrawF.DrawSimpleTexture(TexMM_OnFireB[lMinimapOnFireNo[lNo]], (int)(20f + lTagX - 112f), (int)(lTagY - 16f));
 					}
-					else if (RunV.gRacRunWind[num] == 4)
+					else if (RunV.gRacRunWind[lNo] == 4)
 					{
-						DrawF.DrawSimpleTexture(TexMM_OnFireC[lMinimapOnFireNo[num]], (int)(20f + num8 - 112f), (int)(num9 - 16f));
+						DrawF.DrawSimpleTexture(TexMM_OnFireC[lMinimapOnFireNo[lNo]], (int)(20f + lTagX - 112f), (int)(lTagY - 16f));
 					}
-					DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_No[num], (int)(20f + num8), (int)num9);
+					DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_No[lNo], (int)(20f + lTagX), (int)lTagY);
 					// A non-zero user ID marks a horse ridden by another player.
-					if ((int)RunV.gRacUserID[num] != 0)
+					if ((int)RunV.gRacUserID[lNo] != 0)
 					{
-						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_OtherP, (int)(20f + num8), (int)num9);
+						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_OtherP, (int)(20f + lTagX), (int)lTagY);
 					}
 				}
-				num++;
+				lNo++;
 			}
 			// Draws the controlled horse last, using the saved x and y. Unlike the others it is
 			// not skipped when x <= 0.
@@ -237,40 +237,40 @@ public partial class MainF : MonoBehaviour
 			{
 				if (RunV.gRacRunWind[RunV.gRacUserControlHorse] <= 2)
 				{
-					DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_tag[RunV.gRacUserControlHorse], (int)(20f + i), num10);
+					DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_tag[RunV.gRacUserControlHorse], (int)(20f + lUserTagX), lUserTagY);
 					if (RunV.gRacUserID[RunV.gRacUserControlHorse] == PubF.gUserID)
 					{
-						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_Mine, (int)(20f + i), num10);
+						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_Mine, (int)(20f + lUserTagX), lUserTagY);
 					}
 					else
 					{
-						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_OtherP, (int)(20f + i), num10);
+						DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_OtherP, (int)(20f + lUserTagX), lUserTagY);
 					}
 				}
 				if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 2)
 				{
-					DrawF.DrawSimpleTexture(TexMM_OnFireA[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + i - 112f), num10 - 16);
+					DrawF.DrawSimpleTexture(TexMM_OnFireA[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + lUserTagX - 112f), lUserTagY - 16);
 				}
 				else if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 3)
 				{
-					DrawF.DrawSimpleTexture(TexMM_OnFireB[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + i - 112f), num10 - 16);
+					DrawF.DrawSimpleTexture(TexMM_OnFireB[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + lUserTagX - 112f), lUserTagY - 16);
 				}
 				else if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 4)
 				{
-					DrawF.DrawSimpleTexture(TexMM_OnFireC[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + i - 112f), num10 - 16);
+					DrawF.DrawSimpleTexture(TexMM_OnFireC[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + lUserTagX - 112f), lUserTagY - 16);
 				}
-				DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_No[RunV.gRacUserControlHorse], (int)(20f + i), num10);
+				DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_No[RunV.gRacUserControlHorse], (int)(20f + lUserTagX), lUserTagY);
 				// j picks the 3D speed effect for the controlled-camera view: 1 turns on the blue
 				// wind and 2 the red fire. It is only set on display level 2.
 				if (PubF.gDisplayLevel == 2 && RunV.gRacControlView)
 				{
 					if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 2)
 					{
-						j = 1;
+						lSpeedEffect = 1;
 					}
 					else if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 3 || RunV.gRacRunWind[RunV.gRacUserControlHorse] == 4)
 					{
-						j = 2;
+						lSpeedEffect = 2;
 					}
 				}
 			}
@@ -280,7 +280,7 @@ public partial class MainF : MonoBehaviour
 		// state differs.
 		if (PubF.gDisplayLevel == 2)
 		{
-			if (j == 1)
+			if (lSpeedEffect == 1)
 			{
 				if (!ObjWind.active)
 				{
@@ -291,7 +291,7 @@ public partial class MainF : MonoBehaviour
 					ObjFire.SetActive(false);
 				}
 			}
-			else if (j == 2)
+			else if (lSpeedEffect == 2)
 			{
 				if (!ObjFire.active)
 				{
@@ -572,21 +572,21 @@ public partial class MainF : MonoBehaviour
 		{
 			RenderSettings.ambientLight = Color.gray;
 		}
-		GameObject gameObject = GameObject.Find("Rain Particle");
+		GameObject lRainObj = GameObject.Find("Rain Particle");
 		// Rain is disabled on display level 1 and for weather 1 to 3. Weather 4 is light rain at
 		// 20 and weather 5 and 6 are heavy rain at 80. "Rain Particle" must exist in the scene,
 		// since Find returns null otherwise.
 		if (PubF.gDisplayLevel == 1 || RaceF.gRaceWeather <= 3)
 		{
-			gameObject.SetActive(false);
+			lRainObj.SetActive(false);
 		}
 		else if (RaceF.gRaceWeather == 4)
 		{
-			gameObject.GetComponent<ParticleSystem>().emissionRate = 20f;
+			lRainObj.GetComponent<ParticleSystem>().emissionRate = 20f;
 		}
 		else if (RaceF.gRaceWeather == 5 || RaceF.gRaceWeather == 6)
 		{
-			gameObject.GetComponent<ParticleSystem>().emissionRate = 80f;
+			lRainObj.GetComponent<ParticleSystem>().emissionRate = 80f;
 		}
 		// Both speed effects start hidden. Draw_MiniMap turns them on later.
 		ObjWind = GameObject.Find("Speed Particle_Blue");

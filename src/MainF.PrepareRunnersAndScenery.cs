@@ -18,52 +18,50 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public new virtual void Prepare_HorseJockey()
     {
-        int num = default(int);
-        num = 1;
-        while (num <= RaceF.gNoofRacingHorse)
+        int lHorseNo = default(int);
+        lHorseNo = 1;
+        while (lHorseNo <= RaceF.gNoofRacingHorse)
         {
-            gRunHorse[num] = GameObject.Find(RuntimeServices.op_Addition("RaceHorse", num.ToString()));
+            gRunHorse[lHorseNo] = GameObject.Find(RuntimeServices.op_Addition("RaceHorse", lHorseNo.ToString()));
             // Parks the horse at z = -30 and resets its rotation to identity. Because of the
             // reset, the following +90 always gives a yaw of exactly 90 degrees, however the horse
             // was turned before.
-            gRunHorse[num].transform.position = new Vector3(0f, 0f, -30f);
-            gRunHorse[num].transform.rotation = Quaternion.identity;
+            gRunHorse[lHorseNo].transform.position = new Vector3(0f, 0f, -30f);
+            gRunHorse[lHorseNo].transform.rotation = Quaternion.identity;
             // Euler angles are read, edited and written back as a whole, because a component of
             // the transform's eulerAngles cannot be assigned in place.
-            float num2 = gRunHorse[num].transform.eulerAngles.y + 90f;
-            Vector3 eulerAngles = gRunHorse[num].transform.eulerAngles;
-            eulerAngles.y = num2;
-            gRunHorse[num].transform.eulerAngles = eulerAngles;
-            gRunHorseAnimator[num] = (Animator)gRunHorse[num].GetComponent("Animator");
-            ObjHorseShadow[num] = GameObject.Find(RuntimeServices.op_Addition("HorseShadow", num.ToString()));
+            Vector3 lHorseAngles = gRunHorse[lHorseNo].transform.eulerAngles;
+            lHorseAngles.y += 90f;
+            gRunHorse[lHorseNo].transform.eulerAngles = lHorseAngles;
+            gRunHorseAnimator[lHorseNo] = (Animator)gRunHorse[lHorseNo].GetComponent("Animator");
+            ObjHorseShadow[lHorseNo] = GameObject.Find(RuntimeServices.op_Addition("HorseShadow", lHorseNo.ToString()));
             // Flattens the shadow to a narrow strip: 0.13 across, 0.6 along, with the height left
             // at 1.
-            ObjHorseShadow[num].transform.localScale = new Vector3(0.13f, 1f, 0.6f);
+            ObjHorseShadow[lHorseNo].transform.localScale = new Vector3(0.13f, 1f, 0.6f);
             // Runner 1 keeps its own shadow materials. Every later runner takes runner 1's
             // instanced materials as its shared set, so all shadows start from one material set
             // instead of one per runner.
-            if (num != 1)
+            if (lHorseNo != 1)
             {
-                ObjHorseShadow[num].GetComponent<Renderer>().sharedMaterials = ObjHorseShadow[1].GetComponent<Renderer>().materials;
+                ObjHorseShadow[lHorseNo].GetComponent<Renderer>().sharedMaterials = ObjHorseShadow[1].GetComponent<Renderer>().materials;
             }
 
-            gRunJockey[num] = GameObject.Find(RuntimeServices.op_Addition("Ridder", num.ToString()));
+            gRunJockey[lHorseNo] = GameObject.Find(RuntimeServices.op_Addition("Ridder", lHorseNo.ToString()));
             // Unlike the horse, the rider's rotation is not reset first. The +90 is added to
             // whatever yaw the rider already has, so a second call turns it by another 90 degrees.
-            gRunJockey[num].transform.position = new Vector3(0f, 0f, -30f);
-            float num3 = gRunJockey[num].transform.eulerAngles.y + 90f;
-            Vector3 eulerAngles2 = gRunJockey[num].transform.eulerAngles;
-            eulerAngles2.y = num3;
-            gRunJockey[num].transform.eulerAngles = eulerAngles2;
-            gRunJockeyAnimator[num] = (Animator)gRunJockey[num].GetComponent("Animator");
+            gRunJockey[lHorseNo].transform.position = new Vector3(0f, 0f, -30f);
+            Vector3 lJockeyAngles = gRunJockey[lHorseNo].transform.eulerAngles;
+            lJockeyAngles.y += 90f;
+            gRunJockey[lHorseNo].transform.eulerAngles = lJockeyAngles;
+            gRunJockeyAnimator[lHorseNo] = (Animator)gRunJockey[lHorseNo].GetComponent("Animator");
             // The grass particle object is looked up only at display level 2. At other levels the
             // runner's slot in ObjHorseFootEffect keeps whatever it held before.
             if (PubF.gDisplayLevel == 2)
             {
-                ObjHorseFootEffect[num] = GameObject.Find(RuntimeServices.op_Addition("GrassParticleNPC", num.ToString()));
+                ObjHorseFootEffect[lHorseNo] = GameObject.Find(RuntimeServices.op_Addition("GrassParticleNPC", lHorseNo.ToString()));
             }
 
-            num++;
+            lHorseNo++;
         }
 
         // Animation names are stored by action number and start at index 1. The horse table runs 1
@@ -100,87 +98,87 @@ public partial class MainF : MonoBehaviour
         RunV.gRunJockeyAction[19] = "RidAddSp03RFGC";
         // Clears every runner's action state before the race so that nothing carries over from a
         // previous run.
-        num = 1;
-        while (num <= RaceF.gNoofRacingHorse)
+        lHorseNo = 1;
+        while (lHorseNo <= RaceF.gNoofRacingHorse)
         {
-            RunV.gRacRunActionStatus[num] = 0;
-            RunV.gRacRunHorseActionNo[num] = 0;
-            RunV.gRacRunJockeyActionNo[num] = 0;
-            RunV.gRacRunHorseLastActionNo[num] = 0;
-            RunV.gRacRunJockeyLastActionNo[num] = 0;
-            RunV.gRacRunActionLast400[num] = false;
-            RunV.gRacRunActionEnd[num] = false;
-            RunV.gRacRunStartingInterval[num] = 0;
+            RunV.gRacRunActionStatus[lHorseNo] = 0;
+            RunV.gRacRunHorseActionNo[lHorseNo] = 0;
+            RunV.gRacRunJockeyActionNo[lHorseNo] = 0;
+            RunV.gRacRunHorseLastActionNo[lHorseNo] = 0;
+            RunV.gRacRunJockeyLastActionNo[lHorseNo] = 0;
+            RunV.gRacRunActionLast400[lHorseNo] = false;
+            RunV.gRacRunActionEnd[lHorseNo] = false;
+            RunV.gRacRunStartingInterval[lHorseNo] = 0;
             // Gives each runner its own random interval. Random.value lies between 0 and 1
             // inclusive, so the raw product lies between 0 and 500.
-            RunV.gRacRunRandomInterval[num] = PubF.Int(UnityEngine.Random.value * 500f);
-            RunV.gRacRunActionStarting[num] = false;
-            RunV.gRacRunActionFinish[num] = false;
+            RunV.gRacRunRandomInterval[lHorseNo] = PubF.Int(UnityEngine.Random.value * 500f);
+            RunV.gRacRunActionStarting[lHorseNo] = false;
+            RunV.gRacRunActionFinish[lHorseNo] = false;
             // Race distance scaled by 100. For example, a race distance of 1200 gives 120000.
-            RunV.gRacRunActionFinishDistance[num] = RunV.gRacDistance * 100;
-            RunV.gRacRunActionFinishNo[num] = 9991;
-            num++;
+            RunV.gRacRunActionFinishDistance[lHorseNo] = RunV.gRacDistance * 100;
+            RunV.gRacRunActionFinishNo[lHorseNo] = 9991;
+            lHorseNo++;
         }
 
         RunV.gRacRandomWinAction = false;
         // One cloth colour is worked out per race from its INT and class values, and the same
         // colour is passed to every horse's texture below.
         int clothColor = PubF.getClothColor(RunV.gRacINT, RunV.gRacClass, 0);
-        num = 1;
-        while (num <= RaceF.gNoofRacingHorse)
+        lHorseNo = 1;
+        while (lHorseNo <= RaceF.gNoofRacingHorse)
         {
-            gRunHorseRenderer[num] = GameObject.Find(RuntimeServices.op_Addition("Horse_Model", num.ToString()));
+            gRunHorseRenderer[lHorseNo] = GameObject.Find(RuntimeServices.op_Addition("Horse_Model", lHorseNo.ToString()));
             // The horse texture is built only while its slot is empty. A texture left over from an
             // earlier call is reused, so changed colour or pattern data is not picked up until the
             // slot is cleared.
-            if (TexHorse[num] == null)
+            if (TexHorse[lHorseNo] == null)
             {
-                TexHorse[num] = PubF.Prepare_HorseTexture(RunV.gRacHORHR[num], 0, 0, 0, 0, 0, true,
-                    clothColor, num, RaceF.gRAC_HOR_MarkColor1[num], RaceF.gRAC_HOR_MarkColor2[num], RaceF.gRAC_HOR_Pattern[num],
-                    RaceF.gRAC_HOR_PatternColor[num], RaceF.gRAC_HOR_LineColor[num]);
+                TexHorse[lHorseNo] = PubF.Prepare_HorseTexture(RunV.gRacHORHR[lHorseNo], 0, 0, 0, 0, 0, true,
+                    clothColor, lHorseNo, RaceF.gRAC_HOR_MarkColor1[lHorseNo], RaceF.gRAC_HOR_MarkColor2[lHorseNo], RaceF.gRAC_HOR_Pattern[lHorseNo],
+                    RaceF.gRAC_HOR_PatternColor[lHorseNo], RaceF.gRAC_HOR_LineColor[lHorseNo]);
             }
 
             // Runners after the first start from runner 1's instanced materials as their shared
             // set, just as the shadows do.
-            if (num != 1)
+            if (lHorseNo != 1)
             {
-                gRunHorseRenderer[num].GetComponent<Renderer>().sharedMaterials = gRunHorseRenderer[1].GetComponent<Renderer>().materials;
+                gRunHorseRenderer[lHorseNo].GetComponent<Renderer>().sharedMaterials = gRunHorseRenderer[1].GetComponent<Renderer>().materials;
             }
 
             // Reading .material gives this renderer its own copy of the material, so each horse
             // can carry its own texture even though the renderers started from a shared set.
-            gRunHorseRenderer[num].GetComponent<Renderer>().material.mainTexture = TexHorse[num];
+            gRunHorseRenderer[lHorseNo].GetComponent<Renderer>().material.mainTexture = TexHorse[lHorseNo];
             // The hair index is used only when it is at least 1 and inside TexIR_HorseHair. Any
             // other value falls back to entry 1, so that array must hold at least two entries.
-            if (RunV.gRacHORHair[num] >= 1 && RunV.gRacHORHair[num] < PubF.TexIR_HorseHair.Length)
+            if (RunV.gRacHORHair[lHorseNo] >= 1 && RunV.gRacHORHair[lHorseNo] < PubF.TexIR_HorseHair.Length)
             {
-                gRunHorseRenderer[num].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[RunV.gRacHORHair[num]]);
+                gRunHorseRenderer[lHorseNo].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[RunV.gRacHORHair[lHorseNo]]);
             }
             else
             {
-                gRunHorseRenderer[num].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[1]);
+                gRunHorseRenderer[lHorseNo].GetComponent<Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[1]);
             }
 
             // Every shadow gets the same shadow texture, each through its own material copy.
-            ObjHorseShadow[num].GetComponent<Renderer>().material.mainTexture = PubF.TexHorse_Shadow;
-            num++;
+            ObjHorseShadow[lHorseNo].GetComponent<Renderer>().material.mainTexture = PubF.TexHorse_Shadow;
+            lHorseNo++;
         }
 
-        num = 1;
-        while (num <= RaceF.gNoofRacingHorse)
+        lHorseNo = 1;
+        while (lHorseNo <= RaceF.gNoofRacingHorse)
         {
-            gRunJockeyRenderer[num] = GameObject.Find(RuntimeServices.op_Addition("Ridder_Model", num.ToString()));
-            if (num != 1)
+            gRunJockeyRenderer[lHorseNo] = GameObject.Find(RuntimeServices.op_Addition("Ridder_Model", lHorseNo.ToString()));
+            if (lHorseNo != 1)
             {
                 // Riders after the first start from rider 1's material before their own texture is
                 // applied.
-                gRunJockeyRenderer[num].GetComponent<Renderer>().sharedMaterial = gRunJockeyRenderer[1].GetComponent<Renderer>().material;
+                gRunJockeyRenderer[lHorseNo].GetComponent<Renderer>().sharedMaterial = gRunJockeyRenderer[1].GetComponent<Renderer>().material;
             }
 
             // Rider textures come from GoRaceCardF.TexJockey, indexed by the same runner number,
             // and must be ready before this loop runs.
-            gRunJockeyRenderer[num].GetComponent<Renderer>().material.mainTexture = GoRaceCardF.TexJockey[num];
-            num++;
+            gRunJockeyRenderer[lHorseNo].GetComponent<Renderer>().material.mainTexture = GoRaceCardF.TexJockey[lHorseNo];
+            lHorseNo++;
         }
     }
 
@@ -190,7 +188,7 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public new virtual void Prepare_BlackBoard()
     {
-        GameObject gameObject = null;
+        GameObject lObj = null;
         if (PubF.gDisplayLevel == 1)
         {
             Destroy(GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard600"));
@@ -204,21 +202,21 @@ public partial class MainF : MonoBehaviour
         }
 
         // BackBoard600 serves as the material source for the other distance boards.
-        GameObject gameObject2 = (gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard600"));
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/BackBoard600");
         // After the rename, a later lookup by the old name no longer finds this object, and the
         // source stays distinguishable from the boards that copy from it.
-        gameObject2.name = "BackBoard600_Source";
+        lObj.name = "BackBoard600_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject2.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
         }
 
-        SharedMaterialSameName(gameObject, "BackBoard800", null);
-        SharedMaterialSameName(gameObject, "BackBoard1000", null);
-        SharedMaterialSameName(gameObject, "BackBoard1200", null);
-        SharedMaterialSameName(gameObject, "BackBoard1600", null);
-        SharedMaterialSameName(gameObject, "BackBoard1800", null);
-        SharedMaterialSameName(gameObject, "BackBoard1801", null);
+        SharedMaterialSameName(lObj, "BackBoard800", null);
+        SharedMaterialSameName(lObj, "BackBoard1000", null);
+        SharedMaterialSameName(lObj, "BackBoard1200", null);
+        SharedMaterialSameName(lObj, "BackBoard1600", null);
+        SharedMaterialSameName(lObj, "BackBoard1800", null);
+        SharedMaterialSameName(lObj, "BackBoard1801", null);
     }
 
     /// <summary>
@@ -227,72 +225,72 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public new virtual void Prepare_Tree()
     {
-        GameObject gameObject = null;
-        int num = default(int);
+        GameObject lObj = null;
+        int i = default(int);
         if (PubF.gDisplayLevel == 1)
         {
             Destroy(GameObject.Find("PlayGround_HK_SaiTin_Tree"));
             return;
         }
 
-        GameObject gameObject2 = (gameObject = GameObject.Find("PlayGround_HK_SaiTin_Tree/BillboardTreeA01"));
-        gameObject2.name = "BillboardTreeA01_Source";
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Tree/BillboardTreeA01");
+        lObj.name = "BillboardTreeA01_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject2.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
         }
 
         // Numbering for the A trees starts at 2 because A01 is the source itself.
-        num = 2;
-        while (num <= 39)
+        i = 2;
+        while (i <= 39)
         {
             // The number is padded to two digits by prefixing "0" and keeping the last two
             // characters. For example, 5 gives "BillboardTreeA05" and 12 gives "BillboardTreeA12".
             // A three-digit number would lose its leading digit, because 100 gives "00".
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BillboardTreeA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 35)
+        i = 1;
+        while (i <= 35)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeB", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BillboardTreeB", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 27)
+        i = 1;
+        while (i <= 27)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeC", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BillboardTreeC", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 34)
+        i = 1;
+        while (i <= 34)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeD", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BillboardTreeD", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 30)
+        i = 1;
+        while (i <= 30)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeE", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BillboardTreeE", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 24)
+        i = 1;
+        while (i <= 24)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeF", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BillboardTreeF", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 37)
+        i = 1;
+        while (i <= 37)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BillboardTreeG", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BillboardTreeG", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
     }
 
@@ -304,99 +302,99 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public new virtual void Prepare_Building()
     {
-        GameObject gameObject = null;
-        int num = default(int);
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/BGTreeA001");
-        gameObject.name = "BGTreeA001_Source";
+        GameObject lObj = null;
+        int i = default(int);
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/BGTreeA001");
+        lObj.name = "BGTreeA001_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
         }
 
         // The A trees start at 2 because BGTreeA001 is the source.
-        num = 2;
-        while (num <= 6)
+        i = 2;
+        while (i <= 6)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BGTreeA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BGTreeA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 28)
+        i = 1;
+        while (i <= 28)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BGTreeB", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BGTreeB", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 3)
+        i = 1;
+        while (i <= 3)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("BGTreeC", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("BGTreeC", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Box07");
-        gameObject.name = "Box07_Source";
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/Box07");
+        lObj.name = "Box07_Source";
         if (PubF.gDisplayLevel == 1)
         {
             // Box07 has at least two materials, and both get an unlit shader at display level 1.
-            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
-            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
         }
 
-        SharedMaterialSameName(gameObject, "Box11", null);
-        SharedMaterialSameName(gameObject, "Box14", null);
-        SharedMaterialSameName(gameObject, "Box3586", null);
-        SharedMaterialSameName(gameObject, "Box3587", null);
-        SharedMaterialSameName(gameObject, "Box3588", null);
-        SharedMaterialSameName(gameObject, "Box3603", null);
-        SharedMaterialSameName(gameObject, "Box3604", null);
-        SharedMaterialSameName(gameObject, "Box3607", null);
-        SharedMaterialSameName(gameObject, "Box3612", null);
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Box08");
-        gameObject.name = "Box08_Source";
+        SharedMaterialSameName(lObj, "Box11", null);
+        SharedMaterialSameName(lObj, "Box14", null);
+        SharedMaterialSameName(lObj, "Box3586", null);
+        SharedMaterialSameName(lObj, "Box3587", null);
+        SharedMaterialSameName(lObj, "Box3588", null);
+        SharedMaterialSameName(lObj, "Box3603", null);
+        SharedMaterialSameName(lObj, "Box3604", null);
+        SharedMaterialSameName(lObj, "Box3607", null);
+        SharedMaterialSameName(lObj, "Box3612", null);
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/Box08");
+        lObj.name = "Box08_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
         }
 
         // The numbers 89 to 99 keep their two digits, so this loop covers Box3589 to Box3599.
-        num = 89;
-        while (num <= 99)
+        i = 89;
+        while (i <= 99)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("Box35", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Box35", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        SharedMaterialSameName(gameObject, "Box3605", null);
-        SharedMaterialSameName(gameObject, "Box3606", null);
-        SharedMaterialSameName(gameObject, "Box3608", null);
-        SharedMaterialSameName(gameObject, "Box3609", null);
-        SharedMaterialSameName(gameObject, "Box3610", null);
-        SharedMaterialSameName(gameObject, "Box3611", null);
-        SharedMaterialSameName(gameObject, "Box3613", null);
-        SharedMaterialSameName(gameObject, "Box3614", null);
-        SharedMaterialSameName(gameObject, "Box3615", null);
-        SharedMaterialSameName(gameObject, "Box3616", null);
-        SharedMaterialSameName(gameObject, "Box3617", null);
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/GrassBar_00");
-        gameObject.name = "GrassBar_00_Source";
+        SharedMaterialSameName(lObj, "Box3605", null);
+        SharedMaterialSameName(lObj, "Box3606", null);
+        SharedMaterialSameName(lObj, "Box3608", null);
+        SharedMaterialSameName(lObj, "Box3609", null);
+        SharedMaterialSameName(lObj, "Box3610", null);
+        SharedMaterialSameName(lObj, "Box3611", null);
+        SharedMaterialSameName(lObj, "Box3613", null);
+        SharedMaterialSameName(lObj, "Box3614", null);
+        SharedMaterialSameName(lObj, "Box3615", null);
+        SharedMaterialSameName(lObj, "Box3616", null);
+        SharedMaterialSameName(lObj, "Box3617", null);
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/GrassBar_00");
+        lObj.name = "GrassBar_00_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
         }
 
-        num = 1;
-        while (num <= 19)
+        i = 1;
+        while (i <= 19)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("GrassBar_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("GrassBar_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        gameObject = null;
+        lObj = null;
         // At display level 1 the green view counters are destroyed instead of sharing materials.
         if (PubF.gDisplayLevel == 1)
         {
@@ -406,232 +404,232 @@ public partial class MainF : MonoBehaviour
         }
         else
         {
-            gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/GreenViewCounter01");
-            gameObject.name = "GreenViewCounter01_Source";
+            lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/GreenViewCounter01");
+            lObj.name = "GreenViewCounter01_Source";
             if (PubF.gDisplayLevel == 1)
             {
-                gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
-                gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Transparent");
+                lObj.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+                lObj.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Transparent");
             }
 
-            SharedMaterialSameName(gameObject, "GreenViewCounter06", null);
-            SharedMaterialSameName(gameObject, "GreenViewCounter07", null);
-            gameObject = null;
+            SharedMaterialSameName(lObj, "GreenViewCounter06", null);
+            SharedMaterialSameName(lObj, "GreenViewCounter07", null);
+            lObj = null;
         }
 
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/GSLowLugger_01");
-        gameObject.name = "GSLowLugger_01_Source";
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/GSLowLugger_01");
+        lObj.name = "GSLowLugger_01_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
         }
 
         // Numbering starts at 2 because GSLowLugger_01 is the source.
-        num = 2;
-        while (num <= 20)
+        i = 2;
+        while (i <= 20)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("GSLowLugger_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("GSLowLugger_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/LightTower00");
-        gameObject.name = "LightTower00_Source";
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/LightTower00");
+        lObj.name = "LightTower00_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
         }
 
-        num = 1;
-        while (num <= 4)
+        i = 1;
+        while (i <= 4)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("LightTower", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("LightTower", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        SharedMaterialSameName(gameObject, "no_point200MS", null);
-        SharedMaterialSameName(gameObject, "no_point400MS", null);
-        SharedMaterialSameName(gameObject, "no_point400MS01", null);
-        SharedMaterialSameName(gameObject, "no_point1400MS", null);
-        SharedMaterialSameName(gameObject, "Range_Grass200", null);
-        SharedMaterialSameName(gameObject, "Range_Grass400", null);
-        SharedMaterialSameName(gameObject, "Range_Grass600", null);
-        SharedMaterialSameName(gameObject, "Range_Grass601", null);
-        SharedMaterialSameName(gameObject, "Range_Grass800", null);
-        SharedMaterialSameName(gameObject, "Range_Grass802", null);
-        SharedMaterialSameName(gameObject, "Range_Grass1000", null);
-        SharedMaterialSameName(gameObject, "Range_Grass1001", null);
-        SharedMaterialSameName(gameObject, "Range_Grass1200", null);
-        SharedMaterialSameName(gameObject, "Range_Grass1202", null);
-        SharedMaterialSameName(gameObject, "Range_Grass1400", null);
-        SharedMaterialSameName(gameObject, "Range_Grass1600", null);
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBdg_Brown");
-        gameObject.name = "OutsideBdg_Brown_Source";
+        SharedMaterialSameName(lObj, "no_point200MS", null);
+        SharedMaterialSameName(lObj, "no_point400MS", null);
+        SharedMaterialSameName(lObj, "no_point400MS01", null);
+        SharedMaterialSameName(lObj, "no_point1400MS", null);
+        SharedMaterialSameName(lObj, "Range_Grass200", null);
+        SharedMaterialSameName(lObj, "Range_Grass400", null);
+        SharedMaterialSameName(lObj, "Range_Grass600", null);
+        SharedMaterialSameName(lObj, "Range_Grass601", null);
+        SharedMaterialSameName(lObj, "Range_Grass800", null);
+        SharedMaterialSameName(lObj, "Range_Grass802", null);
+        SharedMaterialSameName(lObj, "Range_Grass1000", null);
+        SharedMaterialSameName(lObj, "Range_Grass1001", null);
+        SharedMaterialSameName(lObj, "Range_Grass1200", null);
+        SharedMaterialSameName(lObj, "Range_Grass1202", null);
+        SharedMaterialSameName(lObj, "Range_Grass1400", null);
+        SharedMaterialSameName(lObj, "Range_Grass1600", null);
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBdg_Brown");
+        lObj.name = "OutsideBdg_Brown_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
-            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
         }
 
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBgd_White");
-        gameObject.name = "OutsideBgd_White_Source";
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBgd_White");
+        lObj.name = "OutsideBgd_White_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
-            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
         }
 
-        gameObject = null;
+        lObj = null;
         // These two objects share a material only at display level 1. At other levels they keep
         // their own materials.
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBdg_whiteplant1");
-            gameObject.name = "OutsideBdg_whiteplant1_Source";
+            lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBdg_whiteplant1");
+            lObj.name = "OutsideBdg_whiteplant1_Source";
             if (PubF.gDisplayLevel == 1)
             {
-                gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+                lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
             }
 
-            SharedMaterialSameName(gameObject, "OutsideBdg_whiteplant2", null);
-            SharedMaterialSameName(gameObject, "SPGrasswall01", null);
-            gameObject = null;
+            SharedMaterialSameName(lObj, "OutsideBdg_whiteplant2", null);
+            SharedMaterialSameName(lObj, "SPGrasswall01", null);
+            lObj = null;
         }
 
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBoardA01");
-        gameObject.name = "OutsideBoardA01_Source";
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/OutsideBoardA01");
+        lObj.name = "OutsideBoardA01_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
         }
 
-        num = 2;
-        while (num <= 10)
+        i = 2;
+        while (i <= 10)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("OutsideBoardA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("OutsideBoardA", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 7)
+        i = 1;
+        while (i <= 7)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("RotateHighLugger", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("RotateHighLugger", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        num = 1;
-        while (num <= 20)
+        i = 1;
+        while (i <= 20)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("SHighLugger", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("SHighLugger", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/SPBuilding01");
-        gameObject.name = "SPBuilding01_Source";
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/SPBuilding01");
+        lObj.name = "SPBuilding01_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
         }
 
-        num = 2;
-        while (num <= 13)
+        i = 2;
+        while (i <= 13)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
         // SPBuilding 14 to 35 are skipped here because they share from SPBuilding14, which is set
         // up below.
-        num = 36;
-        while (num <= 39)
+        i = 36;
+        while (i <= 39)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/SPBuilding14");
-        gameObject.name = "SPBuilding14_Source";
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/SPBuilding14");
+        lObj.name = "SPBuilding14_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+            lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
         }
 
-        num = 15;
-        while (num <= 35)
+        i = 15;
+        while (i <= 35)
         {
-            SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-            num++;
+            SharedMaterialSameName(lObj, RuntimeServices.op_Addition("SPBuilding", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+            i++;
         }
 
-        SharedMaterialSameName(gameObject, "SPBuilding40", null);
-        gameObject = null;
+        SharedMaterialSameName(lObj, "SPBuilding40", null);
+        lObj = null;
         // At display level 1 spectators 00 to 47 are destroyed. Otherwise Spectators_00 is the
         // source for 01 to 47 and for 53.
         if (PubF.gDisplayLevel == 1)
         {
-            num = 0;
-            while (num <= 47)
+            i = 0;
+            while (i <= 47)
             {
-                Destroy(GameObject.Find(RuntimeServices.op_Addition("PlayGround_HK_SaiTin_Building/Spectators_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2))));
-                num++;
+                Destroy(GameObject.Find(RuntimeServices.op_Addition("PlayGround_HK_SaiTin_Building/Spectators_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2))));
+                i++;
             }
         }
         else
         {
-            gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Spectators_00");
-            gameObject.name = "Spectators_00_Source";
+            lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/Spectators_00");
+            lObj.name = "Spectators_00_Source";
             if (PubF.gDisplayLevel == 1)
             {
-                gameObject.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+                lObj.GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
             }
 
-            num = 1;
-            while (num <= 47)
+            i = 1;
+            while (i <= 47)
             {
-                SharedMaterialSameName(gameObject, RuntimeServices.op_Addition("Spectators_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(num)), 2)), null);
-                num++;
+                SharedMaterialSameName(lObj, RuntimeServices.op_Addition("Spectators_", PubF.Right(RuntimeServices.op_Addition("0", PubF.CStr(i)), 2)), null);
+                i++;
             }
 
-            SharedMaterialSameName(gameObject, "Spectators_53", null);
-            gameObject = null;
+            SharedMaterialSameName(lObj, "Spectators_53", null);
+            lObj = null;
         }
 
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Tower01");
-        gameObject.name = "Tower01_Source";
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/Tower01");
+        lObj.name = "Tower01_Source";
         if (PubF.gDisplayLevel == 1)
         {
             // Tower01 and Tower03 each have at least three materials, and all three get an unlit
             // shader at display level 1.
-            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
-            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
-            gameObject.GetComponent<Renderer>().materials[2].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[2].shader = Shader.Find("Unlit/Texture");
         }
 
-        SharedMaterialSameName(gameObject, "Tower04", null);
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/Tower03");
-        gameObject.name = "Tower03_Source";
+        SharedMaterialSameName(lObj, "Tower04", null);
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/Tower03");
+        lObj.name = "Tower03_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
-            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
-            gameObject.GetComponent<Renderer>().materials[2].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[2].shader = Shader.Find("Unlit/Texture");
         }
 
-        gameObject = null;
-        gameObject = GameObject.Find("PlayGround_HK_SaiTin_Building/TV05");
-        gameObject.name = "TV05_Source";
+        lObj = null;
+        lObj = GameObject.Find("PlayGround_HK_SaiTin_Building/TV05");
+        lObj.name = "TV05_Source";
         if (PubF.gDisplayLevel == 1)
         {
-            gameObject.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
-            gameObject.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[0].shader = Shader.Find("Unlit/Texture");
+            lObj.GetComponent<Renderer>().materials[1].shader = Shader.Find("Unlit/Texture");
         }
 
-        SharedMaterialSameName(gameObject, "TV06", null);
-        gameObject = null;
+        SharedMaterialSameName(lObj, "TV06", null);
+        lObj = null;
     }
 }
