@@ -595,7 +595,7 @@ public class GoRaceCardF : MonoBehaviour
 	// Draw_GoRaceCard
 	public virtual void Draw_GoRaceCard() {
 		int a = 0;
-		int y_Temp = 0;
+		int lLeft = 0;
 
 		if (gGoRaceCardInfo == 0) {
 			DrawF.DrawSimpleTexture(TexGRC_tv_box_bg,396,44);
@@ -607,21 +607,21 @@ public class GoRaceCardF : MonoBehaviour
 		}
 		
 		// Horse No.
-		y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w43,y_Temp,44,
+		lLeft = PubF.DrawSimpleHeader(TexBR_heading_w43,lLeft,44,
 		                                TxtF.Race_HorseNo,null);
 		// Horse Name
-		y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w197,y_Temp,44,
+		lLeft = PubF.DrawSimpleHeader(TexBR_heading_w197,lLeft,44,
 		                                string.Empty,
 		                                PubF.TexPT_Horse_icon);
 		// Colours
-		y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w52,y_Temp,44,
+		lLeft = PubF.DrawSimpleHeader(TexBR_heading_w52,lLeft,44,
 		                                string.Empty,
 		                                PubF.TexPT_Shirt_icon);
 		// Draw No.
-		y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w52,y_Temp,44,
+		lLeft = PubF.DrawSimpleHeader(TexBR_heading_w52,lLeft,44,
 		                                TxtF.Race_DrawNo,null);
 		// Weight
-		y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w52,y_Temp,44,
+		lLeft = PubF.DrawSimpleHeader(TexBR_heading_w52,lLeft,44,
 		                                TxtF.Race_WT,null);
 		
 		if (gGoRaceCardInfo == 0) {
@@ -647,17 +647,17 @@ public class GoRaceCardF : MonoBehaviour
 			        string.Empty,RunV.gRacRetryTime);
 		} else if (gGoRaceCardInfo == 1) {
 			// RunningMethod Likes
-			y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w107,y_Temp,44,
+			lLeft = PubF.DrawSimpleHeader(TexBR_heading_w107,lLeft,44,
 			                                TxtF.Horse_GoodRM,null);
 			// Jockey Name
-			y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w197,y_Temp,44,
+			lLeft = PubF.DrawSimpleHeader(TexBR_heading_w197,lLeft,44,
 			                                string.Empty,
 			                                PubF.TexPT_Jockey_icon);
 			// Result No.
-			y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w86,y_Temp,44,
+			lLeft = PubF.DrawSimpleHeader(TexBR_heading_w86,lLeft,44,
 			                                TxtF.GoRace_Result,null);
 			// Win or Lose
-			y_Temp = PubF.DrawSimpleHeader(TexBR_heading_w66,y_Temp,44,
+			lLeft = PubF.DrawSimpleHeader(TexBR_heading_w66,lLeft,44,
 			                                string.Empty,null);
 		}
 		
@@ -676,13 +676,13 @@ public class GoRaceCardF : MonoBehaviour
 			if (lRaceScrollPos.y + lRaceScrollDispArea.height < (a-1) * gHeight) {
 				continue;
 			}
-			y_Temp = 0;
+			lLeft = 0;
 			//Horse No. Border
 			if (RaceF.gRAC_USR_ID[a] == PubF.gUserID)	 {
-				y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w43_red,y_Temp,gHeight*(a-1),
+				lLeft = PubF.DrawSimpleDetail(TexBR_bar_w43_red,lLeft,gHeight*(a-1),
 				                                string.Empty,0,null,true,4,gHeight);
 			} else {
-				y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w43_black,y_Temp,gHeight*(a-1),
+				lLeft = PubF.DrawSimpleDetail(TexBR_bar_w43_black,lLeft,gHeight*(a-1),
 				                                string.Empty,0,null,true,4,gHeight);
 			}
 			// Horse No.
@@ -690,34 +690,34 @@ public class GoRaceCardF : MonoBehaviour
 
 			// Horse Name
 			if (RaceF.gRAC_USR_ID[a] == PubF.gUserID) {
-				y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w197_red,y_Temp,gHeight*(a-1),
+				lLeft = PubF.DrawSimpleDetail(TexBR_bar_w197_red,lLeft,gHeight*(a-1),
 				                                RaceF.gRAC_HOR_Name[a],
 				                                1,null,true,3,gHeight);
 			} else {
-				y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w197_black,y_Temp,gHeight*(a-1),
+				lLeft = PubF.DrawSimpleDetail(TexBR_bar_w197_black,lLeft,gHeight*(a-1),
 				                                RaceF.gRAC_HOR_Name[a],
 				                                1,null,true,3,gHeight);
 			}
 			
 			// Colours
-			y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w52_blue,y_Temp,gHeight*(a-1),
+			lLeft = PubF.DrawSimpleDetail(TexBR_bar_w52_blue,lLeft,gHeight*(a-1),
 			                                string.Empty,0,null,true,4,gHeight);
-			// y_Temp has just been advanced past the 52-wide colours cell, so subtracting 51
+			// lLeft has just been advanced past the 52-wide colours cell, so subtracting 51
 			// places the 50-pixel shirt back inside it.
 			DrawF.DrawSimpleTexture(TexShirtSmall[a],
-			                        y_Temp-51,((gHeight-50)/2)+(gHeight*(a-1)),
+			                        lLeft-51,((gHeight-50)/2)+(gHeight*(a-1)),
 			                        50,50,true);
 			// Draw No.
-			y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w52_black,y_Temp,gHeight*(a-1),
+			lLeft = PubF.DrawSimpleDetail(TexBR_bar_w52_black,lLeft,gHeight*(a-1),
 			                                PubF.CStr(RaceF.gRAC_DrawNo[a]),
 			                                2,null,true,4,gHeight);
 			// Weight
 			if (PubF.ObjVal(RaceF.gRAC_HOR_WT[a]) >= 130) {
-				y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w52_black,y_Temp,gHeight*(a-1),
+				lLeft = PubF.DrawSimpleDetail(TexBR_bar_w52_black,lLeft,gHeight*(a-1),
 				                                PubF.CStr(RaceF.gRAC_HOR_WT[a]),
 				                                6,null,true,4,gHeight);
 			} else {
-				y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w52_black,y_Temp,gHeight*(a-1),
+				lLeft = PubF.DrawSimpleDetail(TexBR_bar_w52_black,lLeft,gHeight*(a-1),
 				                                PubF.CStr(RaceF.gRAC_HOR_WT[a]),
 				                                2,null,true,4,gHeight);
 			}
@@ -735,86 +735,86 @@ public class GoRaceCardF : MonoBehaviour
 			                             800,gHeight);
 			if (gGoRaceCardInfo == 1) {
 				// RunningMethod Likes
-				y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w107_blue,y_Temp,gHeight*(a-1),
+				lLeft = PubF.DrawSimpleDetail(TexBR_bar_w107_blue,lLeft,gHeight*(a-1),
 				                                string.Empty,0,null,true,4,gHeight);
 				// Each running-method digit from 1 to 4 moves the arrow one 26-pixel slot within
 				// the 107-wide cell.
 				if (gHeight == 40) {
 					if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[a],1) == "1") {
 						DrawF.DrawSimpleTexture(TexMA_style_arrow1,
-						                        y_Temp-105,11+(gHeight*(a-1)),
+						                        lLeft-105,11+(gHeight*(a-1)),
 						                        TexMA_style_arrow1.width,20,true);
 					} else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[a],1) == "2") {
 						DrawF.DrawSimpleTexture(TexMA_style_arrow1,
-						                        y_Temp-79,11+(gHeight*(a-1)),
+						                        lLeft-79,11+(gHeight*(a-1)),
 						                        TexMA_style_arrow1.width,20,true);
 					} else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[a],1) == "3") {
 						DrawF.DrawSimpleTexture(TexMA_style_arrow1,
-						                        y_Temp-53,11+(gHeight*(a-1)),
+						                        lLeft-53,11+(gHeight*(a-1)),
 						                        TexMA_style_arrow1.width,20,true);
 					} else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[a],1) == "4") {
 						DrawF.DrawSimpleTexture(TexMA_style_arrow1,
-						                        y_Temp-27,11+(gHeight*(a-1)),
+						                        lLeft-27,11+(gHeight*(a-1)),
 						                        TexMA_style_arrow1.width,20,true);
 					}
 				} else {
 					if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[a],1) == "1") {
 						DrawF.DrawSimpleTexture(TexMA_style_arrow1,
-						                        y_Temp-105,17+(60*(a-1)),true);
+						                        lLeft-105,17+(60*(a-1)),true);
 					} else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[a],1) == "2") {
 						DrawF.DrawSimpleTexture(TexMA_style_arrow1,
-						                        y_Temp-79,17+(60*(a-1)),true);
+						                        lLeft-79,17+(60*(a-1)),true);
 					} else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[a],1) == "3") {
 						DrawF.DrawSimpleTexture(TexMA_style_arrow1,
-						                        y_Temp-53,17+(60*(a-1)),true);
+						                        lLeft-53,17+(60*(a-1)),true);
 					} else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[a],1) == "4") {
 						DrawF.DrawSimpleTexture(TexMA_style_arrow1,
-						                        y_Temp-27,17+(60*(a-1)),true);
+						                        lLeft-27,17+(60*(a-1)),true);
 					}
 				}
 				// Jockey Name
 				if (RaceF.gRAC_USR_ID[a] == PubF.gUserID) {
-					y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w197_red,y_Temp,gHeight*(a-1),
+					lLeft = PubF.DrawSimpleDetail(TexBR_bar_w197_red,lLeft,gHeight*(a-1),
 					                                RunV.gRacUserName[a],
 					                                1,null,true,3,gHeight);
 				} else {
-					y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w197_black,y_Temp,gHeight*(a-1),
+					lLeft = PubF.DrawSimpleDetail(TexBR_bar_w197_black,lLeft,gHeight*(a-1),
 					                                RunV.gRacUserName[a],
 					                                1,null,true,3,gHeight);
 				}
 				// Result No.
 				if (GoRaceF.gGRD_ResultNo[a] == 1) {
-					y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w86_black,y_Temp,gHeight*(a-1),
+					lLeft = PubF.DrawSimpleDetail(TexBR_bar_w86_black,lLeft,gHeight*(a-1),
 					                                string.Empty,
 					                                1,PubF.TexPT_icon_First,true,3,gHeight);
 				} else if (GoRaceF.gGRD_ResultNo[a] == 2) {
-					y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w86_black,y_Temp,gHeight*(a-1),
+					lLeft = PubF.DrawSimpleDetail(TexBR_bar_w86_black,lLeft,gHeight*(a-1),
 					                                string.Empty,
 					                                1,PubF.TexPT_icon_Second,true,3,gHeight);
 				} else if (GoRaceF.gGRD_ResultNo[a] == 3) {
-					y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w86_black,y_Temp,gHeight*(a-1),
+					lLeft = PubF.DrawSimpleDetail(TexBR_bar_w86_black,lLeft,gHeight*(a-1),
 					                                string.Empty,
 					                                1,PubF.TexPT_icon_Third,true,3,gHeight);
 				} else {
-					y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w86_black,y_Temp,gHeight*(a-1),
+					lLeft = PubF.DrawSimpleDetail(TexBR_bar_w86_black,lLeft,gHeight*(a-1),
 					                                PubF.CStr(GoRaceF.gGRD_ResultNo[a]),
 					                                1,null,true,4,gHeight);
 				}
 				// Win or Lose
 				if (GoMainF.gRaceReplayMode == false){
 					if (PubF.Mid(GoMainF.gGRA_UserResult[GoMainF.gSelectGoLevel],a,1) == "1") {
-						y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w66_black,y_Temp,gHeight*(a-1),
+						lLeft = PubF.DrawSimpleDetail(TexBR_bar_w66_black,lLeft,gHeight*(a-1),
 						                                string.Empty,
 						                                1,PubF.TexGOM_race_info_box_star,
 						                                true,3,gHeight);
 					} else {
-						y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w66_black,y_Temp,gHeight*(a-1),
+						lLeft = PubF.DrawSimpleDetail(TexBR_bar_w66_black,lLeft,gHeight*(a-1),
 						                                string.Empty,
 						                                1,PubF.TexGOM_race_info_box_star_blank,
 						                                true,3,gHeight);
 					}
 				} else {
-					y_Temp = PubF.DrawSimpleDetail(TexBR_bar_w66_black,y_Temp,gHeight*(a-1),
+					lLeft = PubF.DrawSimpleDetail(TexBR_bar_w66_black,lLeft,gHeight*(a-1),
 					                                string.Empty,
 					                                1,null,true,3,gHeight);
 				}

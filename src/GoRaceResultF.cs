@@ -199,16 +199,16 @@ public class GoRaceResultF:MonoBehaviour{
 	public virtual void Draw_RaceResult(){
 		int lHorNo=0;
 		int I;
-		int U=0;
+		int lPrevHorNo=0;
 
-		int lTop=0;
-		lTop=PubF.DrawSimpleHeader(TexBR_heading_w86,lTop,44,TxtF.Race_ResultNo,null);
-		lTop=PubF.DrawSimpleHeader(TexBR_heading_w43,lTop,44,TxtF.Race_HorseNo,null);
-		lTop=PubF.DrawSimpleHeader(TexBR_heading_w197,lTop,44,"",PubF.TexPT_Horse_icon);
-		lTop=PubF.DrawSimpleHeader(TexBR_heading_w197,lTop,44,"",PubF.TexPT_Jockey_icon);
-		lTop=PubF.DrawSimpleHeader(TexBR_heading_w146,lTop,44,TxtF.Race_LBW,null);
-		lTop=PubF.DrawSimpleHeader(TexBR_heading_w146,lTop,44,TxtF.Race_FinishTime,null);
-		lTop=PubF.DrawSimpleHeader(TexBR_heading_w52,lTop,44,TxtF.Race_DrawNo,null);
+		int lLeft=0;
+		lLeft=PubF.DrawSimpleHeader(TexBR_heading_w86,lLeft,44,TxtF.Race_ResultNo,null);
+		lLeft=PubF.DrawSimpleHeader(TexBR_heading_w43,lLeft,44,TxtF.Race_HorseNo,null);
+		lLeft=PubF.DrawSimpleHeader(TexBR_heading_w197,lLeft,44,"",PubF.TexPT_Horse_icon);
+		lLeft=PubF.DrawSimpleHeader(TexBR_heading_w197,lLeft,44,"",PubF.TexPT_Jockey_icon);
+		lLeft=PubF.DrawSimpleHeader(TexBR_heading_w146,lLeft,44,TxtF.Race_LBW,null);
+		lLeft=PubF.DrawSimpleHeader(TexBR_heading_w146,lLeft,44,TxtF.Race_FinishTime,null);
+		lLeft=PubF.DrawSimpleHeader(TexBR_heading_w52,lLeft,44,TxtF.Race_DrawNo,null);
 
 		// The scroll view draws in unscaled coordinates through this scale matrix. The matrix is
 		// restored to identity after EndScrollView so later GUI calls are not scaled twice.
@@ -220,28 +220,28 @@ public class GoRaceResultF:MonoBehaviour{
 				if((lRaceScrollPos.y>(I*60))||((lRaceScrollPos.y+lRaceScrollDispArea.height)<((I-1)*60))) continue;
 
 				lHorNo=RunV.gRacRunResult[I];
-				lTop=0;
-				if(I==1) lTop=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lTop,60*(I-1),"",0,PubF.TexPT_result_part_1_icon_1st,true,4,60);
-				else if(I==2) lTop=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lTop,60*(I-1),"",0,PubF.TexPT_result_part_1_icon_2nd,true,4,60);
-				else if(I==3) lTop=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lTop,60*(I-1),"",0,PubF.TexPT_result_part_1_icon_3rd,true,4,60);
-				else lTop=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lTop,60*(I-1),PubF.CStr(I),1,null,true,4,60);
-				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lTop=PubF.DrawSimpleDetail(TexBR_bar_w43_red,lTop,60*(I-1),"",0,null,true,4,60);
-				else lTop=PubF.DrawSimpleDetail(TexBR_bar_w43_black,lTop,60*(I-1),"",0,null,true,4,60);
-				GoRaceCardF.Draw_HorseNo(lTop-37,14+ 60 * (I - 1), lHorNo,true);
-				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lTop=PubF.DrawSimpleDetail(TexBR_bar_w197_red,lTop,60*(I-1),RaceF.gRAC_HOR_Name[lHorNo],1,null,true,3,60);
-				else lTop=PubF.DrawSimpleDetail(TexBR_bar_w197_black,lTop,60*(I-1),RaceF.gRAC_HOR_Name[lHorNo],1,null,true,3,60);
-				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lTop=PubF.DrawSimpleDetail(TexBR_bar_w197_red,lTop,60*(I-1),RunV.gRacUserName[lHorNo],1,null,true,3,60);
-				else lTop=PubF.DrawSimpleDetail(TexBR_bar_w197_black,lTop,60*(I-1),RunV.gRacUserName[lHorNo],1,null,true,3,60);
+				lLeft=0;
+				if(I==1) lLeft=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lLeft,60*(I-1),"",0,PubF.TexPT_result_part_1_icon_1st,true,4,60);
+				else if(I==2) lLeft=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lLeft,60*(I-1),"",0,PubF.TexPT_result_part_1_icon_2nd,true,4,60);
+				else if(I==3) lLeft=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lLeft,60*(I-1),"",0,PubF.TexPT_result_part_1_icon_3rd,true,4,60);
+				else lLeft=PubF.DrawSimpleDetail(TexBR_bar_w86_black,lLeft,60*(I-1),PubF.CStr(I),1,null,true,4,60);
+				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lLeft=PubF.DrawSimpleDetail(TexBR_bar_w43_red,lLeft,60*(I-1),"",0,null,true,4,60);
+				else lLeft=PubF.DrawSimpleDetail(TexBR_bar_w43_black,lLeft,60*(I-1),"",0,null,true,4,60);
+				GoRaceCardF.Draw_HorseNo(lLeft-37,14+ 60 * (I - 1), lHorNo,true);
+				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lLeft=PubF.DrawSimpleDetail(TexBR_bar_w197_red,lLeft,60*(I-1),RaceF.gRAC_HOR_Name[lHorNo],1,null,true,3,60);
+				else lLeft=PubF.DrawSimpleDetail(TexBR_bar_w197_black,lLeft,60*(I-1),RaceF.gRAC_HOR_Name[lHorNo],1,null,true,3,60);
+				if(RaceF.gRAC_USR_ID[lHorNo]==PubF.gUserID) lLeft=PubF.DrawSimpleDetail(TexBR_bar_w197_red,lLeft,60*(I-1),RunV.gRacUserName[lHorNo],1,null,true,3,60);
+				else lLeft=PubF.DrawSimpleDetail(TexBR_bar_w197_black,lLeft,60*(I-1),RunV.gRacUserName[lHorNo],1,null,true,3,60);
 				if(I>1){
-					U =RunV.gRacRunResult[I-1];
-					lTop=PubF.DrawSimpleDetail(TexBR_bar_w146_black,lTop,60*(I-1),RunF.getWinDistance(RunV.gRacRunWinDistance[U]),1,null,true,4,60);
+					lPrevHorNo =RunV.gRacRunResult[I-1];
+					lLeft=PubF.DrawSimpleDetail(TexBR_bar_w146_black,lLeft,60*(I-1),RunF.getWinDistance(RunV.gRacRunWinDistance[lPrevHorNo]),1,null,true,4,60);
 				}
 				else{
-					if(gGoResult_WorldRecord!=0) lTop=PubF.DrawSimpleDetail(TexBR_bar_w146_boom,lTop,60*(I-1),TxtF.Race_WorldRecordTime,8,null,true,4,60);
-					else lTop=PubF.DrawSimpleDetail(TexBR_bar_w146_black,lTop,60*(I-1),"",0,null,true,4,60);
+					if(gGoResult_WorldRecord!=0) lLeft=PubF.DrawSimpleDetail(TexBR_bar_w146_boom,lLeft,60*(I-1),TxtF.Race_WorldRecordTime,8,null,true,4,60);
+					else lLeft=PubF.DrawSimpleDetail(TexBR_bar_w146_black,lLeft,60*(I-1),"",0,null,true,4,60);
 				} 
-				lTop=PubF.DrawSimpleDetail(TexBR_bar_w146_black,lTop,60*(I-1),RunF.DispRacTime(RunV.gRacRunTime[lHorNo],2),2,null,true,4,60);
-				lTop=PubF.DrawSimpleDetail(TexBR_bar_w52_black,lTop,60*(I-1),PubF.CStr(RaceF.gRAC_DrawNo[lHorNo]),2,null,true,4,60);
+				lLeft=PubF.DrawSimpleDetail(TexBR_bar_w146_black,lLeft,60*(I-1),RunF.DispRacTime(RunV.gRacRunTime[lHorNo],2),2,null,true,4,60);
+				lLeft=PubF.DrawSimpleDetail(TexBR_bar_w52_black,lLeft,60*(I-1),PubF.CStr(RaceF.gRAC_DrawNo[lHorNo]),2,null,true,4,60);
 			}
 
 		GUI.EndScrollView();

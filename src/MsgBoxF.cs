@@ -136,14 +136,14 @@ public class MsgBoxF : MonoBehaviour
 	{
 		if (MsgBoxF.gShowMsgBox)
 		{
-			int num = 0;
-			int num2 = 0;
-			string str = string.Empty;
-			int num3 = 0;
-			int num4 = 0;
-			int num5 = 0;
-			int num6 = 0;
-			Color gBKInputTextColor = Color.black;
+			int lLine = 0;
+			int lCharPos = 0;
+			string lChar = string.Empty;
+			int lCharLeft = 0;
+			int lCharWidth = 0;
+			int lCharAdvance = 0;
+			int lCharTop = 0;
+			Color lTextColor = Color.black;
 			if (MsgBoxF.gMessageRestart)
 			{
 				MsgBoxF.gMessageRestart = false;
@@ -212,113 +212,113 @@ public class MsgBoxF : MonoBehaviour
 				// Content height is 34 per line; for example 9 lines give 306, which fits in the
 				// 355 high view without scrolling.
 				MsgBoxF.gMessageScrollPos = GUI.BeginScrollView(new Rect(MsgBoxF.gMessageBoxVec.x + 30, MsgBoxF.gMessageBoxVec.y + 60, 686, 355), MsgBoxF.gMessageScrollPos, new Rect(0, 0, 500, UnityScript.Lang.Extensions.get_length(MsgBoxF.gMessageArr) * 34), false, false);
-				num = 0;
-				while (num < MsgBoxF.gMessageArr.Length)
+				lLine = 0;
+				while (lLine < MsgBoxF.gMessageArr.Length)
 				{
-					num3 = 0;
-					num2 = 1;
-					while (num2 <= PubF.Len(MsgBoxF.gMessageArr[num]))
+					lCharLeft = 0;
+					lCharPos = 1;
+					while (lCharPos <= PubF.Len(MsgBoxF.gMessageArr[lLine]))
 					{
-						str = PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1);
+						lChar = PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1);
 						// A gSep marker is followed by one colour digit: 2 blue, 3 red, anything
 						// else black. The colour holds for the rest of the message and across
 						// lines until the next marker.
-						if (str == PubF.gSep)
+						if (lChar == PubF.gSep)
 						{
-							num2++;
-							str = PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1);
-							if (str == "2")
+							lCharPos++;
+							lChar = PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1);
+							if (lChar == "2")
 							{
-								gBKInputTextColor = Color.blue;
+								lTextColor = Color.blue;
 							}
 							else
 							{
-								if (str == "3")
+								if (lChar == "3")
 								{
-									gBKInputTextColor = Color.red;
+									lTextColor = Color.red;
 								}
 								else
 								{
-									gBKInputTextColor = Color.black;
+									lTextColor = Color.black;
 								}
 							}
 							// Skip past the digit so the character after the marker is the one
 							// drawn; a marker at the end of a line leaves an empty character.
-							num2++;
-							str = PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1);
+							lCharPos++;
+							lChar = PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1);
 						}
 						// Languages 1 and 3 use two fixed widths, 16 for characters CheckisEnglish
 						// accepts and 29 for the rest, matching the wrapping widths in
 						// StrAddEnter.
 						if (PubF.gLang == 1 || PubF.gLang == 3)
 						{
-							if (PubF.CheckisEnglish(str))
+							if (PubF.CheckisEnglish(lChar))
 							{
-								DrawF.DrawTextScroll(PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1), num3, 2 + num * 34, 18, 34, 1, 23, gBKInputTextColor, GUI.color, 1, false);
-								num3 += 16;
+								DrawF.DrawTextScroll(PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1), lCharLeft, 2 + lLine * 34, 18, 34, 1, 23, lTextColor, GUI.color, 1, false);
+								lCharLeft += 16;
 							}
 							else
 							{
-								DrawF.DrawTextScroll(PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1), num3, 0 + num * 34, 29, 34, 0, 29, gBKInputTextColor, GUI.color, 1, false);
-								num3 += 29;
+								DrawF.DrawTextScroll(PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1), lCharLeft, 0 + lLine * 34, 29, 34, 0, 29, lTextColor, GUI.color, 1, false);
+								lCharLeft += 29;
 							}
 						}
 						else
 						{
-							// Otherwise an approximate proportional font: num4 is the cell width
-							// given to the glyph and num5 the advance to the next one, chosen by
+							// Otherwise an approximate proportional font: lCharWidth is the cell width
+							// given to the glyph and lCharAdvance the advance to the next one, chosen by
 							// character class, with 18/12 for anything not listed.
-							if (PubF.inStr("WM", PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1)) > 0)
+							if (PubF.inStr("WM", PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1)) > 0)
 							{
-								num4 = 25;
-								num5 = 19;
+								lCharWidth = 25;
+								lCharAdvance = 19;
 							}
 							else
 							{
-								if (PubF.inStr("mw", PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1)) > 0)
+								if (PubF.inStr("mw", PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1)) > 0)
 								{
-									num4 = 23;
-									num5 = 16;
+									lCharWidth = 23;
+									lCharAdvance = 16;
 								}
 								else
 								{
-									if (PubF.inStr("ABCDEGHKLNOQUVXZ", PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1)) > 0)
+									if (PubF.inStr("ABCDEGHKLNOQUVXZ", PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1)) > 0)
 									{
-										num4 = 22;
-										num5 = 16;
+										lCharWidth = 22;
+										lCharAdvance = 16;
 									}
 									else
 									{
-										if (PubF.inStr("PRSTY", PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1)) > 0)
+										if (PubF.inStr("PRSTY", PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1)) > 0)
 										{
-											num4 = 20;
-											num5 = 14;
+											lCharWidth = 20;
+											lCharAdvance = 14;
 										}
 										else
 										{
-											if (PubF.inStr("IJ1efkyv", PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1)) > 0)
+											if (PubF.inStr("IJ1efkyv", PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1)) > 0)
 											{
-												num4 = 17;
-												num5 = 11;
+												lCharWidth = 17;
+												lCharAdvance = 11;
 											}
 											else
 											{
-												if (PubF.inStr(" rs", PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1)) > 0)
+												if (PubF.inStr(" rs", PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1)) > 0)
 												{
-													num4 = 16;
-													num5 = 10;
+													lCharWidth = 16;
+													lCharAdvance = 10;
 												}
 												else
 												{
-													if (PubF.inStr(",.//ijlt", PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1)) > 0)
+													if (PubF.inStr(",.//ijlt", PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1)) > 0)
 													{
-														num4 = 15;
-														num5 = 9;
+														lCharWidth = 15;
+														lCharAdvance = 9;
 													}
 													else
 													{
-														num4 = 18;
-														num5 = 12;
+														lCharWidth = 18;
+														lCharAdvance = 12;
 													}
 												}
 											}
@@ -326,13 +326,13 @@ public class MsgBoxF : MonoBehaviour
 									}
 								}
 							}
-							num6 = 2;
-							DrawF.DrawTextScroll(PubF.Mid(MsgBoxF.gMessageArr[num], num2, 1), num3, num6 + num * 34, num4, 34, 0, 24, gBKInputTextColor, GUI.color, 4, false);
-							num3 += num5;
+							lCharTop = 2;
+							DrawF.DrawTextScroll(PubF.Mid(MsgBoxF.gMessageArr[lLine], lCharPos, 1), lCharLeft, lCharTop + lLine * 34, lCharWidth, 34, 0, 24, lTextColor, GUI.color, 4, false);
+							lCharLeft += lCharAdvance;
 						}
-						num2++;
+						lCharPos++;
 					}
-					num++;
+					lLine++;
 				}
 				GUI.EndScrollView();
 				GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
@@ -523,39 +523,39 @@ public class MsgBoxF : MonoBehaviour
 	/// </summary>
 	public static string StrAddEnter(string lStr)
 	{
-		int num = 0;
-		string str = string.Empty;
-		int num2 = 0;
+		int lPos = 0;
+		string lRetStr = string.Empty;
+		int lLineWidth = 0;
 		if (PubF.Mid(lStr, 1, 1) == PubF.Chr(13))
 		{
-			str = lStr;
+			lRetStr = lStr;
 		}
 		else
 		{
-			num = 1;
-			while (num <= PubF.Len(lStr))
+			lPos = 1;
+			while (lPos <= PubF.Len(lStr))
 			{
-				if (PubF.CheckisEnglish(PubF.Mid(lStr, num, 1)))
+				if (PubF.CheckisEnglish(PubF.Mid(lStr, lPos, 1)))
 				{
-					num2 += 16;
+					lLineWidth += 16;
 				}
 				else
 				{
-					num2 += 29;
+					lLineWidth += 29;
 				}
 				// The break goes before the character that overflowed, so that character starts
 				// the new line with width 0, not its own width.
-				if (num2 > 780)
+				if (lLineWidth > 780)
 				{
-					str = RuntimeServices.op_Addition(str, PubF.Chr(13));
-					num2 = 0;
+					lRetStr = RuntimeServices.op_Addition(lRetStr, PubF.Chr(13));
+					lLineWidth = 0;
 				}
-				str = RuntimeServices.op_Addition(str, PubF.Mid(lStr, num, 1));
-				num++;
+				lRetStr = RuntimeServices.op_Addition(lRetStr, PubF.Mid(lStr, lPos, 1));
+				lPos++;
 			}
-			str = RuntimeServices.op_Addition(str, PubF.Chr(13));
+			lRetStr = RuntimeServices.op_Addition(lRetStr, PubF.Chr(13));
 		}
-		return str;
+		return lRetStr;
 	}
 	/// <summary>
 	/// Splits on carriage returns and pads the front so short messages sit lower in the box; for
@@ -563,11 +563,11 @@ public class MsgBoxF : MonoBehaviour
 	/// </summary>
 	public static UnityScript.Lang.Array StrToArr(string lStr)
 	{
-		int num = 0;
-		UnityScript.Lang.Array array = PubF.getData2(lStr, PubF.Chr(13));
-		if (array.length < 9)
+		int i = 0;
+		UnityScript.Lang.Array lArr = PubF.getData2(lStr, PubF.Chr(13));
+		if (lArr.length < 9)
 		{
-			switch (array.length)
+			switch (lArr.length)
 			{
 			case 1:
 				lStr = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(PubF.Chr(13), PubF.Chr(13)), PubF.Chr(13)), PubF.Chr(13)), PubF.Chr(13)), lStr);
@@ -588,15 +588,14 @@ public class MsgBoxF : MonoBehaviour
 				lStr = RuntimeServices.op_Addition(PubF.Chr(13), lStr);
 				break;
 			}
-			array = PubF.getData2(lStr, PubF.Chr(13));
+			lArr = PubF.getData2(lStr, PubF.Chr(13));
 		}
-		string[] array2 = new string[array.length];
 		// Each element is rewritten through ArrayStr so the array holds strings and ToBuiltin can
 		// convert it to string[].
-		for (num = 0; num < array2.Length; num++)
+		for (i = 0; i < lArr.length; i++)
 		{
-			array[num] = PubF.ArrayStr(array, num, false);
+			lArr[i] = PubF.ArrayStr(lArr, i, false);
 		}
-		return array;
+		return lArr;
 	}
 }

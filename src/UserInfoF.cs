@@ -165,7 +165,7 @@ public static int gSaveRecord_WorldRecord= 0;
 	public virtual void Draw_SaveData() {
 		int  row= 0;
 		int  xx= 60;
-		int  gCount= 0;
+		int  lLevel= 0;
 		DrawF.Draw_Box( 1, TxtF.SaveData_Title) ;
 		xx = PubF.DrawSimpleHeader( TexBR_heading_w86, xx, 110, "Level",null) ;
 		xx = PubF.DrawSimpleHeader( TexBR_heading_w297, xx, 110, TxtF.Race_RaceName,null) ;
@@ -190,33 +190,33 @@ public static int gSaveRecord_WorldRecord= 0;
 			if ((lSaveDataScrollPos.y > (row * 60)) || (lSaveDataScrollPos.y + lSaveDataScrollDispArea.height < ((row - 1) * 60))) {
 			} else {
 				xx = 0;
-				// gCount is the race level. It indexes every GoRaceF table for this row.
-				gCount = RuntimeServices.UnboxInt32(lSaveRecord_gSelectGoLevel[row]);
+				// lLevel is the race level. It indexes every GoRaceF table for this row.
+				lLevel = RuntimeServices.UnboxInt32(lSaveRecord_gSelectGoLevel[row]);
 				DrawF.DrawSimpleTexture( TexBR_bar_w86_black, xx, (row - 1) * 60, TexBR_bar_w86_black.width, 60, true) ;
-				PubF.DrawGoNumber( PubF.CStr( gCount), xx + 0, (row - 1) * 60, TexBR_bar_w86_black.width, 60, 4, UnityEngine.Color.white,true);
+				PubF.DrawGoNumber( PubF.CStr( lLevel), xx + 0, (row - 1) * 60, TexBR_bar_w86_black.width, 60, 4, UnityEngine.Color.white,true);
 				xx += TexBR_bar_w86_black.width;
 				DrawF.DrawSimpleTexture( TexBR_bar_w297_black, xx, (row - 1) * 60, TexBR_bar_w297_black.width, 60, true) ;
-				DrawF.DrawTextScroll( GoRaceF.gGRA_Desc[gCount], xx + 8, (row - 1) * 60, TexBR_bar_w297_black.width - 8, 60, 0, 23, UnityEngine.Color.yellow,PubF.gDefaultColor, 3, true);
+				DrawF.DrawTextScroll( GoRaceF.gGRA_Desc[lLevel], xx + 8, (row - 1) * 60, TexBR_bar_w297_black.width - 8, 60, 0, 23, UnityEngine.Color.yellow,PubF.gDefaultColor, 3, true);
 				xx += TexBR_bar_w297_black.width;
 				DrawF.DrawSimpleTexture( TexBR_bar_w197_black, xx, (row - 1) * 60, TexBR_bar_w197_black.width, 60, true) ;
 				// Classes 8, 7 and 6 map to the GI, GII and GIII badges. INT equal to 1 picks the
 				// "_int" texture set. Any other class draws no badge.
-				if (GoRaceF.gGRA_INT[gCount] == 1) {
-					if (GoRaceF.gGRA_Class[gCount] == 8) {
+				if (GoRaceF.gGRA_INT[lLevel] == 1) {
+					if (GoRaceF.gGRA_Class[lLevel] == 8) {
 						DrawF.DrawSimpleTexture( TexCLA_race_spot_GI_int, xx + 10, (row - 1) * 60 + 10, true) ;
-					} else if (GoRaceF.gGRA_Class[gCount] == 7) {
+					} else if (GoRaceF.gGRA_Class[lLevel] == 7) {
 						DrawF.DrawSimpleTexture( TexCLA_race_spot_GII_int, xx + 10, (row - 1) * 60 + 10, true) ;
-					} else if (GoRaceF.gGRA_Class[gCount] == 6) {
+					} else if (GoRaceF.gGRA_Class[lLevel] == 6) {
 						DrawF.DrawSimpleTexture( TexCLA_race_spot_GIII_int, xx + 10, (row - 1) * 60 + 10, true) ;
 					}
-				} else if (GoRaceF.gGRA_Class[gCount] == 8) {
+				} else if (GoRaceF.gGRA_Class[lLevel] == 8) {
 					DrawF.DrawSimpleTexture( TexCLA_race_spot_GI, xx + 10, (row - 1) * 60 + 10, true) ;
-				} else if (GoRaceF.gGRA_Class[gCount] == 7) {
+				} else if (GoRaceF.gGRA_Class[lLevel] == 7) {
 					DrawF.DrawSimpleTexture( TexCLA_race_spot_GII, xx + 10, (row - 1) * 60 + 10, true) ;
-				} else if (GoRaceF.gGRA_Class[gCount] == 6) {
+				} else if (GoRaceF.gGRA_Class[lLevel] == 6) {
 					DrawF.DrawSimpleTexture( TexCLA_race_spot_GIII, xx + 10, (row - 1) * 60 + 10, true) ;
 				}
-				PubF.DrawGoNumber( PubF.CStr( GoRaceF.gGRA_Distance[gCount]) + "m", xx + 60, (row - 1) * 60 + 10, 40, 42, 3, UnityEngine.Color.white,true);
+				PubF.DrawGoNumber( PubF.CStr( GoRaceF.gGRA_Distance[lLevel]) + "m", xx + 60, (row - 1) * 60 + 10, 40, 42, 3, UnityEngine.Color.white,true);
 				xx += TexBR_bar_w197_black.width;
 				DrawF.DrawSimpleTexture( TexBR_bar_w86_black, xx, (row - 1) * 60, TexBR_bar_w86_black.width, 60, true) ;
 				DrawF.DrawButtonDown( PubF.TexPT_btn_replay, xx + 4, 3 + (60 * (row - 1)), RuntimeServices.UnboxBoolean( lMDSaveDataReplay[row]),true);
