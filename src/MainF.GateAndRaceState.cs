@@ -256,18 +256,16 @@ Vector3	vPos;
 /// </summary>
 virtual	public	void	CalHorsePos()
 {
-	bool		lRDiff2;
 	int		k;
 
 
-	lRDiff2=true;
 	if(RunV.gRacMode==1)
 	{
 		k= RunV.gRacStatus;
 		switch(k)
 		{
 			case 6:
-				if(RunV.gRacControlView==lRDiff2 && !RunV.gRacReplayMode)
+				if(RunV.gRacControlView && !RunV.gRacReplayMode)
 				{
 					// While this lesson is unfinished the countdown is frozen, and
 					// lGateDelateCount does not grow.
@@ -334,7 +332,7 @@ virtual	public	void	CalHorsePos()
 			break;
 
 			case 7:
-				if((RunV.gRacRaceHint==3 || RunV.gRacRaceHint==4) && (GoMainF.gSelectGoLevel==1 && !gSpeedControlLearningFinish && RunV.gRacControlView==lRDiff2 && !RunV.gRacReplayMode))
+				if((RunV.gRacRaceHint==3 || RunV.gRacRaceHint==4) && (GoMainF.gSelectGoLevel==1 && !gSpeedControlLearningFinish && RunV.gRacControlView && !RunV.gRacReplayMode))
 				{
 				}
 				else
@@ -348,7 +346,7 @@ virtual	public	void	CalHorsePos()
 						gGateObject.GetComponent<Animation>().Play("OpenGate");
 						// The gyro's gravity x at the moment the gate opens becomes the neutral
 						// tilt lGryoCenter.
-						if(SystemInfo.supportsGyroscope==lRDiff2)
+						if(SystemInfo.supportsGyroscope)
 						{
 							lGryoCenter=Input.gyro.gravity.x;
 						}
@@ -363,7 +361,7 @@ virtual	public	void	CalHorsePos()
 					RunV.gGateOpen=true;
 				}
 				lGetOnlineValue=false;
-				if(RunV.gRacControlView==lRDiff2 && !RunV.gRacReplayMode && lFinishRace==lRDiff2 && RunV.gRacRunHor[RunV.gRacRunSortHor[1]]>0)
+				if(RunV.gRacControlView && !RunV.gRacReplayMode && lFinishRace && RunV.gRacRunHor[RunV.gRacRunSortHor[1]]>0)
 				{
 					// This loop runs the whole rest of the race in one call. It ends only when
 					// something inside it sets gRacStatus to 9.
@@ -380,7 +378,7 @@ virtual	public	void	CalHorsePos()
 						RunF.SortHorse();
 					}
 				}
-				else if(!RunV.gRacControlView && lLast400==lRDiff2 && RunV.gRacRunHor[RunV.gRacRunSortHor[1]]>0 && RunV.gRacRunHor[RunV.gRacRunSortHor[1]]<RunV.gRacRunDistance[4])
+				else if(!RunV.gRacControlView && lLast400 && RunV.gRacRunHor[RunV.gRacRunSortHor[1]]>0 && RunV.gRacRunHor[RunV.gRacRunSortHor[1]]<RunV.gRacRunDistance[4])
 				{
 					if(!lConfirmQuit)
 					{
@@ -449,7 +447,6 @@ lRunReplyInterval=45;
 /// </summary>
 virtual	public	void	CalActualHorPosition(int	lHorse,bool	lCamOnly,float	lHorseHor,float	lHorseVer,bool	lCalPosOnly,float	lPosHor,float	lPosVer)
 {
-	bool		lRDiff2;
 	Vector3	lRDiff1;
 	float		lRDist;
 	int		i;
@@ -465,13 +462,12 @@ virtual	public	void	CalActualHorPosition(int	lHorse,bool	lCamOnly,float	lHorseHo
 	int		lRDiff11;
 
 
-	lRDiff2=true;
 	lRDiff1=Vector3.zero;
 	lRDiff3=0;
 	lRDiff8=0;
 	lRDiff9=0;
 	lRDiff10=0;
-	if(lCamOnly==lRDiff2)
+	if(lCamOnly)
 	{
 		lRDiff8=lHorseHor;
 		if(lHorse==0)
@@ -492,7 +488,7 @@ virtual	public	void	CalActualHorPosition(int	lHorse,bool	lCamOnly,float	lHorseHo
 			lRDiff9=RunV.gRacRunVer[lHorse]+RunV.gRunHorseActualHeight/2f;
 		}
 	}
-	else if(lCalPosOnly==lRDiff2)
+	else if(lCalPosOnly)
 	{
 		lRDiff8=lPosHor;
 		lRDiff9=lPosVer;
@@ -773,11 +769,11 @@ virtual	public	void	CalActualHorPosition(int	lHorse,bool	lCamOnly,float	lHorseHo
 			break;
 	}
 
-	if(lCamOnly==lRDiff2)
+	if(lCamOnly)
 	{
 
 	}
-	else if(lCalPosOnly==lRDiff2)
+	else if(lCalPosOnly)
 	{
 		lCCNewLookAt.x=lRDiff1.x;
 		lCCNewLookAt.y=lRDiff1.y;
