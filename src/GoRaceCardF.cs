@@ -415,9 +415,7 @@ public class GoRaceCardF : MonoBehaviour
 
 	//Init_Button
 	public virtual void Init_Button() {
-		int tType = 0;
 
-		tType = 0;
 
 		Input.ResetInputAxes();
 		Input.multiTouchEnabled = false;

@@ -277,10 +277,8 @@ public partial class MainF : MonoBehaviour
     {
         GameObject lObj;
         int i;
-        int j;
         lObj = null;
         i = 0;
-        j = 0;
         lObj = GameObject.Find("GrassTrack01");
         lObj.name = "GrassTrack01_Source";
         i = 2;

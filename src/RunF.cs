@@ -295,8 +295,6 @@ public class RunF : MonoBehaviour {
 		Ls_Temp = string.Empty;
 		string Ls_TopSpeed;
 		Ls_TopSpeed = string.Empty;
-		int Ln_No;
-		Ln_No = 0;
 		int Ln_Per1;
 		Ln_Per1 = 0;
 		int Ln_Per2;
@@ -847,12 +845,6 @@ public class RunF : MonoBehaviour {
 		int Ln_CheckDistance;
 		Ln_CheckDistance = 0;
 		bool Lb_ExistLeft;
-		int Ln_FrontHorse;
-		Ln_FrontHorse = 0;
-		int Ln_CheckDistance2;
-		Ln_CheckDistance2 = 0;
-		bool Lb_CheckLeft;
-		Lb_CheckLeft = false;
 		int Ln_AdjPacing = CalPacingDependOnAdjust(lHorseNo);
 		// The action is cleared first because every later step only fills it while it is still
 		// empty. The first routine to return an action wins.
@@ -1736,8 +1728,6 @@ public class RunF : MonoBehaviour {
 		Lb_RoundCal = false;
 		int Ln_WaitCal;
 		Ln_WaitCal = 0;
-		float Lf_TempSpeed;
-		Lf_TempSpeed = 0;
 		int Ln_WhichRound;
 		Ln_WhichRound = 0;
 		Lb_RoundCal = false;
@@ -3196,14 +3186,6 @@ public class RunF : MonoBehaviour {
 	/// are read.
 	/// </summary>
 	public static void getComputerHorse(int lHorseNo, int lClass, float lDistance) {
-		int Ln_TempFlag;
-		Ln_TempFlag = 0;
-		int Ln_MinSpeed;
-		Ln_MinSpeed = 0;
-		int Ln_MaxSpeed;
-		Ln_MaxSpeed = 0;
-		bool Lb_GoodStarting;
-		Lb_GoodStarting = false;
 		RunV.gRacComputerControl[lHorseNo] = true;
 		RunV.gRacUserID[lHorseNo] = 0;
 		RunV.gRacUserName[lHorseNo] = "電腦控制";
@@ -4121,8 +4103,6 @@ public class RunF : MonoBehaviour {
 	/// The parameters are passed by value, so the caller sees none of these assignments.
 	/// </summary>
 	public static void getRNDWeight(int lFlag, string lPeriod, int lWeight, int lBWeight1, int lBWeight2) {
-		int Ln_Temp;
-		Ln_Temp = 0;
 		int Ln_Flag = lFlag;
 		if (Ln_Flag == 1) {
 		}
