@@ -5,7 +5,7 @@ using UnityScript.Lang;
 
 public partial class MainF : MonoBehaviour
 {
-    public new virtual void iPhoneVersionAdjectView()
+    public virtual void iPhoneVersionAdjectView()
     {
     }
 
@@ -16,7 +16,7 @@ public partial class MainF : MonoBehaviour
     /// null for a missing object, so the next member access throws if the scene lacks any numbered
     /// object.
     /// </summary>
-    public new virtual void Prepare_HorseJockey()
+    public virtual void Prepare_HorseJockey()
     {
         int lHorseNo = default(int);
         lHorseNo = 1;
@@ -186,7 +186,7 @@ public partial class MainF : MonoBehaviour
     /// At display level 1 the distance boards are removed and the method returns straight away.
     /// Destroy takes effect at the end of the frame, so the objects are still in place until then.
     /// </summary>
-    public new virtual void Prepare_BlackBoard()
+    public virtual void Prepare_BlackBoard()
     {
         GameObject lObj = null;
         if (PubF.gDisplayLevel == 1)
@@ -223,7 +223,7 @@ public partial class MainF : MonoBehaviour
     /// At display level 1 the whole tree group is destroyed and the method returns. Otherwise
     /// BillboardTreeA01 becomes the material source for every billboard tree.
     /// </summary>
-    public new virtual void Prepare_Tree()
+    public virtual void Prepare_Tree()
     {
         GameObject lObj = null;
         int i = default(int);
@@ -300,7 +300,7 @@ public partial class MainF : MonoBehaviour
     /// objects named after it. Every path looked up here must exist in the scene, or the next
     /// access throws.
     /// </summary>
-    public new virtual void Prepare_Building()
+    public virtual void Prepare_Building()
     {
         GameObject lObj = null;
         int i = default(int);
