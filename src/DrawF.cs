@@ -519,7 +519,7 @@ public static Vector3 DrawTextureMoveIn(Texture lTexture, int lLeft, int lTop, i
 		if (lLeftToRight == 1) {
 			lRetVector3.x = lTexture.width * -1;
 		} else if (lLeftToRight == 2) {
-			lRetVector3.x = 960;
+			lRetVector3.x = PubF.gLayoutWidth;
 		} else {
 			lRetVector3.x = lLeft;
 	 	}
@@ -527,7 +527,7 @@ public static Vector3 DrawTextureMoveIn(Texture lTexture, int lLeft, int lTop, i
 	 	if (lTopToBottom == 1) {
 	 		lRetVector3.y = lTexture.height * -1;
 	 	} else if (lTopToBottom == 2) {
-	 		lRetVector3.y = 640;
+	 		lRetVector3.y = PubF.gLayoutHeight;
 	 	} else {
 	 		lRetVector3.y = lTop;
 	 	}
@@ -543,7 +543,7 @@ public static Vector3 DrawTextureMoveIn(Texture lTexture, int lLeft, int lTop, i
 		}
 	} else if (lLeftToRight == 2) {	
 		if (lRetVector3.x > lLeft) {
-			lRetVector3.x -= (960 - lLeft)* lTimeElapsed / lMSec;
+			lRetVector3.x -= (PubF.gLayoutWidth - lLeft)* lTimeElapsed / lMSec;
  			if (lRetVector3.x < lLeft) lRetVector3.x = lLeft;
  		}
 	}
@@ -555,7 +555,7 @@ public static Vector3 DrawTextureMoveIn(Texture lTexture, int lLeft, int lTop, i
 		}
 	} else if (lTopToBottom == 2) {		
 		if (lRetVector3.y > lTop) {
-			lRetVector3.y -= (640 - lTop) * lTimeElapsed / lMSec;
+			lRetVector3.y -= (PubF.gLayoutHeight - lTop) * lTimeElapsed / lMSec;
  			if (lRetVector3.y < lTop) lRetVector3.y = lTop;
  		}
 	}

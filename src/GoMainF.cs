@@ -660,7 +660,7 @@ public class GoMainF : MonoBehaviour
 			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star, (int)(this.lRaceInfoVec.x + 36 + (lStar - 1) * 43), 116);
 		}
 		lStar = PubF.getGoLevelStar(GoMainF.gSelectGoLevel) + 1;
-		for (; lStar <= 12; lStar++)
+		for (; lStar <= RaceF.gNoofRacingHorse; lStar++)
 		{
 			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star_blank, (int)(this.lRaceInfoVec.x + 36 + (lStar - 1) * 43), 116);
 		}

@@ -259,7 +259,7 @@ public class GoRaceResultF:MonoBehaviour{
 			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star,(int)(lRaceInfoVec.x+184+((I-1)*43)),116);
 		}
 		// Empty stars fill the remaining slots, so 12 star positions are always drawn.
-		for(I=PubF.getGoLevelStar(GoMainF.gSelectGoLevel)+1;I<=12;I++){
+		for(I=PubF.getGoLevelStar(GoMainF.gSelectGoLevel)+1;I<=RaceF.gNoofRacingHorse;I++){
 			DrawF.DrawSimpleTexture(PubF.TexGOM_race_info_box_star_blank,(int)(lRaceInfoVec.x+184+((I-1)*43)),116);
 		}
 
