@@ -62,7 +62,7 @@ public class SaveDataF : MonoBehaviour {
 
 		// Writes go to the store CheckNewSave chose, so a save found in the older store keeps
 		// being written there.
-		if (PubF.gNewSave )
+		if (PubF.gNewSave)
 			NewPlayerPrefs.SetString("iHR2Data",PubF.EncodeStr(lStr));
 		else
 			PlayerPrefs.SetString("iHR2Data",PubF.EncodeStr(lStr));
@@ -85,7 +85,7 @@ public class SaveDataF : MonoBehaviour {
 		lStr = lStr + RunV.gRacUpdateDateTime +PubF.gSep;
 		Debug.Log( "SaveGoRaceRecord lStr="+ lStr);
 
-		if (PubF.gNewSave )
+		if (PubF.gNewSave)
 			NewPlayerPrefs.SetString("GR" + PubF.CStr(lNoOf),PubF.EncodeStr(lStr));
 		else
 			PlayerPrefs.SetString("GR" + PubF.CStr(lNoOf),PubF.EncodeStr(lStr));
@@ -111,7 +111,7 @@ public class SaveDataF : MonoBehaviour {
         lStr = lStr + PubF.gStrToUTF8(GoMainF.gGRA_HOR_Name[lLevel]) + PubF.gSep;
 		lStr = lStr +GoMainF.gGRA_RaceStr[lLevel]+PubF.gSep;
 
-		if (PubF.gNewSave )
+		if (PubF.gNewSave)
 			NewPlayerPrefs.SetString("RR" + PubF.CStr(lLevel), PubF.EncodeStr(lStr));
 		else
 			PlayerPrefs.SetString("RR" + PubF.CStr(lLevel), PubF.EncodeStr(lStr));
@@ -153,7 +153,7 @@ public class SaveDataF : MonoBehaviour {
 	public static string getKey (string lKey) {
 		string lStr="";
 
-		if (PubF.gNewSave )
+		if (PubF.gNewSave)
 			lStr =PubF.DecodeStr(NewPlayerPrefs.GetString(lKey,string.Empty));
 		else
 			lStr =PubF.DecodeStr(PlayerPrefs.GetString(lKey,string.Empty));
@@ -163,7 +163,7 @@ public class SaveDataF : MonoBehaviour {
 	
 	public static void SaveKey (string lKey,string lStr) {
 
-		if (PubF.gNewSave )
+		if (PubF.gNewSave)
 			NewPlayerPrefs.SetString(lKey,PubF.EncodeStr(lStr));
 		else
 			PlayerPrefs.SetString(lKey,PubF.EncodeStr(lStr));
@@ -171,14 +171,14 @@ public class SaveDataF : MonoBehaviour {
 
 	public static void DeleteKey (string lKey) {
 		
-		if (PubF.gNewSave )
+		if (PubF.gNewSave)
 			NewPlayerPrefs.DeleteKey(lKey);
 		else
 			PlayerPrefs.DeleteKey(lKey);
 	}
 
 	public static void DataSave () {
-		if (PubF.gNewSave )
+		if (PubF.gNewSave)
 			NewPlayerPrefs.Flush();
 		else
 			PlayerPrefs.Save();
