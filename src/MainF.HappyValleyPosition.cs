@@ -24,9 +24,8 @@ public partial class MainF : MonoBehaviour
       bool lS1 = false; float lS1A = 0;
       bool lS2 = false; float lS2F = 0;
       bool lS1CE = false; float lS1D = 0;  
-      // lCalPos is always true, so each "x == lCalPos" test below just means x is true. Camera
-      // mode wins over position-only mode, and the runner's own data is used only when neither
-      // flag is set.
+      // Camera mode wins over position-only mode, and the runner's own data is used only when
+      // neither flag is set.
       if (lCamOnly)
       {
          lTemp = lHorseHor;
