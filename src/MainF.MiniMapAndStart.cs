@@ -18,8 +18,8 @@ public partial class MainF : MonoBehaviour
 			int lUserTagY = 0;
 			float lMarkDistance = 0f;
 			float lOffset = 0f;
-			// lLeaderPos is the leader's position and anchors the minimap window. Before 6600 it stays
-			// pinned at 6600 so the start fills the map. Within 20 units of the finish it is
+			// lLeaderPos is the leader's position and anchors the minimap window. Before 6600 it
+			// stays pinned at 6600 so the start fills the map. Within 20 units of the finish it is
 			// frozen at distance+10 and lEndWindow flags the end window.
 			lLeaderPos = (int)RunV.gRacRunHor[RunV.gRacRunSortHor[1]];
 			if (lLeaderPos < 6600f)
@@ -260,8 +260,8 @@ public partial class MainF : MonoBehaviour
 					DrawF.DrawSimpleTexture(TexMM_OnFireC[lMinimapOnFireNo[RunV.gRacUserControlHorse]], (int)(20f + lUserTagX - 112f), lUserTagY - 16);
 				}
 				DrawF.DrawSimpleTexture(GoRaceCardF.TexMM_No[RunV.gRacUserControlHorse], (int)(20f + lUserTagX), lUserTagY);
-				// j picks the 3D speed effect for the controlled-camera view: 1 turns on the blue
-				// wind and 2 the red fire. It is only set on display level 2.
+				// lSpeedEffect picks the 3D speed effect for the controlled-camera view: 1 turns on
+				// the blue wind and 2 the red fire. It is only set on display level 2.
 				if (PubF.gDisplayLevel == 2 && RunV.gRacControlView)
 				{
 					if (RunV.gRacRunWind[RunV.gRacUserControlHorse] == 2)
@@ -275,9 +275,9 @@ public partial class MainF : MonoBehaviour
 				}
 			}
 		}
-		// Runs even when the minimap is not drawn. With j at 0 both effects are turned off, so
-		// they never linger after the race state changes. The objects are only toggled when their
-		// state differs.
+		// Runs even when the minimap is not drawn. With lSpeedEffect at 0 both effects are turned
+		// off, so they never linger after the race state changes. The objects are only toggled
+		// when their state differs.
 		if (PubF.gDisplayLevel == 2)
 		{
 			if (lSpeedEffect == 1)
